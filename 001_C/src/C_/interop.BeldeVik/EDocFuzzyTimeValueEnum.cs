@@ -1,0 +1,15 @@
+using System.Runtime.InteropServices;
+
+namespace BELDEVIK 
+{
+  /// <summary>
+  /// EDFT_TimeSent.
+  /// </summary>
+  [Guid("416BCB9B-53D7-4AA8-9A5F-4BFE218C056F")]
+  public enum EDocFuzzyTimeValueEnum
+  {
+    EDFT_TimeSent = 14,
+
+    EDFT_TimeReceived = 17,
+  }
+}

@@ -1,0 +1,17 @@
+namespace TalsaZa
+{
+	public enum EfxTextAlignConstants
+	{
+		// Text alignment styles
+		EFX_TEXTALIGN_LEFT_TOP      = 0,
+		EFX_TEXTALIGN_LEFT_VCENTER  = 1,
+		EFX_TEXTALIGN_LEFT_BOTTOM   = 2,
+		EFX_TEXTALIGN_HCENTER_TOP     = 3,
+		EFX_TEXTALIGN_HCENTER_VCENTER   = 4,
+		EFX_TEXTALIGN_HCENTER_BOTTOM  = 5,
+		EFX_TEXTALIGN_RIGHT_TOP     = 6,
+		EFX_TEXTALIGN_RIGHT_VCENTER   = 7,
+		EFX_TEXTALIGN_RIGHT_BOTTOM    = 8,
+		EFX_TEXTALIGN_MAX=           8
+	}
+}

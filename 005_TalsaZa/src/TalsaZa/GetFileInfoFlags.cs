@@ -1,0 +1,7 @@
+namespace TalsaZa
+{
+	public enum GetFileInfoFlags
+	{
+		FILEINFO_TOTALPAGES = 1,
+	}
+}

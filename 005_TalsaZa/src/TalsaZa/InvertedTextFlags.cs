@@ -1,0 +1,13 @@
+namespace TalsaZa
+{
+    public enum InvertedTextFlags
+    {
+        INVERTEDTEXT_ALLFLAGS = 0x101f,
+        INVERTEDTEXT_CALLBACK_REGION = 8,
+        INVERTEDTEXT_IMAGE_UNCHANGED = 0x10,
+        INVERTEDTEXT_LEAD_REGION = 4,
+        INVERTEDTEXT_SINGLE_REGION = 2,
+        INVERTEDTEXT_USE_DIAGONALS = 0x1000,
+        INVERTEDTEXT_USE_DPI = 1
+    }
+}

@@ -1,0 +1,17 @@
+namespace TalsaZa
+{
+    public enum QFactorConstants
+    {
+        QFACTOR_LEAD_0 = 0,
+        QFACTOR_LEAD_1 = 1,
+        QFACTOR_MC = -9,
+        QFACTOR_MCQ = -8,
+        QFACTOR_PQ1 = -1,
+        QFACTOR_PQ2 = -2,
+        QFACTOR_QFS = -3,
+        QFACTOR_QMS = -4,
+        QFACTOR_QS = -5,
+        QFACTOR_SQS = -6,
+        QFACTOR_SQT = -7
+    }
+}

@@ -1,0 +1,11 @@
+namespace Midania.BusinessLogic
+{
+	/// <summary>
+	/// Summary description for ICaseVaultDataSource.
+	/// </summary>
+	public interface ICaseVaultDataSource
+	{
+		string GetImageFilesColumn();
+		string GetDefDirColumn();
+	}
+}
