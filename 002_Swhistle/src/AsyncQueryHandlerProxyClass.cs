@@ -27,5 +27,6 @@ namespace VELRONOR
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string ExecuteQueryAsync([In][MarshalAs(UnmanagedType.Interface)] IQuery pQuery);
+        public virtual extern int QueryTimeout { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }
