@@ -11,5 +11,6 @@ namespace VELRONOR
 		SAT_Unspecified,
 		SAT_Alert,
 		SAT_Calendar,
+		SAT_Worksheet,
 	}
 }

@@ -125,7 +125,8 @@ namespace VELRONOR
         FFPE_Required,
         FFPE_IsUnique,
         FFPE_AutoCopy,
-        FFPE_AppendOnly
+        FFPE_AppendOnly,
+        FFPE_Hidden
     }
 
     [Guid("ADEB1E4D-22E1-4BDE-B68C-C1046F9A1392")]

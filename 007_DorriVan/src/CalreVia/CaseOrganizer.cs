@@ -6,12 +6,9 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
 using SLTMain;
-using SLTSearchLib;
 using Midania.Utilities.Tracking;
 using Midania.Xml;
 using VELRONOR;
-using SLTDATACSLib;
-using SLTSearchNet;
 using BELDEVIK;
 using SLTTRANSCRIPTLib;
 

@@ -79,7 +79,7 @@ namespace Midania.BusinessLogic
 
             markupContainer.MarkupStr = markupData;
 
-            m_MarkupManager.SetMarkupsForImage(m_ImageRecord, pageNumber, markupContainer, VELRONOR.StaleOverwriteBehaviorEnum.FORCED_OVERWRITE);
+            m_MarkupManager.SetMarkupsForImage(m_ImageRecord, pageNumber, markupContainer, VELRONOR.StaleOverwriteBehaviorEnum.OW_AlwaysOverwrite);
         }
 
 

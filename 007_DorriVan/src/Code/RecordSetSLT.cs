@@ -9,7 +9,6 @@ using System.Collections.Specialized;
 using System.Xml;
 using Midania.Xml;
 using SLTMain;
-using Midania.ApplicationFramework;
 using System.Windows.Forms;
 using VELRONOR;
 
@@ -499,15 +498,15 @@ namespace Midania.BusinessLogic
 		public FieldTypeEnum GetFieldType(string fieldName)
 		{
 			if(m_adors == null)
-				return(FieldTypeEnum.UnknownType);
+				return(FieldTypeEnum.SEFT_Unknown);
 			
-			FieldTypeEnum eType = FieldTypeEnum.UnknownType;
+			FieldTypeEnum eType = FieldTypeEnum.SEFT_Unknown;
 			
 			ADODB.DataTypeEnum adoType = m_adors.Fields[fieldName].Type;
 			switch(adoType)
 			{
 				case DataTypeEnum.adCurrency:
-					eType = FieldTypeEnum.CurrencyType;
+					eType = FieldTypeEnum.SEFT_Currency;
 					break;
 				case DataTypeEnum.adSmallInt:
 				case DataTypeEnum.adInteger:
@@ -520,12 +519,12 @@ namespace Midania.BusinessLogic
 				case DataTypeEnum.adUnsignedBigInt:
 				case DataTypeEnum.adBinary:
 				case DataTypeEnum.adNumeric:
-					eType = FieldTypeEnum.IntegerType;
+					eType = FieldTypeEnum.SEFT_Int32;
 					break;
 				case DataTypeEnum.adSingle:
 				case DataTypeEnum.adDouble:
 				case DataTypeEnum.adDecimal:
-					eType = FieldTypeEnum.DoubleType;
+					eType = FieldTypeEnum.SEFT_Double;
 					break;
 				case DataTypeEnum.adBSTR:
 				case DataTypeEnum.adChar:
@@ -537,21 +536,21 @@ namespace Midania.BusinessLogic
 				case DataTypeEnum.adLongVarWChar:
 				case DataTypeEnum.adVarBinary:
 				case DataTypeEnum.adLongVarBinary:
-					eType = FieldTypeEnum.StringType;
+					eType = FieldTypeEnum.SEFT_VariableLengthText;
 					break;
 				case DataTypeEnum.adDBDate:
 				case DataTypeEnum.adDate:
-					eType = FieldTypeEnum.DateType;
+					eType = FieldTypeEnum.SEFT_Date;
 					break;
 				case DataTypeEnum.adDBTime:
 				case DataTypeEnum.adFileTime:
-					eType = FieldTypeEnum.TimeType;
+					eType = FieldTypeEnum.SEFT_Time;
 					break;
 				case DataTypeEnum.adDBTimeStamp:
-					eType = FieldTypeEnum.DateTimeType;
+					eType = FieldTypeEnum.SEFT_DateTime;
 					break;
 				case DataTypeEnum.adGUID:
-					eType = FieldTypeEnum.GuidType;
+					eType = FieldTypeEnum.SEFT_GUID;
 					break;
 				default:
 					throw new System.Exception("ADORecordSetXmlGenerator.GetFieldValue: "+

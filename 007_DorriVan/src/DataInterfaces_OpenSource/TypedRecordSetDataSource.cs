@@ -19,7 +19,7 @@ namespace Midania.BusinessLogic
 	public abstract class TypedRecordSetDataSource : BusinessLogicBase, IDataSource 	
 	{
 		protected string m_DataSourceName = String.Empty;
-		protected SLTMain.ITypedRecordSet m_RecordSet;
+		protected VELRONOR.ITypedRecordSet m_RecordSet;
 		protected IPermissionReader m_PermReader;
 		protected IFieldPermissionContainer m_PermContainer;
 		protected CaseInformation m_CaseInfo;
@@ -48,8 +48,8 @@ namespace Midania.BusinessLogic
 		protected TypedRecordSetDataSource()
 		{
 			m_DefaultVirtualColumns = new System.Collections.ArrayList(2);
-			m_DefaultVirtualColumns.Add(BELDEVIK.VirtualColumnEnum.VIRTUALCOLUMN_HASOCR);
-			m_DefaultVirtualColumns.Add(BELDEVIK.VirtualColumnEnum.VIRTUALCOLUMN_HASIMAGE);
+			m_DefaultVirtualColumns.Add(VELRONOR.VirtualColumnEnum.SVC_HasOCR);
+			m_DefaultVirtualColumns.Add(VELRONOR.VirtualColumnEnum.SVC_HasImage);
 		}
 		public  QueryParameters CurrentQuery 
 		{
@@ -170,7 +170,7 @@ namespace Midania.BusinessLogic
 
 		public void GetResultSet(XmlDocument xmlDocument, int numberOfElements)
 		{
-			GetResultSet(xmlDocument, numberOfElements, null, VELRONOR.MarkModeEnum.MarkModeIgnore);
+			GetResultSet(xmlDocument, numberOfElements, null, VELRONOR.MarkModeEnum.MM_All);
 		}
 
 		public void GetResultSet(XmlDocument xmlDocument, int numberOfElements, VELRONOR.IMarkSet markSet, VELRONOR.MarkModeEnum markMode)
@@ -194,7 +194,7 @@ namespace Midania.BusinessLogic
 		public void GetResultSet(XmlTextWriter xmlTextWriter, int numberOfElements)
 		{
 			//This signature is required for C++.
-			GetResultSet(xmlTextWriter, numberOfElements, null, VELRONOR.MarkModeEnum.MarkModeIgnore);
+			GetResultSet(xmlTextWriter, numberOfElements, null, VELRONOR.MarkModeEnum.MM_All);
 		}
 
 		public void GetResultSet(XmlTextWriter xmlTextWriter, int numberOfElements, VELRONOR.IMarkSet markSet, VELRONOR.MarkModeEnum markMode)
@@ -224,12 +224,12 @@ namespace Midania.BusinessLogic
 					switch (markMode)
 					{
 				
-						case VELRONOR.MarkModeEnum.MarkModeIncludeOnlyMarks:
+						case VELRONOR.MarkModeEnum.MM_Marked:
 							if ( ! bIsCurrentRowMarked) 
 								MoveFirst(); 
 							break;
 
-						case VELRONOR.MarkModeEnum.MarkModeExcludeOnlyMarks:
+						case VELRONOR.MarkModeEnum.MM_Unmarked:
 							if (bIsCurrentRowMarked) 
 								MoveFirst(); 
 							break;
@@ -319,7 +319,7 @@ namespace Midania.BusinessLogic
 
 		public int NumberOfFields()
 		{			
-			SLTMain.IRecordSetFieldCollection iterator = m_RecordSet.Fields;
+			VELRONOR.IRecordSetFieldCollection iterator = m_RecordSet.Fields;
 			return iterator.Count;	
 		}
 
@@ -410,8 +410,8 @@ namespace Midania.BusinessLogic
 					{
 						switch (sortOrder.SortOrder)
 						{
-							case VELRONOR.SortOrderEnum.SortOrderExplodedAscending:
-							case VELRONOR.SortOrderEnum.SortOrderExplodedDescending:
+							case VELRONOR.SortOrderEnum.SESO_Exploded_Ascending:
+							case VELRONOR.SortOrderEnum.SESO_Exploded_Descending:
 								return true;
 						}
 					}
@@ -449,7 +449,7 @@ namespace Midania.BusinessLogic
 
 		public string GetFieldName(int fieldIndex)
 		{
-			SLTMain.IRecordSetFieldCollection iterator = m_RecordSet.Fields;
+			VELRONOR.IRecordSetFieldCollection iterator = m_RecordSet.Fields;
 			IRecordSetField theItem = iterator.get_ItemByVariant(fieldIndex) as IRecordSetField;
 			return theItem.Name;
 		}
@@ -458,9 +458,9 @@ namespace Midania.BusinessLogic
 		{
 			if (m_RecordSet != null)
 			{
-				SLTMain.IRecordSetFieldCollection fields = m_RecordSet.Fields;
+				VELRONOR.IRecordSetFieldCollection fields = m_RecordSet.Fields;
 				if (fields.ItemExists(fieldName) == false)
-					return FieldTypeEnum.FieldTypeUndefined;
+					return FieldTypeEnum.SEFT_Unknown;
 
 				IRecordSetField theType = fields.get_ItemByVariant(fieldName) as IRecordSetField;
 				return theType.Type;
@@ -478,19 +478,19 @@ namespace Midania.BusinessLogic
 
 		public int GetFieldDefinedSize(string fieldName)
 		{
-			SLTMain.IRecordSetFieldCollection fields = m_RecordSet.Fields;
+			VELRONOR.IRecordSetFieldCollection fields = m_RecordSet.Fields;
 			IRecordSetField theType = fields.get_ItemByVariant(fieldName) as IRecordSetField;
 			return theType.DefinedSize;
 		}
 
 		public bool IsFieldReadOnly(string field)
 		{
-			SLTMain.IRecordSetFieldCollection fields = m_RecordSet.Fields;
+			VELRONOR.IRecordSetFieldCollection fields = m_RecordSet.Fields;
 			if (fields.ItemExists(field) == false)
 				return true;
 
 			IRecordSetField theField = fields.get_NamedItem(field) as IRecordSetField;
-			FieldPermissionEnum permission = FieldPermissionEnum.FieldHidden;
+			FieldPermissionEnum permission = FieldPermissionEnum.SFP_None;
 			
 			// (SCR 34321) Check that m_PermContainer is not null.  If null, may need to 
 			// retrieve permission reader.
@@ -502,7 +502,7 @@ namespace Midania.BusinessLogic
 
 			if (theField.IsReadOnly == false)
 			{	
-				if (permission == VELRONOR.FieldPermissionEnum.FieldReadOnly)
+				if (permission == VELRONOR.FieldPermissionEnum.SFP_Read)
 					return true;
 			}
 			
@@ -511,7 +511,7 @@ namespace Midania.BusinessLogic
 
 		public bool IsFieldNullable(string field)
 		{
-			SLTMain.IRecordSetFieldCollection fields = m_RecordSet.Fields;
+			VELRONOR.IRecordSetFieldCollection fields = m_RecordSet.Fields;
 			IRecordSetField theField = fields.get_NamedItem(field) as IRecordSetField;
 			return theField.IsNullable;
 		}
@@ -528,55 +528,54 @@ namespace Midania.BusinessLogic
 				}
 				else
 				{
-					SLTMain.IRecordSetFieldCollection fields = m_RecordSet.Fields;
+					VELRONOR.IRecordSetFieldCollection fields = m_RecordSet.Fields;
 					IRecordSetField theType = fields.get_ItemByVariant(fieldIndex) as IRecordSetField;
 		
 					string fieldName = theType.Name;
 
 					switch (theType.Type)
 					{
-						case FieldTypeEnum.FieldTypeLong:
+						case FieldTypeEnum.SEFT_Int32:
 							int nInteger = m_RecordSet.GetLong(fieldName);
 							CultureInfo culture = CultureFormatProvider.Instance().Culture;
 							theValue = nInteger.ToString(culture);
 							break;
 
-						case FieldTypeEnum.FieldTypeString:
-						case FieldTypeEnum.FieldTypeFixedString:
+						case FieldTypeEnum.SEFT_FixedLengthText:
 							theValue = m_RecordSet.GetPreviewString(fieldName);
 							break;
 						
-						case FieldTypeEnum.FieldTypeText:
+						case FieldTypeEnum.SEFT_VariableLengthText:
 							theValue = m_RecordSet.GetFullString(fieldName);
 							break;
 						
-						case FieldTypeEnum.FieldTypeCurrency:
+						case FieldTypeEnum.SEFT_Currency:
 							decimal money = m_RecordSet.GetCurrency(fieldName);
 							theValue = FieldTypeFormat.FormatCurrency(money, formatInfo);
 							break;
 						
-						case FieldTypeEnum.FieldTypeFudgeDate:
-							SLTMain.IFuzzyDate fuzzyDate = m_RecordSet.GetFuzzyDate(fieldName);
+						case FieldTypeEnum.SEFT_Date:
+							VELRONOR.IFuzzyDate fuzzyDate = m_RecordSet.GetFuzzyDate(fieldName);
 							theValue = FieldTypeFormat.FormatDate(fuzzyDate, formatInfo);
 							break;
 						
-						case FieldTypeEnum.FieldTypeFudgeTime:
-							SLTMain.IFuzzyTime fuzzyTime = m_RecordSet.GetFuzzyTime(fieldName);
+						case FieldTypeEnum.SEFT_Time:
+							VELRONOR.IFuzzyTime fuzzyTime = m_RecordSet.GetFuzzyTime(fieldName);
 							theValue = FieldTypeFormat.FormatTime(fuzzyTime, formatInfo);
 							break;
 
-						case FieldTypeEnum.FieldTypeTimestamp:
+						case FieldTypeEnum.SEFT_DateTime:
 							DateTime timestamp = m_RecordSet.GetTimestamp(fieldName);
 							theValue = FieldTypeFormat.FormatDateTime(timestamp, formatInfo);
 							break;
 						
-						case FieldTypeEnum.FieldTypeFloatDouble:
-						case FieldTypeEnum.FieldTypeFloat:
+						case FieldTypeEnum.SEFT_Double:
+						case FieldTypeEnum.SEFT_Real:
 							double doubleVal = m_RecordSet.GetDouble(fieldName);
 							theValue = this.FormatDoubleValue(doubleVal);
 							break;
 					
-						case FieldTypeEnum.FieldTypeMultiEntry:
+						case FieldTypeEnum.SEFT_MultiEntry:
 							IMultiEntry list = m_RecordSet.GetComplexValue(fieldName) as IMultiEntry;
 							theValue = FieldTypeFormat.FormatMultiEntry(fieldName, this.m_CaseInfo, list, this.m_Application, ref m_IsProcessed, ref m_ArrItems);
 							break;
@@ -649,7 +648,7 @@ namespace Midania.BusinessLogic
             IDataObjectFactory factory = GetDataObjectFactory(tableName);
 
             //SLTDB returns E_NOINTERFACE if the factory doesn't implement the ITableDefCreator interface.
-            IDBSysInfoReader iReader = factory.GetDataObject(ObjectTypeEnum.DataObjectTypeSchemaReader) as IDBSysInfoReader;
+            IDBSysInfoReader iReader = factory.GetDataObject(ObjectTypeEnum.OT_SchemaReader) as IDBSysInfoReader;
 
             return iReader;
         }
@@ -668,7 +667,7 @@ namespace Midania.BusinessLogic
 				IDataObjectFactory factory = GetDataObjectFactory(tableName);
 
 				//SLTDB returns E_NOINTERFACE if the factory doesn't implement the ITableDefCreator interface.
-				m_PermReader = factory.GetDataObject(ObjectTypeEnum.DataObjectTypeReader) as IPermissionReader;
+				m_PermReader = factory.GetDataObject(ObjectTypeEnum.OT_PermissionReader) as IPermissionReader;
 
 			  m_PermContainer = m_PermReader.GetFieldPermissions(tableName);
 			}
@@ -706,7 +705,7 @@ namespace Midania.BusinessLogic
 		{
 			IDataObjectFactory factory = GetDataObjectFactory(tableName);
 			IMarkSetBuilder builder =
-				factory.GetDataObject(ObjectTypeEnum.DataObjectTypeMarkSetBuilder) as IMarkSetBuilder;
+				factory.GetDataObject(ObjectTypeEnum.OT_MarkSetBuilder) as IMarkSetBuilder;
 			
 			if (builder != null)
 			{
@@ -722,7 +721,7 @@ namespace Midania.BusinessLogic
 		{
 			IDataObjectFactory factory = GetDataObjectFactory(tableName);
 			IRecordSetFactory recordSetFactory =
-				factory.GetDataObject(ObjectTypeEnum.DataObjectTypeRecordSetFactory) as IRecordSetFactory;
+				factory.GetDataObject(ObjectTypeEnum.OT_RecordSetFactory) as IRecordSetFactory;
 			
 			return recordSetFactory;
 		}
@@ -736,7 +735,7 @@ namespace Midania.BusinessLogic
 		{
 			IDataObjectFactory factory = GetDataObjectFactory(tableName);
 			IHotFactManager hotFactManager =
-				factory.GetDataObject(ObjectTypeEnum.DataObjectTypeHotFactManager) as IHotFactManager;
+				factory.GetDataObject(ObjectTypeEnum.OT_HotFactManager) as IHotFactManager;
 			
 			if (hotFactManager != null)
 			{
@@ -761,7 +760,7 @@ namespace Midania.BusinessLogic
 			{
 				IDataObjectFactory factory = this.GetDataObjectFactory(tableName);
 				ocrManager = 
-					factory.GetDataObject(ObjectTypeEnum.DataObjectTypeOCRManager) as IOCRManager;
+					factory.GetDataObject(ObjectTypeEnum.OT_OCRManager) as IOCRManager;
 			}
 			catch (Exception e) 
 			{
@@ -785,7 +784,7 @@ namespace Midania.BusinessLogic
 			{
 				IDataObjectFactory factory = this.GetDataObjectFactory(tableName);
 				eDocManager = 
-					factory.GetDataObject(ObjectTypeEnum.DataObjectTypeEDocManager) as IEDocManager;
+					factory.GetDataObject(ObjectTypeEnum.OT_EDocManager) as IEDocManager;
 			}
 			catch (Exception e) 
 			{
@@ -809,7 +808,7 @@ namespace Midania.BusinessLogic
 			{
 				IDataObjectFactory factory = this.GetDataObjectFactory(tableName);
 				imageManager = 
-					factory.GetDataObject(ObjectTypeEnum.DataObjectTypePageImageManager) as IImageManager;
+					factory.GetDataObject(ObjectTypeEnum.OT_ImageManager) as IImageManager;
 			}
 			catch (Exception e) 
 			{
@@ -832,7 +831,7 @@ namespace Midania.BusinessLogic
 			IDataObjectFactory factory = GetDataObjectFactory(tableName);
 			try
 			{
-				formDescriptionProvider = factory.GetDataObject(ObjectTypeEnum.DataObjectTypeFormDescriptionProvider) as IFormDescriptionProvider;
+				formDescriptionProvider = factory.GetDataObject(ObjectTypeEnum.OT_FormDescriptionProvider) as IFormDescriptionProvider;
 			}
 			catch (System.Runtime.InteropServices.COMException dbe)
 			{
@@ -860,10 +859,10 @@ namespace Midania.BusinessLogic
 			tallyField.FieldName = fieldName;
 			
 			FieldTypeEnum fieldType = this.GetFieldType(fieldName);
-			if (fieldType == FieldTypeEnum.FieldTypeFudgeDate || 
-				fieldType == FieldTypeEnum.FieldTypeTimestamp)
+			if (fieldType == FieldTypeEnum.SEFT_Date || 
+				fieldType == FieldTypeEnum.SEFT_DateTime)
 			{
-				results = provider.TallyQueryByDate(m_DefaultQuery as VELRONOR.IQuery, tallyField, dateTallyBitmask, TallyOptionEnum.TallyOptionDefault);
+				results = provider.TallyQueryByDate(m_DefaultQuery as VELRONOR.IQuery, tallyField, dateTallyBitmask, TallyOptionEnum.TO_UseDefaults);
 
 				IDateFormatterConfig dateConfig = results as IDateFormatterConfig;
 				if (dateConfig != null)
@@ -877,7 +876,7 @@ namespace Midania.BusinessLogic
 				}
 			}
 			else
-				results = provider.TallyQueryByField(m_DefaultQuery as VELRONOR.IQuery, tallyField, TallyOptionEnum.TallyOptionDefault);
+				results = provider.TallyQueryByField(m_DefaultQuery as VELRONOR.IQuery, tallyField, TallyOptionEnum.TO_UseDefaults);
 			
 			return results;
 		}
@@ -886,7 +885,7 @@ namespace Midania.BusinessLogic
 		{
 			IDataObjectFactory factory = GetDataObjectFactory(tableName);
 			ITallyProvider tallyProv =
-				factory.GetDataObject(ObjectTypeEnum.DataObjectTypeTallyProvider) as ITallyProvider;
+				factory.GetDataObject(ObjectTypeEnum.OT_TallyProvider) as ITallyProvider;
 			
 			return tallyProv;
 		}
@@ -950,7 +949,7 @@ namespace Midania.BusinessLogic
 
 				IFamilyRecordFinderFactory1 factory = null;
 				IDataObjectFactory objFactory = GetDataObjectFactory(strTableName);
-				factory = objFactory.GetDataObject(ObjectTypeEnum.DataObjectTypeFamilyRecordFinderFactory) as IFamilyRecordFinderFactory1;
+				factory = objFactory.GetDataObject(ObjectTypeEnum.OT_FamilyRecordFinderFactory) as IFamilyRecordFinderFactory1;
 				bool supports = factory.TableSupportsFamilyRecords(strTableName);
 				if (supports)
 				{
@@ -958,9 +957,9 @@ namespace Midania.BusinessLogic
 
 					//Determine Ancestor mode.
 					if (isTopLevelParent)
-						finder.AncestorBehavior = AncestorBehaviorEnum.AncestorBehaviorFindTopLevel;
+						finder.AncestorBehavior = AncestorBehaviorEnum.AB_StartFromUltimateParent;
 					else
-						finder.AncestorBehavior = AncestorBehaviorEnum.AncestorBehaviorFindNone;
+						finder.AncestorBehavior = AncestorBehaviorEnum.AB_StartFromSelf;
 						
 					//Determine descendant mode.
 					if (bIncludeAllChildren)
@@ -971,28 +970,28 @@ namespace Midania.BusinessLogic
 					MarksetSearchTypeEnum searchType;
 					switch (eMarkMode)
 					{
-						case MarkModeEnum.MarkModeIgnore:
-						case MarkModeEnum.MarkModeIncludeOnlyMarks:
-							searchType = MarksetSearchTypeEnum.MarksetSearchInRS;
+						case MarkModeEnum.MM_All:
+						case MarkModeEnum.MM_Marked:
+							searchType = MarksetSearchTypeEnum.MST_RecordsInMarkset;
 							break;
-						case MarkModeEnum.MarkModeExcludeOnlyMarks:
-							searchType = MarksetSearchTypeEnum.MarksetSearchNotInRS;
+						case MarkModeEnum.MM_Unmarked:
+							searchType = MarksetSearchTypeEnum.MST_RecordsNotInMarkset;
 							break;
 						default:
-							searchType = MarksetSearchTypeEnum.MarksetSearchUndefined;
+							searchType = MarksetSearchTypeEnum.MST_Unknown;
 							break;
 					}
 					
 					VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
 
-					if (eMarkMode != MarkModeEnum.MarkModeIgnore)
+					if (eMarkMode != MarkModeEnum.MM_All)
 						finder.FindFamilyRecordsForMarkedRS(trs, objFactory, strTableName, markset, searchType, string.Empty, out resultRecordSet, out outMarkset);
 					else
 						finder.FindFamilyRecordsForRecordSet(trs, out resultRecordSet, out outMarkset);
 				}
 
 				markset = outMarkset;
-				m_RecordSet = resultRecordSet as SLTMain.ITypedRecordSet;
+				m_RecordSet = resultRecordSet as VELRONOR.ITypedRecordSet;
 			}
 		}
 		#endregion //Aggregate, Marking, and Familiy Methods
@@ -1395,7 +1394,7 @@ namespace Midania.BusinessLogic
 					IFormField aField = formDesc.Fields.get_NamedItem(fieldName);
 					if (aField != null)
 					{
-						FormFieldPropertyEnum bitMask = FormFieldPropertyEnum.FormFieldPropertyMandatory;
+						FormFieldPropertyEnum bitMask = FormFieldPropertyEnum.FFPE_Required;
 						if (aField.get_Property(bitMask))
 							bIsMandatory = true;
 					}
@@ -1507,7 +1506,7 @@ namespace Midania.BusinessLogic
 			IDefaultQuickSearchQueryParser qsParser = new QuickSearchQueryParserClass();
 			qsParser.ColumnAliases  = likelyAliasMap;
 			qsParser.SourceTableDef = tableDef as DefaultTableDef;
-			qsParser.UnknownColumnHandling = UnknownColumnHandlingEnum.UnknownColumnHandlingPrune;
+			qsParser.UnknownColumnHandling = UnknownColumnHandlingEnum.SUC_Discard;
 			
 			IQuickSearchWhereClauseParser qsWhereClauseParser = qsParser as IQuickSearchWhereClauseParser;
 
@@ -1610,7 +1609,7 @@ namespace Midania.BusinessLogic
 		public virtual bool Query( QueryParameters qParams)
 		{
 			CurrentQuery = qParams;
-			WebQueryHandler queryHandler = GetQueryHandler(TableName, UnknownColumnHandlingEnum.UnknownColumnHandlingPrune, null, m_DefaultVirtualColumns);
+			WebQueryHandler queryHandler = GetQueryHandler(TableName, UnknownColumnHandlingEnum.SUC_Discard, null, m_DefaultVirtualColumns);
 			
 			if (qParams.AnyText.Length != 0)
 				// [ join = and ] [ 4 words] [ match = part ] [ match = part ]
@@ -1638,7 +1637,7 @@ namespace Midania.BusinessLogic
 					docRepositoryParams.IssuesValue != null &&
 					docRepositoryParams.IssuesValue.Length > 0 )
 				{
-					queryHandler.AddWhere(docRepositoryParams.IssuesField + " EQ \"" + docRepositoryParams.IssuesValue + "\"", FilterConnectorEnum.FilterConnectorAnd);
+					queryHandler.AddWhere(docRepositoryParams.IssuesField + " EQ \"" + docRepositoryParams.IssuesValue + "\"", FilterConnectorEnum.SEFC_And);
 				}
 
 				// Check documentDate filters.
@@ -1647,7 +1646,7 @@ namespace Midania.BusinessLogic
 					docRepositoryParams.DateFromValue != null &&
 					docRepositoryParams.DateFromValue.Length > 0 )
 				{
-					queryHandler.AddWhere(docRepositoryParams.DateFromField + " >= " + docRepositoryParams.DateFromValue, FilterConnectorEnum.FilterConnectorAnd);
+					queryHandler.AddWhere(docRepositoryParams.DateFromField + " >= " + docRepositoryParams.DateFromValue, FilterConnectorEnum.SEFC_And);
 				}
 
 				if ( docRepositoryParams.DateToField != null && 
@@ -1655,7 +1654,7 @@ namespace Midania.BusinessLogic
 					docRepositoryParams.DateToValue != null &&
 					docRepositoryParams.DateToValue.Length > 0 )
 				{
-					queryHandler.AddWhere(docRepositoryParams.DateToField + " <= " + docRepositoryParams.DateToValue, FilterConnectorEnum.FilterConnectorAnd);
+					queryHandler.AddWhere(docRepositoryParams.DateToField + " <= " + docRepositoryParams.DateToValue, FilterConnectorEnum.SEFC_And);
 				}
 			}
 
@@ -1696,13 +1695,13 @@ namespace Midania.BusinessLogic
 						hotFactField.SearchType = HOTFACT_USERHOTFACTED;
 						hotFactField.MinNumUsersHotfacting = 1;
 						searchField = hotFactField as ISearchField;
-						queryHandler.AddWhereField(searchField, FilterConnectorEnum.FilterConnectorAnd);
+						queryHandler.AddWhereField(searchField, FilterConnectorEnum.SEFC_And);
 						break;
 					case SLTMain.SearchHotFactsEnum.hotFactUnhotfactedOnly:
 						hotFactField = new DefaultHotFactSearchFieldClass();
 						hotFactField.SearchType = HOTFACT_UNHOTFACTED;
 						searchField = hotFactField as ISearchField;
-						queryHandler.AddWhereField(searchField, FilterConnectorEnum.FilterConnectorAnd);
+						queryHandler.AddWhereField(searchField, FilterConnectorEnum.SEFC_And);
 						break;
 				}
 			}
@@ -1713,7 +1712,7 @@ namespace Midania.BusinessLogic
 			}	
 		
 			m_RecordSet = null;
-			m_RecordSet = queryHandler.Execute() as SLTMain.ITypedRecordSet;
+			m_RecordSet = queryHandler.Execute() as VELRONOR.ITypedRecordSet;
 			if ( m_Session != null )
 			{
 				m_Session["RecordSet"] = m_RecordSet;
@@ -1750,10 +1749,10 @@ namespace Midania.BusinessLogic
 			switch ( qParams.SortOrder  ) 
 			{
 				case QueryParameters.DataSourceSortOrder.sortAscending:
-					newSort.SortOrder = VELRONOR.SortOrderEnum.SortOrderAscending;
+					newSort.SortOrder = VELRONOR.SortOrderEnum.SESO_Ascending;
 					break;
 				case QueryParameters.DataSourceSortOrder.sortDescending:
-					newSort.SortOrder = VELRONOR.SortOrderEnum.SortOrderDescending;
+					newSort.SortOrder = VELRONOR.SortOrderEnum.SESO_Descending;
 					break;
 			}
 
@@ -1977,8 +1976,7 @@ namespace Midania.BusinessLogic
 
 								// SCR 48484: string.Empty is passed instead of "null" for
 								// string field types.
-							case FieldTypeEnum.FieldTypeFixedString:
-							case FieldTypeEnum.FieldTypeString:
+							case FieldTypeEnum.SEFT_FixedLengthText:
 								if ( theValue == null && isNullable != false ) 
 								{
 									recordSet.PutNull(field);
@@ -2008,44 +2006,43 @@ namespace Midania.BusinessLogic
 							CultureInfo culture = CultureFormatProvider.Instance().Culture;
 							switch (fieldType)
 							{
-								case FieldTypeEnum.FieldTypeCurrency:
+								case FieldTypeEnum.SEFT_Currency:
 									decimal money = FieldTypeFormat.ParseCurrency(theValue);
 									recordSet.PutCurrency(field, money);
 									break;
 	
-								case FieldTypeEnum.FieldTypeFudgeDate:
+								case FieldTypeEnum.SEFT_Date:
 									FieldValueFormatInfo dateFormat = new FieldValueFormatInfo(m_CaseInfo);
 									VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(theValue, dateFormat);
 									recordSet.PutFuzzyDate(field, fuzzyDate);
 									break;
 
-								case FieldTypeEnum.FieldTypeFudgeTime:
-								case FieldTypeEnum.FieldTypeTimestamp:
+								case FieldTypeEnum.SEFT_Time:
+								case FieldTypeEnum.SEFT_DateTime:
 									FieldValueFormatInfo timeFormat = new FieldValueFormatInfo(m_CaseInfo);
 									VELRONOR.IFuzzyTime fuzzyTime = FieldTypeFormat.ParseTime(theValue, timeFormat);
 									recordSet.PutFuzzyTime(field, fuzzyTime);
 									break;
 
-								case FieldTypeEnum.FieldTypeFloatDouble:
-								case FieldTypeEnum.FieldTypeFloat:
+								case FieldTypeEnum.SEFT_Double:
+								case FieldTypeEnum.SEFT_Real:
 									double doubleVal = double.Parse(theValue, culture);
 									recordSet.PutDouble(field, doubleVal);
 									break;
 
-								case FieldTypeEnum.FieldTypeString:
-								case FieldTypeEnum.FieldTypeFixedString:
+								case FieldTypeEnum.SEFT_FixedLengthText:
 									if (theValue.IndexOf("&apos;") >= 0)
 										theValue = theValue.Replace("&apos;", "'");
 									
 									recordSet.PutString(field, theValue);
 									break;
 
-								case FieldTypeEnum.FieldTypeLong:
+								case FieldTypeEnum.SEFT_Int32:
 									int longInt = int.Parse(theValue, culture);
 									recordSet.PutLong(field, longInt);
 									break;
 				
-								case FieldTypeEnum.FieldTypeMultiEntry:
+								case FieldTypeEnum.SEFT_MultiEntry:
 								{
 									if (theValue.IndexOf("<Item>") < 0)
 										theValue = "<Item>" + theValue + "</Item>";
@@ -2055,7 +2052,7 @@ namespace Midania.BusinessLogic
 								}
 									break;
 
-								case FieldTypeEnum.FieldTypeText:
+								case FieldTypeEnum.SEFT_VariableLengthText:
 									recordSet.PutString(field, theValue);
 									break;
 				
@@ -2212,7 +2209,7 @@ namespace Midania.BusinessLogic
 
 			// First see if the recordset we have has a columns we can read without using the HotFactManager.
 			bool bHasColumn;
-			this.GetVirtualColumnValue(SLTMain.VirtualColumnEnum.VIRTUALCOLUMN_HOTFACT_STATUS, out bHasColumn, out bIsHotFacted);
+			this.GetVirtualColumnValue(VELRONOR.VirtualColumnEnum.SVC_HotFactedByCurrentUser, out bHasColumn, out bIsHotFacted);
 			if ( bHasColumn ) 
 				return bIsHotFacted;
 			
@@ -2437,7 +2434,7 @@ namespace Midania.BusinessLogic
 		{
 			// If form description providers didn't exist, SLTDB used to base it on Begdoc.
 			// That fallback has been removed from SLTDB, so enforce here.
-			string imagingColumn = this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FormDescriptionMetaColumnImaging);
+			string imagingColumn = this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FDMCE_Image);
 			if ( imagingColumn.Length == 0 )
 			{
 				imagingColumn = m_Database.ImagingColumn(TableName);
@@ -2451,44 +2448,44 @@ namespace Midania.BusinessLogic
 		}
 		virtual public string GetBegDocColumn()
 		{
-			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FormDescriptionMetaColumnBeginDoc);
+			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FDMCE_BegDoc);
 		}
 		virtual public string GetDocDateColumn()
 		{
-			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FormDescriptionMetaColumnDocDate);
+			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FDMCE_DocDate);
 		}
 		virtual public string GetIssuesColumn()
 		{
-			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FormDescriptionMetaColumnIssueCode);
+			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FDMCE_Issues);
 		}
 		public string GetMediaColumn()
 		{
-			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FormDescriptionMetaColumnMedia);
+			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FDMCE_Media);
 		}
 		public string GetDocAttachColumn()
 		{
-			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FormDescriptionMetaColumnDocAttach);
+			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FDMCE_DocAttach);
 		}
 		public string GetParentIdColumn()
 		{
-			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FormDescriptionMetaColumnParentId);
+			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FDMCE_ParentID);
 		}
 		public string GetEffectColumn()
 		{
-			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FormDescriptionMetaColumnEffect);
+			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FDMCE_Effect);
 		}
 		public string GetDocIdsColumn()
 		{
-			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FormDescriptionMetaColumnDocIds);
+			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FDMCE_Docids);
 		}
 		public string GetDepoIdsColumn()
 		{
-			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FormDescriptionMetaColumnDepoIds);
+			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FDMCE_Depoids);
 		}
 
 		public string GetEndDocColumn()
 		{
-			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FormDescriptionMetaColumnEndDoc);
+			return this.GetMetaColumnName(FormDescriptionMetaColumnEnum.FDMCE_EndDoc);
 		}
 
 		private string GetMetaColumnName(FormDescriptionMetaColumnEnum enMetaColumn)
@@ -2573,7 +2570,7 @@ namespace Midania.BusinessLogic
 			try
 			{
 				bool bColumnExists = false;
-				this.GetVirtualColumnValue(SLTMain.VirtualColumnEnum.VIRTUALCOLUMN_HASOCR, out bColumnExists, out bHasOCR);
+				this.GetVirtualColumnValue(VELRONOR.VirtualColumnEnum.SVC_HasOCR, out bColumnExists, out bHasOCR);
 				if (!bColumnExists)
 				{
 					string tableName = TableName;
@@ -2599,7 +2596,7 @@ namespace Midania.BusinessLogic
 			try
 			{
 				bool bColumnExists = false;
-				this.GetVirtualColumnValue(SLTMain.VirtualColumnEnum.VIRTUALCOLUMN_HASIMAGE, out bColumnExists, out bHasImage);
+				this.GetVirtualColumnValue(VELRONOR.VirtualColumnEnum.SVC_HasImage, out bColumnExists, out bHasImage);
 				if (!bColumnExists)
 				{
 					string tableName = TableName;
@@ -2826,7 +2823,7 @@ namespace Midania.BusinessLogic
 			string result = String.Empty;
 			bool hasVirtualColumn;
 			this.GetVirtualColumnValue
-				(SLTMain.VirtualColumnEnum.VIRTUALCOLUMN_EXPLODEDSORTCODE, out hasVirtualColumn, out result);
+				(VELRONOR.VirtualColumnEnum.SVC_ExplodedSortValue, out hasVirtualColumn, out result);
 
 			return result;
 
@@ -3169,7 +3166,7 @@ namespace Midania.BusinessLogic
 							labelInfo.incrementByPage == "1")
 						{
 							fieldValue = GetStampTextIncremented(fieldValue, 
-								(int)FieldTypeEnum.FieldTypeLong);
+								(int)FieldTypeEnum.SEFT_Int32);
 						}
 
 						// Replace the original text with the "fieldvalue" 
@@ -3219,15 +3216,15 @@ namespace Midania.BusinessLogic
 		#endregion //Image & Ocr Methods
 
 		#region Virtual Columns: GetVirtualColumnValue()
-		private void GetVirtualColumnValue(SLTMain.VirtualColumnEnum virtualColumn, out bool hasVirtualColumn, out bool virtualColumnValue)
+		private void GetVirtualColumnValue(VELRONOR.VirtualColumnEnum virtualColumn, out bool hasVirtualColumn, out bool virtualColumnValue)
 		{
 			hasVirtualColumn = false;
 			virtualColumnValue = false;
 			try
 			{
 				object virtValue = null;
-				SLTMain.VirtualColumnAvailableEnum hasColumn = m_RecordSet.get_VirtualColumnValue(virtualColumn, ref virtValue);
-				hasVirtualColumn = (hasColumn == SLTMain.VirtualColumnAvailableEnum.VIRTUALCOLUMN_COLUMNVALUEAVAILABLE);
+				VELRONOR.VirtualColumnAvailableEnum hasColumn = m_RecordSet.get_VirtualColumnValue(virtualColumn, ref virtValue);
+				hasVirtualColumn = (hasColumn == VELRONOR.VirtualColumnAvailableEnum.VCA_Available);
 
 				if (hasVirtualColumn)
 					virtualColumnValue = (bool) virtValue;
@@ -3235,15 +3232,15 @@ namespace Midania.BusinessLogic
 			catch(Exception)
 			{}
 		}
-		private void GetVirtualColumnValue(SLTMain.VirtualColumnEnum virtualColumn, out bool hasVirtualColumn, out string virtualColumnValue)
+		private void GetVirtualColumnValue(VELRONOR.VirtualColumnEnum virtualColumn, out bool hasVirtualColumn, out string virtualColumnValue)
 		{
 			hasVirtualColumn = false;
 			virtualColumnValue = string.Empty;
 			try
 			{
 				object virtValue = null;
-				SLTMain.VirtualColumnAvailableEnum hasColumn = m_RecordSet.get_VirtualColumnValue(virtualColumn, ref virtValue);
-				hasVirtualColumn = (hasColumn == SLTMain.VirtualColumnAvailableEnum.VIRTUALCOLUMN_COLUMNVALUEAVAILABLE);
+				VELRONOR.VirtualColumnAvailableEnum hasColumn = m_RecordSet.get_VirtualColumnValue(virtualColumn, ref virtValue);
+				hasVirtualColumn = (hasColumn == VELRONOR.VirtualColumnAvailableEnum.VCA_Available);
 
 				if (hasVirtualColumn)
 					virtualColumnValue = virtValue as string;

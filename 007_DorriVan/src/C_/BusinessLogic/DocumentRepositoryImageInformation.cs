@@ -12,7 +12,7 @@ namespace Midania.BusinessLogic
 {
 	public class DocumentRepositoryImageInformation : IImageInformation
 	{
-		private DocumentRepository m_DocumentRepository;
+		private SLTMain.DocumentRepository m_DocumentRepository;
         private string m_DataUdlFileName = String.Empty;
         private string m_ImagingUdlFileName = String.Empty;
         private string m_RecordId = String.Empty;
@@ -28,7 +28,7 @@ namespace Midania.BusinessLogic
 		/// </summary>
 		/// <param name="documentRepository"></param>
 		/// <param name="imageInformation"></param>
-		public DocumentRepositoryImageInformation( DocumentRepository documentRepository,SLTMain.IImageInformation imageInformation, String recordId, ImageLabelInformation imageLabelInfo)
+		public DocumentRepositoryImageInformation( SLTMain.DocumentRepository documentRepository,SLTMain.IImageInformation imageInformation, String recordId, ImageLabelInformation imageLabelInfo)
 		{
 			m_DocumentRepository = documentRepository;
 			m_RecordId = recordId;

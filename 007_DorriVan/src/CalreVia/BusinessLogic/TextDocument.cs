@@ -11,9 +11,6 @@ using SLTSearch;
 using VELRONOR;
 using BELDEVIK;
 using SLTDATAUTIL;
-using Midania.Utilities;
-using Midania.WebBusinessValidationServicesClient;
-using Midania.Settings;
 
 #endregion
 
@@ -33,7 +30,7 @@ namespace Midania.BusinessLogic
 
         private NoteTracker m_NoteTracker;
         private LinkTracker m_LinkTracker;
-        public Note m_Note;
+        public SLTMain.Note m_Note;
         public NoteCollection m_NoteCollection;
         public int m_CurrentNote;
         public int m_NoteAbsLine;
@@ -670,7 +667,7 @@ namespace Midania.BusinessLogic
 			return translatedPhrase;
 		}
 
-		protected SLTMain.IDateParserConfig GetDateParserConfig()
+		protected VELRONOR.IDateParserConfig GetDateParserConfig()
 		{
 			VELRONOR.IDateParserConfig dateCfg = new DateParserConfigClass() as VELRONOR.IDateParserConfig;
 			FieldValueFormatInfo fvfi = new FieldValueFormatInfo(m_CaseInfo);
@@ -680,7 +677,7 @@ namespace Midania.BusinessLogic
 			dateCfg.FuzzyShortMonthReplacement = fvfi.m_DateFormat.m_FuzzyShortMonthReplacement;
 			dateCfg.FuzzyLongMonthReplacement = fvfi.m_DateFormat.m_FuzzyLongMonthReplacement;
 
-			return dateCfg as SLTMain.IDateParserConfig;
+			return dateCfg as VELRONOR.IDateParserConfig;
 		}
 
 		/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Xml;
 
-using Midania.Error;
 
 using SLTMain;
 using VELRONOR;
@@ -31,10 +30,10 @@ namespace Midania.BusinessLogic
 		/// <returns></returns>
 		public string GetDefaultAlertsDocument(CaseInformation caseInfo)
 		{
-			SLTMain.IFuzzyDate fuzzyDateToday;
+			VELRONOR.IFuzzyDate fuzzyDateToday;
 			System.DateTime today = System.DateTime.Today;
 
-			fuzzyDateToday = FieldTypeFormat.ParseDate(today) as SLTMain.IFuzzyDate;
+			fuzzyDateToday = FieldTypeFormat.ParseDate(today) as VELRONOR.IFuzzyDate;
 			string createDate = FieldTypeFormat.FormatDate(fuzzyDateToday, new FieldValueFormatInfo(caseInfo));
 
 			return "<alerts><item id=\"000\"><uuid>000</uuid><toe></toe><dtcreate>" + createDate + "</dtcreate><tmcreate></tmcreate><dtevent>" + createDate + "</dtevent><tmevent></tmevent><title>Global &amp; Case Alerts and Important Dates</title><message>You can keep track of important dates and alert yourself or other users to essential info with this feature.  Click [add] to create a new item and select whether you want it to be viewed in all cases or this case alone; by all users, yourself only or users in specific security groups; and the date the item should show or expire.</message><location></location><attendee></attendee><createby>AD Midania</createby><context>0</context><seccode>0</seccode><secgroup></secgroup><msgcode>0</msgcode><sendlist></sendlist></item></alerts>";
@@ -99,7 +98,7 @@ namespace Midania.BusinessLogic
 				VELRONOR.IAlertSearch alertSearch = new BELDEVIK.DefaultAlertSearchClass() as VELRONOR.IAlertSearch;
 				this.AlertDateFormat(settings, cultureInfo, alertSearch);
 
-				IAlertCollection alertCollection = alertManager.GetMyAlerts((SLTMain.IAlertSearch)alertSearch);
+				IAlertCollection alertCollection = alertManager.GetMyAlerts((VELRONOR.IAlertSearch)alertSearch);
 
 				for (int alertCount = alertCollection.Count, i = 0; i < alertCount; i++)
 				{
@@ -149,22 +148,22 @@ namespace Midania.BusinessLogic
 			alertTypeSearchBag.Clear();
 
 			VELRONOR.IAlertTypeSearch eventSearch = new BELDEVIK.DefaultAlertTypeSearchClass() as VELRONOR.IAlertTypeSearch;
-			eventSearch.AlertType = VELRONOR.AlertTypeEnum.enAlertTypeDefined;
+			eventSearch.AlertType = VELRONOR.AlertTypeEnum.SAT_Calendar;
 			eventSearch.RelativeEndDays = eventDisplayDays;
 			eventSearch.RelativeStartDays = 0;
-			alertTypeSearchBag.set_Search(VELRONOR.AlertTypeEnum.enAlertTypeDefined, eventSearch);
+			alertTypeSearchBag.set_Search(VELRONOR.AlertTypeEnum.SAT_Calendar, eventSearch);
 
 			VELRONOR.IAlertTypeSearch dueSearch = new BELDEVIK.DefaultAlertTypeSearchClass() as VELRONOR.IAlertTypeSearch;
-			dueSearch.AlertType = VELRONOR.AlertTypeEnum.enAlertTypeNotification;
+			dueSearch.AlertType = VELRONOR.AlertTypeEnum.SAT_Alert;
 			dueSearch.RelativeEndDays = 0;
 			dueSearch.RelativeStartDays = -alertDisplayDays;
-			alertTypeSearchBag.set_Search(VELRONOR.AlertTypeEnum.enAlertTypeNotification, dueSearch);
+			alertTypeSearchBag.set_Search(VELRONOR.AlertTypeEnum.SAT_Alert, dueSearch);
 
 			VELRONOR.IAlertTypeSearch worksheetSearch = new BELDEVIK.DefaultAlertTypeSearchClass() as VELRONOR.IAlertTypeSearch;
-			worksheetSearch.AlertType = VELRONOR.AlertTypeEnum.enAlertTypeWorksheet;
+			worksheetSearch.AlertType = VELRONOR.AlertTypeEnum.SAT_Worksheet;
 			worksheetSearch.RelativeEndDays = 0;
 			worksheetSearch.RelativeStartDays = -alertDisplayDays;
-			alertTypeSearchBag.set_Search(VELRONOR.AlertTypeEnum.enAlertTypeWorksheet, worksheetSearch);
+			alertTypeSearchBag.set_Search(VELRONOR.AlertTypeEnum.SAT_Worksheet, worksheetSearch);
 		}
 
 
@@ -205,7 +204,7 @@ namespace Midania.BusinessLogic
 
 			// event Date
 			string sortableDate = string.Empty;
-			SLTMain.IFuzzyDate fuzzyDate = alert.EventDate;
+			VELRONOR.IFuzzyDate fuzzyDate = alert.EventDate;
 
 			if (fuzzyDate != null)
 			{
@@ -219,7 +218,7 @@ namespace Midania.BusinessLogic
 			}
 
 			// event Time
-			SLTMain.IFuzzyTime fuzzyTime = alert.EventTime;
+			VELRONOR.IFuzzyTime fuzzyTime = alert.EventTime;
 
 			if (fuzzyTime != null)
 			{
@@ -274,7 +273,7 @@ namespace Midania.BusinessLogic
 
 			// seccode.
 			alertChildNode = CreateElement(retVal, "seccode");
-			alertChildNode.InnerText = System.Enum.GetName(typeof(SLTMain.AlertScopeEnum), alert.Scope);
+			alertChildNode.InnerText = System.Enum.GetName(typeof(VELRONOR.AlertScopeEnum), alert.Scope);
 
 			item.AppendChild(alertChildNode);
 
@@ -298,7 +297,7 @@ namespace Midania.BusinessLogic
 
 			// msgcode
 			alertChildNode = CreateElement(retVal, "msgcode");
-			alertChildNode.InnerText = System.Enum.GetName(typeof(SLTMain.AlertTypeEnum), alert.AlertType);
+			alertChildNode.InnerText = System.Enum.GetName(typeof(VELRONOR.AlertTypeEnum), alert.AlertType);
 
 			item.AppendChild(alertChildNode);
 

@@ -289,14 +289,14 @@ namespace Midania.Xml
 					{
 						if( ds.IsFieldReadOnly( strDisplayName ) || ds.IsSystemField( strDisplayName ) )
 						{
-							FormFieldPropertyEnum property = FormFieldPropertyEnum.FORMFIELDPROPERTY_ReadOnly;
+							FormFieldPropertyEnum property = FormFieldPropertyEnum.FFPE_ReadOnly;
 							string value = Enum.GetName(typeof(FormFieldPropertyEnum), property );
 							xmlTextWriter.WriteAttributeString( value, "1" );
 						}
 
 						if( ds.IsUniqueField( strDisplayName ) )
 						{
-							FormFieldPropertyEnum property = FormFieldPropertyEnum.FORMFIELDPROPERTY_UniqueKey;
+							FormFieldPropertyEnum property = FormFieldPropertyEnum.FFPE_IsUnique;
 							string value = Enum.GetName(typeof(FormFieldPropertyEnum), property );
 							xmlTextWriter.WriteAttributeString( value, "1" );
 						}
@@ -307,8 +307,8 @@ namespace Midania.Xml
 						FieldTypeEnum fieldType = ds.GetFieldType( strDisplayName );
 						switch( fieldType )
 						{
-							case FieldTypeEnum.FIELD_STRING:
-							case FieldTypeEnum.FIELD_MULTICODE:
+							case FieldTypeEnum.SEFT_FixedLengthText:
+							case FieldTypeEnum.SEFT_MultiEntry:
 							{
 								int size = ds.GetFieldDefinedSize(strDisplayName);
 								string sizeStr = size.ToString(culture);
@@ -317,9 +317,8 @@ namespace Midania.Xml
 							break;
 
 							// don't set size for other types
-							case FieldTypeEnum.FIELD_NUMERIC: break;
-							case FieldTypeEnum.FIELD_DATE: break;
-							case FieldTypeEnum.FIELD_YESNO: break;
+							case FieldTypeEnum.SEFT_Int32: break;
+							case FieldTypeEnum.SEFT_Date: break;
 
 							default: break;
 						}
@@ -466,7 +465,7 @@ namespace Midania.Xml
 		{
 		    CultureInfo culture = CultureFormatProvider.Instance().Culture;
 
-			FormFieldPropertyEnum property = FormFieldPropertyEnum.FORMFIELDPROPERTY_Hidden;
+			FormFieldPropertyEnum property = FormFieldPropertyEnum.FFPE_Hidden;
 			if( formField.get_Property( property ) )
 			{
 				string value = Enum.GetName( typeof(FormFieldPropertyEnum), property );
@@ -488,14 +487,14 @@ namespace Midania.Xml
 				}
 			}
 
-			property = FormFieldPropertyEnum.FORMFIELDPROPERTY_ReadOnly;
+			property = FormFieldPropertyEnum.FFPE_ReadOnly;
 			if( formField.get_Property( property ) || datasourceIsReadOnly )
 			{
 				string value = Enum.GetName( typeof(FormFieldPropertyEnum), property );
 				xmlTextWriter.WriteAttributeString( value, "1" );
 			}
 
-			property = FormFieldPropertyEnum.FORMFIELDPROPERTY_UniqueKey;
+			property = FormFieldPropertyEnum.FFPE_IsUnique;
 			if( formField.get_Property( property ) || datasourceIsUnique || nameIsUnique )
 			{
 				string value = Enum.GetName( typeof(FormFieldPropertyEnum), property );
@@ -894,7 +893,7 @@ namespace Midania.Xml
 			FieldTypeEnum fieldType = m_DataSource.GetFieldType( rawName );
 			switch( fieldType )
 			{
-				case FieldTypeEnum.FIELD_MULTIENTRY:
+				case FieldTypeEnum.SEFT_MultiEntry:
 				{
 					IComplexValue value = FieldTypeFormat.ParseMultiEntry(theText);
 					IStringCollection multiValue = value as IStringCollection;

@@ -4,6 +4,7 @@ using System.Xml;
 using System.Collections;
 using System.Text.RegularExpressions;
 using System.Globalization;
+using WELRIVEXMain = SLTMain;
 
 namespace Midania.BusinessLogic
 {
@@ -271,7 +272,7 @@ namespace Midania.BusinessLogic
 
 		private string GetCaseDataDirectory()
 		{
-			WELRIVEXMain.ISLTPropertyBag propertyBag = new BELDEVIK.DefaultPropertyBagClass() as WELRIVEXMain.ISLTPropertyBag;
+			VELRONOR.ISLTPropertyBag propertyBag = new BELDEVIK.DefaultPropertyBagClass() as VELRONOR.ISLTPropertyBag;
 			propertyBag.Write("Name", "core");
 
 			WELRIVEXMain.DataSource caseDatabase = m_CaseInfo.GetDatabase(propertyBag);
@@ -464,7 +465,7 @@ namespace Midania.BusinessLogic
 
 		private WELRIVEXMain.NoteCollection GetTranNoteCollection( WELRIVEXMain.Transcript tran, WELRIVEXMain.CaseInformation caseInfo )
 		{
-			WELRIVEXMain.IDateParserConfig dpc = GetDateParserConfig();
+			VELRONOR.IDateParserConfig dpc = GetDateParserConfig();
 			WELRIVEXMain.NoteCollection noteCollection = tran.get_NoteCollection( caseInfo, dpc );
 			return noteCollection;
 		}

@@ -50,7 +50,7 @@ namespace Midania.BusinessLogic
 		}
 
 		// Code to convert a "fuzzy date component" into a date string using FieldValueFormatInfo
-		public static string FormatDate(SLTMain.IFuzzyDate fuzzyDateVal, FieldValueFormatInfo formatInfo)
+		public static string FormatDate(VELRONOR.IFuzzyDate fuzzyDateVal, FieldValueFormatInfo formatInfo)
 		{
 			string sFormatDefaultDate = formatInfo.m_DateFormat.m_FormatDefaultDate; // Example - "MM/DD/YYYY"
 			string sFuzzyNumericReplacement = formatInfo.m_DateFormat.m_FuzzyNumericReplacement; // Example - "xx/xx/xxxx"
@@ -91,7 +91,7 @@ namespace Midania.BusinessLogic
 		}
 
 		// Code to convert a "fuzzy time component" into a Time string using FieldValueFormatInfo
-		public static string FormatTime(SLTMain.IFuzzyTime fuzzyTimeVal, FieldValueFormatInfo formatInfo)
+		public static string FormatTime(VELRONOR.IFuzzyTime fuzzyTimeVal, FieldValueFormatInfo formatInfo)
 		{
 			ISLTTime timeFormatter = fuzzyTimeVal as ISLTTime;
 			if (timeFormatter == null)
@@ -109,10 +109,10 @@ namespace Midania.BusinessLogic
 			string sReturnValue = string.Empty;
 			try
 			{
-				SLTMain.IFuzzyDate dateFormatter = ParseDate(dateTimeVal) as SLTMain.IFuzzyDate;
+				VELRONOR.IFuzzyDate dateFormatter = ParseDate(dateTimeVal) as VELRONOR.IFuzzyDate;
 				string sDate = FormatDate(dateFormatter, formatInfo);
 
-				SLTMain.IFuzzyTime timeFormatter = ParseTime(dateTimeVal) as SLTMain.IFuzzyTime;
+				VELRONOR.IFuzzyTime timeFormatter = ParseTime(dateTimeVal) as VELRONOR.IFuzzyTime;
 				string sTime = FormatTime(timeFormatter, formatInfo);
 
 				sReturnValue = sDate + " " + sTime;

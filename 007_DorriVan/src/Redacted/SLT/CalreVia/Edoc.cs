@@ -8,12 +8,9 @@ using System.Text;
 using System.Text.RegularExpressions;
 using SLTData = VELRONOR;
 using BeldeVik = BELDEVIK;
-using Midania.Session.Exceptions;
 using Midania.Session;
-using Midania.Main;
 using System.Collections;
 using Midania.Utility;
-using Midania.XmlSecurity;
 using SLTTRANSCRIPTLib;
 
 namespace Midania.BusinessLogic
@@ -89,14 +86,14 @@ namespace Midania.BusinessLogic
 		{
 			switch (eDocType)
 			{
-				case SLTData.EDocTypeEnum.enEFile:
-				case SLTData.EDocTypeEnum.enEDoc:
+				case SLTData.EDocTypeEnum.ETYPE_Efile:
+				case SLTData.EDocTypeEnum.ETYPE_None:
 					xmlTextWriter.WriteStartElement("Edoc");
 					break;
-				case SLTData.EDocTypeEnum.enEMail:
+				case SLTData.EDocTypeEnum.ETYPE_Email:
 					xmlTextWriter.WriteStartElement("Email");
 					break;
-				case SLTData.EDocTypeEnum.enEAttachment:
+				case SLTData.EDocTypeEnum.ETYPE_Attachment:
 					xmlTextWriter.WriteStartElement("EmailAtt");
 					break;
 			}
@@ -106,8 +103,8 @@ namespace Midania.BusinessLogic
 		{
 			switch (eDocType)
 			{
-				case SLTData.EDocTypeEnum.enEFile:
-				case SLTData.EDocTypeEnum.enEAttachment:
+				case SLTData.EDocTypeEnum.ETYPE_Efile:
+				case SLTData.EDocTypeEnum.ETYPE_Attachment:
 					SLTData.IEFile eFile  = eDoc as SLTData.IEFile;
 					xmlTextWriter.WriteStartElement("Body");
 					xmlTextWriter.WriteStartElement("Pre");
@@ -123,14 +120,14 @@ namespace Midania.BusinessLogic
                     CultureInfo culture = CultureFormatProvider.Instance().Culture;
                     try
                     {
-                        textExtract = typedDS.GetEDocTextExtractForRow(SLTData.TextExtractTypeEnum.enAll);
+                        textExtract = typedDS.GetEDocTextExtractForRow(SLTData.TextExtractTypeEnum.TET_Html);
                     } // try
                     catch (System.Runtime.InteropServices.COMException e)
                     {
                         if (e.ErrorCode == -2133065716 || // This happens when the unable to read eFile   
                             e.ErrorCode == -2133065722) // This happens when the unable to read attachment  
                         {
-                            string fileType = eDocType == SLTData.EDocTypeEnum.enEFile ? "EFile" : "Attachment";
+                            string fileType = eDocType == SLTData.EDocTypeEnum.ETYPE_Efile ? "EFile" : "Attachment";
                            
                             if (String.Compare(strExt, "zip", false, culture) == 0) // Zip file
                             {
@@ -181,7 +178,7 @@ namespace Midania.BusinessLogic
 					xmlTextWriter.WriteEndElement();
 					xmlTextWriter.WriteEndElement();
 					break;
-				case SLTData.EDocTypeEnum.enEMail:
+				case SLTData.EDocTypeEnum.ETYPE_Email:
 					SLTData.IEMail      eMail  = eDoc as SLTData.IEMail;
                     if (eMail != null)
                     {
@@ -210,7 +207,7 @@ namespace Midania.BusinessLogic
 			xmlTextWriter.WriteElementString("From", records);
 
             records = string.Empty;
-            SLTMain.IFuzzyDate  fuzzyDateSent = eMail.DateSent as SLTMain.IFuzzyDate;
+            VELRONOR.IFuzzyDate  fuzzyDateSent = eMail.DateSent as VELRONOR.IFuzzyDate;
             if (fuzzyDateSent != null)
             {
                 FieldValueFormatInfo formatInfo = new FieldValueFormatInfo(m_CaseInfo);                
@@ -288,22 +285,22 @@ namespace Midania.BusinessLogic
 			return qh;
 		}
 
-		protected BeldeVik.EDocTypeEnum GetEDocTypesToSearch()
+		protected VELRONOR.EDocTypeEnum GetEDocTypesToSearch()
 		{
-            BeldeVik.EDocTypeEnum returnVal = 0;
+            VELRONOR.EDocTypeEnum returnVal = 0;
 
 			foreach (string subBase in m_Origins)
 			{
                 switch (subBase)
                 {
                     case "eDoc":
-                        returnVal |= BeldeVik.EDocTypeEnum.enEFile;
+                        returnVal |= VELRONOR.EDocTypeEnum.ETYPE_Efile;
                         break;
                     case "Email":
-                        returnVal = returnVal | BeldeVik.EDocTypeEnum.enEMail;
+                        returnVal = returnVal | VELRONOR.EDocTypeEnum.ETYPE_Email;
                         break;
                     case "Attachment":
-                        returnVal |= BeldeVik.EDocTypeEnum.enEAttachment;
+                        returnVal |= VELRONOR.EDocTypeEnum.ETYPE_Attachment;
                         break;
                 }
 			}
@@ -327,7 +324,7 @@ namespace Midania.BusinessLogic
                     {
                         throw new System.Exception("Cannot find valid eDoc for record.");
                     }
-                    if (eDoc.EDocType == SLTData.EDocTypeEnum.enEMail)
+                    if (eDoc.EDocType == SLTData.EDocTypeEnum.ETYPE_Email)
                     {
                         return (true);
                     }
@@ -350,7 +347,7 @@ namespace Midania.BusinessLogic
             string textExtract = string.Empty;
             try
             {
-                textExtract = GetEDocTextExtractForRow(SLTData.TextExtractTypeEnum.enPrimary);
+                textExtract = GetEDocTextExtractForRow(SLTData.TextExtractTypeEnum.TET_Ansi);
             } // try
             catch (System.Runtime.InteropServices.COMException e)
             {
@@ -458,12 +455,12 @@ namespace Midania.BusinessLogic
             boolExists = false;
             switch (eDoc.EDocType)
             {
-                case SLTData.EDocTypeEnum.enEFile:
-                case SLTData.EDocTypeEnum.enEAttachment:
+                case SLTData.EDocTypeEnum.ETYPE_Efile:
+                case SLTData.EDocTypeEnum.ETYPE_Attachment:
                     SLTData.IEFile eFile  = eDoc as SLTData.IEFile;
                     AddEFileExcerpts(eFile , searchResultManager, qParams, xmlTextWriter, ref excerptCount, out hitCount, out boolExists);
                     break;
-                case SLTData.EDocTypeEnum.enEMail:
+                case SLTData.EDocTypeEnum.ETYPE_Email:
                     SLTData.IEMail eMail = eDoc as SLTData.IEMail;
                     AddEMailExcerpts(eMail, searchResultManager, qParams, xmlTextWriter, ref excerptCount, out hitCount, out boolExists);
                     break;
@@ -486,13 +483,13 @@ namespace Midania.BusinessLogic
             string docsMedia = string.Empty;
             switch (eDocType)
             {
-                case SLTData.EDocTypeEnum.enEAttachment:
+                case SLTData.EDocTypeEnum.ETYPE_Attachment:
                     docsMedia = "Attachment";
                     break;
-                case SLTData.EDocTypeEnum.enEFile:
+                case SLTData.EDocTypeEnum.ETYPE_Efile:
                     docsMedia = "eDoc";
                     break;
-                case SLTData.EDocTypeEnum.enEMail:
+                case SLTData.EDocTypeEnum.ETYPE_Email:
                     docsMedia = "Email";
                     break;
             }
@@ -523,7 +520,7 @@ namespace Midania.BusinessLogic
             {
                 try
                 {
-                    textExtract = GetEDocTextExtractForRow(SLTData.TextExtractTypeEnum.enPrimary);	
+                    textExtract = GetEDocTextExtractForRow(SLTData.TextExtractTypeEnum.TET_Ansi);	
 				
                 } // try
                 catch (System.Runtime.InteropServices.COMException e)
@@ -679,13 +676,13 @@ namespace Midania.BusinessLogic
             string docsMedia = string.Empty;
             switch (eDocType)
             {
-                case SLTData.EDocTypeEnum.enEAttachment:
+                case SLTData.EDocTypeEnum.ETYPE_Attachment:
                     docsMedia = "Attachment";
                     break;
-                case SLTData.EDocTypeEnum.enEFile:
+                case SLTData.EDocTypeEnum.ETYPE_Efile:
                     docsMedia = "eDoc";
                     break;
-                case SLTData.EDocTypeEnum.enEMail:
+                case SLTData.EDocTypeEnum.ETYPE_Email:
                     docsMedia = "Email";
                     break;
             }

@@ -1214,7 +1214,7 @@ namespace Midania.BusinessLogic
                 string fieldName = fieldNames[i];
                 VELRONOR.FieldTypeEnum fieldType = coreDS.GetFieldType(fieldName);
 
-                if (fieldType != VELRONOR.FieldTypeEnum.sltFieldPseudoSingleValue)
+                if (fieldType != VELRONOR.FieldTypeEnum.SEFT_MultiEntry)
                 {
                     stringSeparators = stringSeparators + fieldName + "/";
                 }
@@ -1272,7 +1272,7 @@ namespace Midania.BusinessLogic
                         VELRONOR.IFormField coreFF = coreFD.Fields.get_NamedItem(fieldName);
                         if (coreFF != null)
                         {
-                            VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.sltFormFieldPropertyRequired;
+                            VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.FFPE_Required;
                             if (coreFF.get_Property(label))
                             {
                                 stringSeparators = stringSeparators + fieldNames[i]  + "/";
@@ -1292,7 +1292,7 @@ namespace Midania.BusinessLogic
                     VELRONOR.IFormField coreFF = coreFD.Fields.get_NamedItem(issueCol);
                     if (coreFF != null)
                     {
-                        VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.sltFormFieldPropertyRequired;
+                        VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.FFPE_Required;
                         if (coreFF.get_Property(label))
                         {
                             stringSeparators = stringSeparators + issueCol + "/";
@@ -1311,7 +1311,7 @@ namespace Midania.BusinessLogic
                     VELRONOR.IFormField coreFF = coreFD.Fields.get_NamedItem(folderCol);
                     if (coreFF != null)
                     {
-                        VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.sltFormFieldPropertyRequired;
+                        VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.FFPE_Required;
                         if (coreFF.get_Property(label))
                         {
                             stringSeparators = stringSeparators + folderCol + "/";
@@ -1330,7 +1330,7 @@ namespace Midania.BusinessLogic
                     VELRONOR.IFormField coreFF = coreFD.Fields.get_NamedItem(personalfolderCol);
                     if (coreFF != null)
                     {
-                        VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.sltFormFieldPropertyRequired;
+                        VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.FFPE_Required;
                         if (coreFF.get_Property(label))
                         {
                             stringSeparators = stringSeparators + personalfolderCol + "/";
@@ -1349,7 +1349,7 @@ namespace Midania.BusinessLogic
                     VELRONOR.IFormField coreFF = coreFD.Fields.get_NamedItem(groupfolderCol);
                     if (coreFF != null)
                     {
-                        VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.sltFormFieldPropertyRequired;
+                        VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.FFPE_Required;
                         if (coreFF.get_Property(label))
                         {
                             stringSeparators = stringSeparators + groupfolderCol + "/";
@@ -1546,7 +1546,7 @@ namespace Midania.BusinessLogic
                             AddAttribute(theDocument, GroupFoldersFirstLevelElement, "FieldName", m_applicationInfo["GroupFolderColumn"].ToString());
                             FoldersFirstLevelElement.AppendChild(GroupFoldersFirstLevelElement);
                             List<string> groupInfo = new List<string>();
-                            SLTMain.IStringCollection stringCollection = session["MidaniaGroups"] as SLTMain.IStringCollection;
+                            VELRONOR.IStringCollection stringCollection = session["MidaniaGroups"] as VELRONOR.IStringCollection;
                             int count1 = stringCollection.Count;
                             int index = 0;
                             for (; count1 != 0; count1--)
@@ -1823,7 +1823,7 @@ namespace Midania.BusinessLogic
                         VELRONOR.IFormField coreFF = coreFD.Fields.get_NamedItem(formColumnName);
                         if (coreFF != null)
                         {
-                            VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.sltFormFieldPropertyReadOnly;
+                            VELRONOR.FormFieldPropertyEnum label = VELRONOR.FormFieldPropertyEnum.FFPE_ReadOnly;
                             if (coreFF.get_Property(label))
                             {
                                 Readonly = true;

@@ -172,7 +172,7 @@ namespace Midania.BusinessLogic
 			m_Note.Text		= noteText;
 			m_Note.Author	= author;
 
-			SLTMain.ISLTPropertyBag propBag = (new BELDEVIK.DefaultPropertyBag()) as SLTMain.ISLTPropertyBag;
+			VELRONOR.ISLTPropertyBag propBag = (new BELDEVIK.DefaultPropertyBag()) as VELRONOR.ISLTPropertyBag;
 			int i = 0;
 			foreach (string s in issues)
 			{
@@ -261,7 +261,7 @@ namespace Midania.BusinessLogic
 			return notes;
 		}
 
-		private SLTMain.IDateParserConfig GetDateParserConfig()
+		private VELRONOR.IDateParserConfig GetDateParserConfig()
 		{
 			VELRONOR.IDateParserConfig dateParserConfig =(new BELDEVIK.DateParserConfig()) as VELRONOR.IDateParserConfig;
 			FieldValueFormatInfo m_SearchFormatInfo = new FieldValueFormatInfo(m_CaseInfo);
@@ -271,7 +271,7 @@ namespace Midania.BusinessLogic
 			dateParserConfig.FuzzyShortMonthReplacement	= m_SearchFormatInfo.m_DateFormat.m_FuzzyShortMonthReplacement;
 			dateParserConfig.FuzzyLongMonthReplacement	= m_SearchFormatInfo.m_DateFormat.m_FuzzyLongMonthReplacement;
 
-			return dateParserConfig as SLTMain.IDateParserConfig;
+			return dateParserConfig as VELRONOR.IDateParserConfig;
 		}
 
 		public string GetSearchResultsSortField(CaseInformation caseInfo)
@@ -471,7 +471,7 @@ namespace Midania.BusinessLogic
 
 					FieldValueFormatInfo formatInfo = new FieldValueFormatInfo(m_CaseInfo);
 					formatInfo.m_DateFormat.m_FormatDefaultDate = FieldValueFormatInfo.FieldValueFormatDateInfo.m_SaturnDateFormat;
-					SLTMain.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(dateString, formatInfo) as SLTMain.IFuzzyDate;
+					VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(dateString, formatInfo) as VELRONOR.IFuzzyDate;
 
 					return fuzzyDate;
 				}
@@ -576,7 +576,7 @@ namespace Midania.BusinessLogic
 			if (theDate.Length != 0)
 			{
 				formatInfo.m_DateFormat.m_FormatDefaultDate = FieldValueFormatInfo.FieldValueFormatDateInfo.m_SaturnDateFormat;
-				SLTMain.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(m_Note.Date, formatInfo) as SLTMain.IFuzzyDate;
+				VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(m_Note.Date, formatInfo) as VELRONOR.IFuzzyDate;
 				formatInfo.m_DateFormat.Initialize(m_CaseInfo, false);
 				theDate = FieldTypeFormat.FormatDate(fuzzyDate, formatInfo);
 			}
@@ -707,7 +707,7 @@ namespace Midania.BusinessLogic
 			{
 				FieldValueFormatInfo formatInfo = new FieldValueFormatInfo(m_CaseInfo);
 				formatInfo.m_DateFormat.m_FormatDefaultDate = FieldValueFormatInfo.FieldValueFormatDateInfo.m_SaturnDateFormat;
-				SLTMain.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(theDate, formatInfo) as SLTMain.IFuzzyDate;
+				VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(theDate, formatInfo) as VELRONOR.IFuzzyDate;
 				formatInfo.m_DateFormat.Initialize(m_CaseInfo, true);
 				date = FieldTypeFormat.FormatDate(fuzzyDate, formatInfo);
 			}
@@ -813,15 +813,15 @@ namespace Midania.BusinessLogic
                         else
                         {
                             formatInfo.m_DateFormat.m_FormatDefaultDate = FieldValueFormatInfo.FieldValueFormatDateInfo.m_SaturnDateFormat;
-                            SLTMain.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(itemObject as string, formatInfo) as SLTMain.IFuzzyDate;
+                            VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(itemObject as string, formatInfo) as VELRONOR.IFuzzyDate;
                             formatInfo.m_DateFormat.Initialize(m_CaseInfo, true);
                             sortItem = FieldTypeFormat.FormatDate(fuzzyDate, formatInfo);
                         }
                     }
-                    else if (itemObject is SLTMain.IFuzzyDate)
+                    else if (itemObject is VELRONOR.IFuzzyDate)
                     {
                         formatInfo.m_DateFormat.Initialize(m_CaseInfo, true);
-                        sortItem = FieldTypeFormat.FormatDate(itemObject as SLTMain.IFuzzyDate, formatInfo);
+                        sortItem = FieldTypeFormat.FormatDate(itemObject as VELRONOR.IFuzzyDate, formatInfo);
                     }
                     else
                     {
@@ -922,9 +922,9 @@ namespace Midania.BusinessLogic
 		{
 			string tableName = tbName;
 			CoreDatabase coreDatabase = new CoreDatabase(m_CaseInfo, session);
-			WebQueryHandler queryHandler = coreDatabase.GetQueryHandlerForNotes(tableName, BELDEVIK.UnknownColumnHandlingEnum.enumUnknownColumnIgnore, null, null);
+			WebQueryHandler queryHandler = coreDatabase.GetQueryHandlerForNotes(tableName, BELDEVIK.UnknownColumnHandlingEnum.SUC_Discard, null, null);
 
-			queryHandler.SetProperty(VELRONOR.QueryPropertyEnum.enumQueryPropertyReadOnly, true);
+			queryHandler.SetProperty(VELRONOR.QueryPropertyEnum.QP_ReadOnly, true);
 			queryHandler.SetWhere(qParams.AnyText);
 			queryHandler.Query.MaxNumRecords = coreDatabase.MaximumRowsReturned();
 

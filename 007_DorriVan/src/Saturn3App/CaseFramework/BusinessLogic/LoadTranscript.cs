@@ -6,8 +6,6 @@ using BELDEVIK;
 using SLTDATAUTIL;
 using SLTTRANSCRIPTLib;
 
-using Midania.Interop;
-using Midania.Utilities;
 
 namespace Midania.BusinessLogic
 {

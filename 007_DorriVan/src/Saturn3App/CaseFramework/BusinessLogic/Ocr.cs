@@ -5,9 +5,6 @@ using System.IO;
 using System.Globalization;
 using System.Xml;
 
-using Midania.Error;
-using Midania.Shared;
-using Midania.Search;
 using SLTMain;
 using VELRONOR;
 using SLTSearch;

@@ -53,7 +53,7 @@ namespace SLTDataWeb
 
 			ISearchTree pTree   = m_Query.SearchTree;
 			pTree.SearchRoot	= null;
-			this.AddWhere(strWhereClause, FilterConnectorEnum.enOpAnd );
+			this.AddWhere(strWhereClause, FilterConnectorEnum.SEFC_And );
 		}
 
 		public void AddSort( string strSortCol, Midania.BusinessLogic.QueryParameters.DataSourceSortOrder dsSortOrder )

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.IO;
 using System.Xml;
 using SLTMain;
-using Midania.Utilities.Logging;
 using Midania.Xml;
 using Midania.Session;
 
@@ -143,11 +142,11 @@ namespace Midania.BusinessLogic
 			// Build the query parser
 			SLTDataWeb.WebQueryHandler queryHandler = GetQueryHandler( 
 				tableName, 
-				BELDEVIK.UnknownColumnHandlingEnum.enDiscardUnknown,
+				BELDEVIK.UnknownColumnHandlingEnum.SUC_Discard,
 				null,
 				m_DefaultVirtualColumns );
 								
-			queryHandler.SetProperty( VELRONOR.QueryPropertyEnum.enUsePreviewString, true );			
+			queryHandler.SetProperty( VELRONOR.QueryPropertyEnum.QP_UsePreviewString, true );			
 			queryHandler.SetWhere( qParams.AnyText );
 			queryHandler.Query.MaxNumRecords = MaximumRowsReturned();
 			
@@ -209,17 +208,17 @@ namespace Midania.BusinessLogic
 				{
 					case SearchHotFactsEnum.enAll:
 						searchField = new BELDEVIK.DefaultHotFactSearchFieldClass();
-						searchField.SearchType = BELDEVIK.HotFactSearchType.enHotFactsAll;
+						searchField.SearchType = VELRONOR.HotFactSearchType.SHF_MinUsers;
 						searchField.MinNumUsersHotfacting = 1;
 						pSearchField = searchField as VELRONOR.ISearchField;
-						queryHandler.AddWhereField( pSearchField, VELRONOR.FilterConnectorEnum.enOpAnd );
+						queryHandler.AddWhereField( pSearchField, VELRONOR.FilterConnectorEnum.SEFC_And );
 						break;
 					case SearchHotFactsEnum.enMine:
 						searchField = new BELDEVIK.DefaultHotFactSearchFieldClass();
-						searchField.SearchType = BELDEVIK.HotFactSearchType.enHotFactsMine;                                                
+						searchField.SearchType = VELRONOR.HotFactSearchType.SHF_HotfactedByMe;                                                
 						pSearchField = searchField as VELRONOR.ISearchField;
 
-						queryHandler.AddWhereField( pSearchField, VELRONOR.FilterConnectorEnum.enOpAnd );
+						queryHandler.AddWhereField( pSearchField, VELRONOR.FilterConnectorEnum.SEFC_And );
 						break;
 					case SearchHotFactsEnum.enNone:
 					default:
@@ -312,7 +311,7 @@ namespace Midania.BusinessLogic
 			
 			// ensure prior query results are unloaded before another query is done
 			m_RecordSet = null;
-			m_RecordSet = queryHandler.Execute() as SLTMain.ITypedRecordSet;	
+			m_RecordSet = queryHandler.Execute() as VELRONOR.ITypedRecordSet;	
 			session["RecordSet"] = m_RecordSet;
 			m_DefaultQuery = queryHandler.Query as BELDEVIK.DefaultQuery;			
 	
@@ -450,26 +449,24 @@ namespace Midania.BusinessLogic
 
 				switch( fld.Type )
 				{
-					case VELRONOR.FieldTypeEnum.enFuzzyDate:
+					case VELRONOR.FieldTypeEnum.SEFT_Date:
 					{
 						IFuzzyDate theFuzzyDate = m_RecordSet.GetFuzzyDate( strFldName ) as IFuzzyDate;				
 						return theFuzzyDate;
 					}
 
-					case VELRONOR.FieldTypeEnum.enMemo:
-					case VELRONOR.FieldTypeEnum.enText:
+					case VELRONOR.FieldTypeEnum.SEFT_VariableLengthText:
+					case VELRONOR.FieldTypeEnum.SEFT_FixedLengthText:
 						return m_RecordSet.GetPreviewString( strFldName );
 
-					case VELRONOR.FieldTypeEnum.enMultiEntry:
+					case VELRONOR.FieldTypeEnum.SEFT_MultiEntry:
 					{
-						BELDEVIK.IMultiEntry theMultiEntry = m_RecordSet.GetComplexValue( strFldName ) as BELDEVIK.IMultiEntry;
+						VELRONOR.IMultiEntry theMultiEntry = m_RecordSet.GetComplexValue( strFldName ) as VELRONOR.IMultiEntry;
 						return theMultiEntry;
 					}
 					
-					case VELRONOR.FieldTypeEnum.enCounter:
-                    case VELRONOR.FieldTypeEnum.enUnknown:
-                    case VELRONOR.FieldTypeEnum.enBinary:
-					case VELRONOR.FieldTypeEnum.enSortable:
+					case VELRONOR.FieldTypeEnum.SEFT_Int32:
+                    case VELRONOR.FieldTypeEnum.SEFT_Unknown:
 					default:
 		                throw new System.Exception( "Unhandled column type retrieving the Queryable sort item.");
 				}

@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using Midania.Utilities;
 using SLTMain;
 
 namespace Midania.BusinessLogic

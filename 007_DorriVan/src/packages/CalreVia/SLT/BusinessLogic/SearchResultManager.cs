@@ -882,7 +882,7 @@ namespace Midania.BusinessLogic {
 				if (itemId.ToLower(ci).EndsWith("udl")) {
 					objectsToRemove.Add(itemId);
 					DocumentRepositoryCollection doCol = this.m_CaseInfo.DocumentRepositoryCollection();
-					DocumentRepository doRepos = doCol.get_NamedItem(itemId);
+					SLTMain.DocumentRepository doRepos = doCol.get_NamedItem(itemId);
 					IDataSource ds4 = new TypedRecordSetDocumentRepository(m_CaseInfo, doRepos, DocumentRepositoryUdlType.enAny);
 					ds4.RecordSetId = id++;
 					searchableObject = ds4 as IQueryable;

@@ -1,7 +1,6 @@
 using SLTMain;
 using BELDEVIK;
 using Midania.Text;
-using SLTSEARCH;
 using SLTDATAUTIL;
 using VELRONOR;
 using System.Xml;
