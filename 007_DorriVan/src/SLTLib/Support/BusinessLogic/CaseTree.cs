@@ -1159,20 +1159,9 @@ namespace Midania.BusinessLogic
         }
 
         //for Basic Single-Value Fields
-        [DllImport("KERNEL32.DLL", EntryPoint = "GetPrivateProfileStringW", ExactSpelling = true, CharSet = CharSet.Unicode, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-        private static extern int GetPrivateProfileString(string lpAppName,
-                                                      string lpKeyName,
-                                                      string lpDefault,
-                                                      string lpReturnString,
-                                                      int nSize,
-                                                      string lpFilename);
-
         private static string GetIniFileString(string iniFile, string category, string key, string defaultValue) 
         {
-            string data = new string(' ', 1024);
-            GetPrivateProfileString(category, key, defaultValue, data, 1024, iniFile);
-
-            return data.Split('\0')[0];
+            return new IniFile(iniFile).GetPrivateProfileString(category, key, defaultValue);
         }
 
         public string GetSingleValueFieldList(SLTMain.CaseInformation caseInfo)
@@ -1781,8 +1770,7 @@ namespace Midania.BusinessLogic
         //for tagging structure
         private static List<string> GetKeys(string iniFile, string category)
         {
-            string returnString = new string(' ', 32768);
-            GetPrivateProfileString(category, null, null, returnString, 32768, iniFile);
+            string returnString = new IniFile(iniFile).GetPrivateProfileString(category, null);
 
             List<string> retVal = new List<string>(returnString.Split('\0'));
             retVal.RemoveRange(retVal.Count - 2, 2);
