@@ -1,13 +1,43 @@
 // Stand-in declarations for the type libraries of the Blaze ADO database server, standard (ADOSrvr) and
 // Enterprise (ADOSrvrEnt) editions: the interfaces and delegates their interop declarations name and that the
-// imports lack. The two libraries have the same shapes: this file is built into Interop.ADOSrvr, and into
-// Interop.ADOSrvrEnt with ADOSRVRENT defined.
+// imports lack, and the server coclass cBlazeSrvr (there is no server: its members throw). The two libraries have
+// the same shapes: this file is built into Interop.ADOSrvr, and into Interop.ADOSrvrEnt with ADOSRVRENT defined.
+using System;
+using System.Runtime.InteropServices;
+
 #if ADOSRVRENT
 namespace ADOSrvrEnt
 #else
 namespace ADOSrvr
 #endif
 {
+    /// <summary>Coclass interface of the Blaze server (the code creates it with new).</summary>
+#if ADOSRVRENT
+    [ComImport, Guid("9E3EA883-6498-4FA4-AC7E-5B625E6354ED"), CoClass(typeof(cBlazeSrvrClass))]
+#else
+    [ComImport, Guid("AE3B2F1F-A432-4233-A13C-F344D12684E8"), CoClass(typeof(cBlazeSrvrClass))]
+#endif
+    public interface cBlazeSrvr
+    {
+        string ErrorMsg { get; }
+        int ErrorNum { get; }
+        ADODB.Recordset GetWebRecset(string strWhere, string strUdl, string strSort, string strUser, string strPassword);
+        bool ValidateLogin(string strUdl, string strUser, string strPassword);
+    }
+
+    /// <summary>The Blaze server, which runs queries against a document repository; every member needs the server.</summary>
+    public class cBlazeSrvrClass : cBlazeSrvr
+    {
+        public string ErrorMsg => throw new NotImplementedException("cBlazeSrvrClass.ErrorMsg");
+        public int ErrorNum => throw new NotImplementedException("cBlazeSrvrClass.ErrorNum");
+
+        public ADODB.Recordset GetWebRecset(string strWhere, string strUdl, string strSort, string strUser, string strPassword)
+            => throw new NotImplementedException("cBlazeSrvrClass.GetWebRecset");
+
+        public bool ValidateLogin(string strUdl, string strUser, string strPassword)
+            => throw new NotImplementedException("cBlazeSrvrClass.ValidateLogin");
+    }
+
     /// <summary>Version information of the server module.</summary>
     public interface _ModuleInfo
     {

@@ -1,6 +1,12 @@
-// Stand-in declarations for the SLTDATA type library as imported under BELDEVIK: the coclass interfaces and
-// the record event interface that the BELDEVIK declarations and the project's code name and that the import
-// lacks. Built into Interop.BELDEVIK; the interfaces they stand for are VELRONOR's.
+// Stand-in declarations for the SLTDATA type library as imported under BELDEVIK: the coclasses the project's code
+// creates, their coclass interfaces and the interfaces only BELDEVIK names. Built into Interop.BELDEVIK, which sees
+// VELRONOR (the interfaces the coclasses implement) through a global using. Value holders keep what is put in them;
+// everything that needs a case database or the search engine throws.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
 namespace BELDEVIK
 {
     /// <summary>Coclass interface of the default query.</summary>
@@ -8,19 +14,396 @@ namespace BELDEVIK
     {
     }
 
-    /// <summary>Coclass interface of the default property bag.</summary>
+    /// <summary>The default query: table name and row limit are held, the rest needs the case database.</summary>
+    public class DefaultQueryClass : DefaultQuery
+    {
+        public string TableName { get; set; }
+        public int MaxNumRecords { get; set; }
+        public ISearchTree SearchTree => throw new NotImplementedException("DefaultQueryClass.SearchTree");
+        public ISortOrderCollection SortCollection => throw new NotImplementedException("DefaultQueryClass.SortCollection");
+        public IVirtualColumnCollection VirtualColumns => throw new NotImplementedException("DefaultQueryClass.VirtualColumns");
+        public void AppendSort(ISortOrder pSortOrder) => throw new NotImplementedException("DefaultQueryClass.AppendSort");
+        public void ClearSort() => throw new NotImplementedException("DefaultQueryClass.ClearSort");
+        public object get_Property(QueryPropertyEnum eProperty) => throw new NotImplementedException("DefaultQueryClass.get_Property");
+        public void set_Property(QueryPropertyEnum eProperty, object vtValue)
+            => throw new NotImplementedException("DefaultQueryClass.set_Property");
+    }
+
+    /// <summary>Coclass interface of the default property bag (the code creates it with new).</summary>
+    [ComImport, Guid("7E749FB2-EC44-4A42-971E-873DEB20CCEC"), CoClass(typeof(DefaultPropertyBagClass))]
     public interface DefaultPropertyBag : ISLTPropertyBag
     {
     }
 
+    /// <summary>Named string values (names compare without case); Read gives null for a name never written.</summary>
+    public class DefaultPropertyBagClass : DefaultPropertyBag
+    {
+        private readonly Dictionary<string, string> m_Values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        public void Write(string bstrName, string bstrValue) => m_Values[bstrName] = bstrValue;
+        public string Read(string bstrName) => m_Values.TryGetValue(bstrName, out string value) ? value : null;
+    }
+
+    /// <summary>A list of strings.</summary>
+    public class DefaultStringCollectionClass : IStringCollection
+    {
+        private readonly List<string> m_Items = new List<string>();
+
+        public int Count => m_Items.Count;
+        public string this[int inIndex] => m_Items[inIndex];
+        public void Add(string bstrItem) => m_Items.Add(bstrItem);
+        public void Remove(int inIndex) => m_Items.RemoveAt(inIndex);
+        public void RemoveAll() => m_Items.Clear();
+    }
+
+    /// <summary>The entries of a multi-entry field value.</summary>
+    public class DefaultMultiEntryClass : IMultiEntry, IStringCollection
+    {
+        private readonly List<string> m_Items = new List<string>();
+
+        public FieldTypeEnum Type => throw new NotImplementedException("DefaultMultiEntryClass.Type");
+        public int Count => m_Items.Count;
+        public string this[int lIndex] { get => m_Items[lIndex]; set => m_Items[lIndex] = value; }
+        public void Add(string bstrItem) => m_Items.Add(bstrItem);
+        public void Remove(int inIndex) => m_Items.RemoveAt(inIndex);
+        public void RemoveAll() => m_Items.Clear();
+
+        public void Insert(MultiLookupLocationEnum eIndex, string bstrItem)
+        {
+            int index = eIndex == MultiLookupLocationEnum.SML_EOF ? m_Items.Count : eIndex == MultiLookupLocationEnum.SML_BOF ? 0 : (int)eIndex;
+            m_Items.Insert(index, bstrItem);
+        }
+    }
+
+    /// <summary>A date with month, day and year (each may be unknown) and its text forms.</summary>
+    public interface ISLTDate
+    {
+        void SetValues(int lMonth, int lDay, int lYear);
+        void Parse(string bstrDate, string bstrFormat, string bstrNumeric, string bstrShortMonth, string bstrLongMonth);
+        string ToString(string bstrFormat, string bstrNumeric, string bstrShortMonth, string bstrLongMonth);
+    }
+
+    /// <summary>A time with hour, minute and second (each may be unknown) and its text forms.</summary>
+    public interface ISLTTime
+    {
+        int Hour { set; }
+        int Minute { set; }
+        int Second { set; }
+        void PutValues(int lHour, int lMinute, int lSecond);
+        void Parse(string bstrTime, string bstrFormat, string bstrReplacement);
+        string ToString(string bstrFormat, string bstrReplacement);
+    }
+
+    /// <summary>A fuzzy date: holds its parts; parsing and formatting need the date engine.</summary>
+    public class DefaultFuzzyDateClass : IFuzzyDate, ISLTDate
+    {
+        public int Month { get; set; }
+        public int Day { get; set; }
+        public int Year { get; set; }
+
+        public void SetValues(int lMonth, int lDay, int lYear)
+        {
+            Month = lMonth;
+            Day = lDay;
+            Year = lYear;
+        }
+
+        public void Parse(string bstrDate, string bstrFormat, string bstrNumeric, string bstrShortMonth, string bstrLongMonth)
+            => throw new NotImplementedException("DefaultFuzzyDateClass.Parse");
+
+        public string ToString(string bstrFormat, string bstrNumeric, string bstrShortMonth, string bstrLongMonth)
+            => throw new NotImplementedException("DefaultFuzzyDateClass.ToString");
+    }
+
+    /// <summary>A fuzzy time: holds its parts; parsing and formatting need the date engine.</summary>
+    public class DefaultFuzzyTimeClass : IFuzzyTime, ISLTTime
+    {
+        public int Hour { get; set; }
+        public int Minute { get; set; }
+        public int Second { get; set; }
+
+        public void PutValues(int lHour, int lMinute, int lSecond)
+        {
+            Hour = lHour;
+            Minute = lMinute;
+            Second = lSecond;
+        }
+
+        public void GetValues(out int plHour, out int plMinute, out int plSecond)
+        {
+            plHour = Hour;
+            plMinute = Minute;
+            plSecond = Second;
+        }
+
+        public void Parse(string bstrTime, string bstrFormat, string bstrReplacement)
+            => throw new NotImplementedException("DefaultFuzzyTimeClass.Parse");
+        public string ToString(string bstrFormat, string bstrReplacement)
+            => throw new NotImplementedException("DefaultFuzzyTimeClass.ToString");
+    }
+
+    /// <summary>Coclass interface of the date parser configuration (the code creates it with new).</summary>
+    [ComImport, Guid("3DEF358E-7ABD-4474-88C6-6F49D36162FE"), CoClass(typeof(DateParserConfigClass))]
+    public interface DateParserConfig : IDateParserConfig
+    {
+    }
+
+    /// <summary>The date formats a date parser works with.</summary>
+    public class DateParserConfigClass : DateParserConfig
+    {
+        public string DisplayFormat { get; set; }
+        public string FuzzyNumericReplacement { get; set; }
+        public string FuzzyShortMonthReplacement { get; set; }
+        public string FuzzyLongMonthReplacement { get; set; }
+
+        public void Copy(IDateParserConfig pSource)
+        {
+            DisplayFormat = pSource.DisplayFormat;
+            FuzzyNumericReplacement = pSource.FuzzyNumericReplacement;
+            FuzzyShortMonthReplacement = pSource.FuzzyShortMonthReplacement;
+            FuzzyLongMonthReplacement = pSource.FuzzyLongMonthReplacement;
+        }
+    }
+
+    /// <summary>Coclass interface of a table definition as the quick-search parser takes it.</summary>
+    public interface DefaultTableDef : ITableDef
+    {
+    }
+
+    /// <summary>Coclass interface of the alias map that guesses column aliases from a table definition.</summary>
+    public interface LikelyAliasMap
+    {
+        DefaultTableDef SourceTableDef { set; }
+    }
+
+    /// <summary>The likely-alias map: holds its table definition.</summary>
+    public class LikelyAliasMapClass : LikelyAliasMap
+    {
+        public DefaultTableDef SourceTableDef { get; set; }
+    }
+
+    /// <summary>The quick-search parser's own settings.</summary>
+    public interface IDefaultQuickSearchQueryParser
+    {
+        LikelyAliasMap ColumnAliases { set; }
+        DefaultTableDef SourceTableDef { set; }
+        UnknownColumnHandlingEnum UnknownColumnHandling { set; }
+        void AddDiscardColumns(DefaultTableDef pTableDef);
+    }
+
+    /// <summary>The quick-search parser: holds its settings; parsing needs the search engine.</summary>
+    public class QuickSearchQueryParserClass : IDefaultQuickSearchQueryParser, IQuickSearchWhereClauseParser, IQuickSearchSortClauseParser,
+        IDateParseInitialize, IQuerySyntaxProvider, IFullBooleanProcessor
+    {
+        private readonly List<DefaultTableDef> m_DiscardColumns = new List<DefaultTableDef>();
+
+        public LikelyAliasMap ColumnAliases { get; set; }
+        public DefaultTableDef SourceTableDef { get; set; }
+        public UnknownColumnHandlingEnum UnknownColumnHandling { get; set; }
+        public IDateParserConfig DateParserConfig { get; } = new DateParserConfigClass();
+        public void AddDiscardColumns(DefaultTableDef pTableDef) => m_DiscardColumns.Add(pTableDef);
+        public IQuery ParseWhereClause(string bstrWhereClause)
+            => throw new NotImplementedException("QuickSearchQueryParserClass.ParseWhereClause");
+        public ISortOrderCollection ParseSortClause(string bstrSortClause)
+            => throw new NotImplementedException("QuickSearchQueryParserClass.ParseSortClause");
+        public IQuerySyntax GetQuerySyntaxForTable(ITableDef pTableDef)
+            => throw new NotImplementedException("QuickSearchQueryParserClass.GetQuerySyntaxForTable");
+        public IFullBooleanItemCollection GetFullBooleanItemsForQuery(IQuery pQuery)
+            => throw new NotImplementedException("QuickSearchQueryParserClass.GetFullBooleanItemsForQuery");
+    }
+
+    /// <summary>Coclass interface of the e-doc quick-search parser.</summary>
+    public interface EDocQuickSearchParser : IQuickSearchWhereClauseParser
+    {
+        EDocTypeEnum EDocTypeBitmask { set; }
+    }
+
+    /// <summary>The e-doc quick-search parser: holds the e-doc types to search; parsing needs the search engine.</summary>
+    public class EDocQuickSearchParserClass : EDocQuickSearchParser
+    {
+        public EDocTypeEnum EDocTypeBitmask { get; set; }
+        public IQuery ParseWhereClause(string bstrWhereClause)
+            => throw new NotImplementedException("EDocQuickSearchParserClass.ParseWhereClause");
+    }
+
+    /// <summary>Coclass interface of the OCR quick-search parser (the code creates it with new).</summary>
+    [ComImport, Guid("7E660A1E-D485-40B1-B242-A1B71DBFF019"), CoClass(typeof(OCRQuickSearchParserClass))]
+    public interface OCRQuickSearchParser : IQuickSearchWhereClauseParser
+    {
+    }
+
+    /// <summary>The OCR quick-search parser; parsing needs the search engine.</summary>
+    public class OCRQuickSearchParserClass : OCRQuickSearchParser
+    {
+        public IQuery ParseWhereClause(string bstrWhereClause)
+            => throw new NotImplementedException("OCRQuickSearchParserClass.ParseWhereClause");
+    }
+
+    /// <summary>Turns a quick-search phrase into a phrase for the text search engine.</summary>
+    public interface ITextDocQuickSearchTranslator
+    {
+        string TranslateQuickSearch(string bstrQuickSearch);
+    }
+
+    /// <summary>The text-document quick-search translator; translating needs the search engine.</summary>
+    public class TextDocQuickSearchTranslatorClass : ITextDocQuickSearchTranslator
+    {
+        public string TranslateQuickSearch(string bstrQuickSearch)
+            => throw new NotImplementedException("TextDocQuickSearchTranslatorClass.TranslateQuickSearch");
+    }
+
+    /// <summary>Derives from a query the search string that excerpts a field.</summary>
+    public interface IDBFieldSearcher
+    {
+        DefaultQuery Query { set; }
+        string GetExcerptSearchString(string bstrFieldName);
+    }
+
+    /// <summary>Coclass interface of the field searcher (the code creates it with new).</summary>
+    [ComImport, Guid("84316A71-F552-4360-9B8A-5EB2149CF1D0"), CoClass(typeof(DBFieldSearcherClass))]
+    public interface DBFieldSearcher : IDBFieldSearcher
+    {
+    }
+
+    /// <summary>The field searcher: holds its query; deriving the search string needs the search engine.</summary>
+    public class DBFieldSearcherClass : DBFieldSearcher
+    {
+        public DefaultQuery Query { get; set; }
+        public string GetExcerptSearchString(string bstrFieldName)
+            => throw new NotImplementedException("DBFieldSearcherClass.GetExcerptSearchString");
+    }
+
+    /// <summary>Coclass interface of the hot-fact condition of a query.</summary>
+    public interface DefaultHotFactSearchField : ISearchField
+    {
+        HotFactSearchType SearchType { set; }
+        int MinNumUsersHotfacting { set; }
+    }
+
+    /// <summary>A hot-fact condition: which hot facts and how many users must have set them.</summary>
+    public class DefaultHotFactSearchFieldClass : DefaultHotFactSearchField
+    {
+        public HotFactSearchType SearchType { get; set; }
+        public int MinNumUsersHotfacting { get; set; }
+    }
+
+    /// <summary>An alert search: the row limit is held; the searches by alert type need the case database.</summary>
+    public class DefaultAlertSearchClass : IAlertSearch
+    {
+        public int MaxNumResults { get; set; }
+        public IAlertTypeSearchBag AlertTypeSearches => throw new NotImplementedException("DefaultAlertSearchClass.AlertTypeSearches");
+    }
+
+    /// <summary>The search for one alert type: the type and the days around today.</summary>
+    public class DefaultAlertTypeSearchClass : IAlertTypeSearch
+    {
+        public AlertTypeEnum AlertType { get; set; }
+        public int RelativeStartDays { get; set; }
+        public int RelativeEndDays { get; set; }
+    }
+
+    /// <summary>One sort order: column, virtual column and direction.</summary>
+    public class DefaultSortOrderClass : ISortOrder
+    {
+        public SortableVirtualColumnEnum VirtualColumn { get; set; }
+        public string ColumnName { get; set; }
+        public SortOrderEnum SortOrder { get; set; }
+    }
+
+    /// <summary>A list of sort orders.</summary>
+    public class DefaultSortOrderCollectionClass : ISortOrderCollection
+    {
+        private readonly List<object> m_Items = new List<object>();
+
+        public int Count => m_Items.Count;
+        public object this[int inIndex] => m_Items[inIndex];
+        public void Add(object inItem) => m_Items.Add(inItem);
+        public void Remove(int inIndex) => m_Items.RemoveAt(inIndex);
+        public IEnumerator GetEnumerator() => m_Items.GetEnumerator();
+    }
+
+    /// <summary>The field (or virtual column) a tally counts.</summary>
+    public class DefaultTallyFieldClass : ITallyField
+    {
+        public TallyableVirtualColumnEnum VirtualColumn { get; set; }
+        public string FieldName { get; set; }
+    }
+
+    /// <summary>A log file that indexers write to.</summary>
+    public class FileLogClass : ILog
+    {
+    }
+
+    /// <summary>A review set as read back: id, name and type.</summary>
+    public interface IReviewSetInfo
+    {
+        string ReviewSetID { get; }
+        string ReviewSetName { get; }
+        ReviewSetTypeEnum ReviewSetType { get; }
+    }
+
+    /// <summary>A review set: a saved query (table, form, where and sort clauses) of a user.</summary>
+    public interface IReviewSet
+    {
+        string ReviewSetID { get; set; }
+        string ReviewSetName { get; set; }
+        ReviewSetTypeEnum ReviewSetType { get; set; }
+        string UserName { get; set; }
+        string TableName { get; set; }
+        string FormName { get; set; }
+        string WhereClause { get; set; }
+        string SortClause { get; set; }
+    }
+
     /// <summary>Coclass interface of a review set.</summary>
-    public interface DefaultReviewSet
+    public interface DefaultReviewSet : IReviewSet
     {
     }
 
     /// <summary>Coclass interface of a review set's summary.</summary>
-    public interface DefaultReviewSetInfo
+    public interface DefaultReviewSetInfo : IReviewSetInfo
     {
+    }
+
+    /// <summary>A review set's fields.</summary>
+    public class DefaultReviewSetClass : DefaultReviewSet
+    {
+        public string ReviewSetID { get; set; }
+        public string ReviewSetName { get; set; }
+        public ReviewSetTypeEnum ReviewSetType { get; set; }
+        public string UserName { get; set; }
+        public string TableName { get; set; }
+        public string FormName { get; set; }
+        public string WhereClause { get; set; }
+        public string SortClause { get; set; }
+    }
+
+    /// <summary>Reads, saves and deletes the review sets of a case.</summary>
+    public interface IReviewSetManager
+    {
+        void Initialize(string bstrInstallPath, string bstrCasePath);
+        DefaultReviewSet GetReviewSet(string bstrReviewSetID);
+        void PutReviewSet(DefaultReviewSet pReviewSet, bool bOverwrite);
+        void DeleteReviewSet(string bstrReviewSetID);
+        IReviewSetInfoCollection GetAllReviewSetInfo();
+        IReviewSetInfoCollection GetUsersReviewSetInfo(string bstrUserName);
+    }
+
+    /// <summary>The review-set manager; every member needs the case database.</summary>
+    public class DefaultReviewSetManagerClass : IReviewSetManager
+    {
+        public void Initialize(string bstrInstallPath, string bstrCasePath)
+            => throw new NotImplementedException("DefaultReviewSetManagerClass.Initialize");
+        public DefaultReviewSet GetReviewSet(string bstrReviewSetID)
+            => throw new NotImplementedException("DefaultReviewSetManagerClass.GetReviewSet");
+        public void PutReviewSet(DefaultReviewSet pReviewSet, bool bOverwrite)
+            => throw new NotImplementedException("DefaultReviewSetManagerClass.PutReviewSet");
+        public void DeleteReviewSet(string bstrReviewSetID)
+            => throw new NotImplementedException("DefaultReviewSetManagerClass.DeleteReviewSet");
+        public IReviewSetInfoCollection GetAllReviewSetInfo()
+            => throw new NotImplementedException("DefaultReviewSetManagerClass.GetAllReviewSetInfo");
+        public IReviewSetInfoCollection GetUsersReviewSetInfo(string bstrUserName)
+            => throw new NotImplementedException("DefaultReviewSetManagerClass.GetUsersReviewSetInfo");
     }
 
     /// <summary>Events of a record whose fields are being changed.</summary>

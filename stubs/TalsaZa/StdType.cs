@@ -1,9 +1,18 @@
 // Stand-in for the OLE standard types library (stdole, imported as StdType): the picture interface that the
-// imaging control's declarations take and hand back. Built into Interop.TalsaZa.
+// imaging control's declarations take and hand back, and the font interface of the control's Font property.
+// Built into Interop.TalsaZa.
 namespace StdType
 {
     /// <summary>An OLE picture object.</summary>
     public interface IPictureDisp
     {
+    }
+
+    /// <summary>An OLE font object (its size in points is a currency value).</summary>
+    public interface IFontDisp
+    {
+        string Name { get; set; }
+        decimal Size { get; set; }
+        bool Bold { get; set; }
     }
 }

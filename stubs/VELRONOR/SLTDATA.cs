@@ -1,6 +1,6 @@
 // Stand-in declarations for the SLTDATA type library (imported as VELRONOR): the interfaces that the
-// interop declarations of 002_Swhistle and 001_C name and that neither import holds. Built into
-// Interop.VELRONOR. Members are the ones the declarations and the project's code call.
+// interop declarations of 002_Swhistle and 001_C or the project's code name and that neither import holds.
+// Built into Interop.VELRONOR. Members are the ones the declarations and the project's code call.
 using System;
 using System.Collections;
 
@@ -31,7 +31,7 @@ namespace VELRONOR
         IRecordSetFieldCollection Fields { get; }
         bool get_IsFieldNull(object vtColumn);
         void Close();
-        VirtualColumnAvailableEnum get_VirtualColumnValue(VirtualColumnEnum eCol, out object vtValue);
+        VirtualColumnAvailableEnum get_VirtualColumnValue(VirtualColumnEnum eCol, ref object vtValue);
     }
 
     /// <summary>A record set whose current row can be changed.</summary>
@@ -93,6 +93,85 @@ namespace VELRONOR
     {
         string TableName { get; set; }
         int MaxNumRecords { get; set; }
+        ISearchTree SearchTree { get; }
+        ISortOrderCollection SortCollection { get; }
+        IVirtualColumnCollection VirtualColumns { get; }
+        void AppendSort(ISortOrder pSortOrder);
+        void ClearSort();
+        object get_Property(QueryPropertyEnum eProperty);
+        void set_Property(QueryPropertyEnum eProperty, object vtValue);
+    }
+
+    /// <summary>The WHERE tree of a query: condition nodes joined by connectors.</summary>
+    public interface ISearchTree
+    {
+        ISearchField SearchRoot { get; set; }
+        void AppendSearchField(ISearchField pSearchField, FilterConnectorEnum eConnector);
+    }
+
+    /// <summary>Parses quick-search text into a query.</summary>
+    public interface IQuickSearchWhereClauseParser
+    {
+        IQuery ParseWhereClause(string bstrWhereClause);
+    }
+
+    /// <summary>Parses a sort clause into sort orders.</summary>
+    public interface IQuickSearchSortClauseParser
+    {
+        ISortOrderCollection ParseSortClause(string bstrSortClause);
+    }
+
+    /// <summary>Date formats a date parser works with.</summary>
+    public interface IDateParserConfig
+    {
+        string DisplayFormat { get; set; }
+        string FuzzyNumericReplacement { get; set; }
+        string FuzzyShortMonthReplacement { get; set; }
+        string FuzzyLongMonthReplacement { get; set; }
+        void Copy(IDateParserConfig pSource);
+    }
+
+    /// <summary>An object that parses dates with a date parser configuration.</summary>
+    public interface IDateParseInitialize
+    {
+        IDateParserConfig DateParserConfig { get; }
+    }
+
+    /// <summary>Date formats an object that prints dates works with.</summary>
+    public interface IDateFormatterConfig
+    {
+        string DisplayFormat { set; }
+        string FuzzyNumericReplacement { set; }
+        string FuzzyShortMonthReplacement { set; }
+        string FuzzyLongMonthReplacement { set; }
+    }
+
+    /// <summary>Query syntax help: the operators each column of a table accepts.</summary>
+    public interface IQuerySyntax
+    {
+        int Count { get; }
+        IQuerySyntaxItemCollection this[int lIndex] { get; }
+    }
+
+    /// <summary>The operators one column accepts.</summary>
+    public interface IQuerySyntaxItemCollection
+    {
+        string FieldName { get; }
+        int Count { get; }
+        IQuerySyntaxItem this[int lIndex] { get; }
+    }
+
+    /// <summary>One operator of the query syntax.</summary>
+    public interface IQuerySyntaxItem
+    {
+        string Description { get; }
+        string Operator { get; }
+    }
+
+    /// <summary>Gives the query syntax of a table.</summary>
+    public interface IQuerySyntaxProvider
+    {
+        IQuerySyntax GetQuerySyntaxForTable(ITableDef pTableDef);
     }
 
     /// <summary>A condition node of a query's search tree.</summary>
@@ -104,17 +183,91 @@ namespace VELRONOR
     public interface ISLTPropertyBag
     {
         void Write(string bstrName, string bstrValue);
+        string Read(string bstrName);
     }
 
     /// <summary>Creates the data-layer objects of an open database.</summary>
     public interface IDataObjectFactory
     {
         object GetDataObject(ObjectTypeEnum eType);
+        ISchemaReader GetSchemaReader();
+        IQueryHandler GetQueryHandler();
+    }
+
+    /// <summary>Reads the schema of a database: tables, columns, row counts.</summary>
+    public interface ISchemaReader
+    {
+        ITableDef GetTableDef(string bstrTableName, bool bIncludeVirtual);
+        int GetTableRowCount(string bstrTableName, bool bApproximate);
+        bool TableExists(string bstrTableName);
+        bool TableHasField(string bstrTableName, string bstrFieldName);
+    }
+
+    /// <summary>Reads the system information of a database.</summary>
+    public interface IDBSysInfoReader
+    {
+    }
+
+    /// <summary>Hot facts: rows a user has flagged.</summary>
+    public interface IHotFactManager
+    {
+        bool IsTableHotFactable(string bstrTableName);
+        bool IsRowHotFactedByCurrentUser(ITypedRecordSet pRecordSet);
+        void SetHotFactForRow(ITypedRecordSet pRecordSet, bool bHotFact);
+    }
+
+    /// <summary>A record set whose current row can be deleted.</summary>
+    public interface IDeletableRecordSet
+    {
+        void DeleteCurrentRow();
+    }
+
+    /// <summary>Gives the form descriptions and the meta columns of the tables.</summary>
+    public interface IFormDescriptionProvider
+    {
+        IFormDescription GetFormDescription(string bstrFormName);
+        ITableFieldCollection get_TableFieldCollection(string bstrTableName);
     }
 
     /// <summary>The description of a form: its fields and their properties.</summary>
     public interface IFormDescription
     {
+        IFormFieldCollection Fields { get; }
+        ILookupDescriptions get_Lookups(IFormField pField);
+    }
+
+    /// <summary>The fields of a form.</summary>
+    public interface IFormFieldCollection
+    {
+        int Count { get; }
+        IFormField this[string bstrName] { get; }
+        IFormField get_Item(int lIndex);
+        IFormField get_NamedItem(string bstrName);
+        bool ItemExists(string bstrName);
+    }
+
+    /// <summary>A field of a form.</summary>
+    public interface IFormField
+    {
+        string Name { get; }
+        bool get_Property(FormFieldPropertyEnum eProperty);
+    }
+
+    /// <summary>The lookup tables of a form field.</summary>
+    public interface ILookupDescriptions
+    {
+        int Count { get; }
+        ILookupDescription this[int lIndex] { get; }
+        ILookupDescription get_LookupDescription(int lIndex);
+    }
+
+    /// <summary>A lookup table: its table, column, key and value columns.</summary>
+    public interface ILookupDescription
+    {
+        string LookupTable { get; }
+        string Column { get; }
+        string Key { get; }
+        string Value { get; }
     }
 
     public interface IFormDescriptionAdmin

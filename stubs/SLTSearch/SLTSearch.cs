@@ -1,0 +1,178 @@
+// Stand-in for the SLTSearch type library (the text search engine): the excerpter, the text encoder, the text
+// format spec and the translators from quick-search text to SQL or repository queries. Built into the SLTMain
+// stand-in assembly. Settings are held; searching, excerpting, encoding and translating need the search engine.
+using System;
+
+namespace SLTSearch
+{
+    /// <summary>How a text is encoded in excerpts and highlighted strings.</summary>
+    public enum EncodingEnum
+    {
+        enXML = 0,
+        enBase64Encoding = 1,
+        enEnca_Unicode = 2
+    }
+
+    /// <summary>How the words of a query must be near each other.</summary>
+    public enum ProximityModeEnum
+    {
+        enPMDontExceed = 0,
+        enPMWords = 1,
+        enMultipleDocProximity = 2,
+        enMultipleDocSameFieldProximity = 3
+    }
+
+    /// <summary>How page breaks in a text are found.</summary>
+    public enum PageBreakModeEnum
+    {
+        enPMKeepPageBreaks = 0
+    }
+
+    /// <summary>How line numbers in a text are found.</summary>
+    public enum LineNumberingModeEnum
+    {
+        enProcessLineNumbers = 0
+    }
+
+    /// <summary>The kind of search a document repository takes.</summary>
+    public enum SearchTargetEnum
+    {
+        saFullText = 0,
+        saQuickSearch = 1,
+        saTran = 2,
+        saQueryUnion = 3
+    }
+
+    /// <summary>How the Saturn translator quotes values.</summary>
+    public enum SaturnQuoteMode
+    {
+        saQuoteModeNone = 0
+    }
+
+    /// <summary>A place in a text: page, line on the page, line in the text and character on the line.</summary>
+    public interface TextPosition
+    {
+        int LogicalPageNum { get; }
+        int LogicalLineNum { get; }
+        int AbsoluteLineNum { get; }
+        int CharacterOffset { get; }
+    }
+
+    /// <summary>A search hit: where it starts and ends.</summary>
+    public interface SearchHit
+    {
+        TextPosition StartPosition { get; }
+        TextPosition EndPosition { get; }
+    }
+
+    /// <summary>An excerpt around a hit: its text and where the hit starts.</summary>
+    public interface IExcerpt
+    {
+        string Text { get; }
+        TextPosition HitStartLocation { get; }
+    }
+
+    /// <summary>How a text is laid out in pages and numbered lines.</summary>
+    public interface ITextFormatSpec
+    {
+        PageBreakModeEnum PageBreakMode { set; }
+        LineNumberingModeEnum LineNumberingMode { set; }
+    }
+
+    /// <summary>Coclass interface of the text format spec.</summary>
+    public interface TextFormatSpec : ITextFormatSpec
+    {
+    }
+
+    /// <summary>The text format spec: holds its modes (also usable where SLTDATA takes a text format).</summary>
+    public class TextFormatSpecClass : TextFormatSpec, VELRONOR.ITextFormatSpec
+    {
+        public PageBreakModeEnum PageBreakMode { get; set; }
+        public LineNumberingModeEnum LineNumberingMode { get; set; }
+    }
+
+    /// <summary>Finds the hits of a query in a text and cuts excerpts around them.</summary>
+    public interface IExcerpter
+    {
+        TextFormatSpec TextFormat { set; }
+        EncodingEnum ExcerptEncoding { set; }
+        ProximityModeEnum ProximityMode { set; }
+        int Proximity { set; }
+        string SearchString { set; }
+        void SetTextString(string bstrText);
+        IExcerpt GetExcerpt(short nRadius, short nMaxLines, bool bHighlight, string bstrHitStart, string bstrHitEnd);
+        string HighlightStr(string bstrText, string bstrSearchString, string bstrHitStart, string bstrHitEnd);
+    }
+
+    /// <summary>The excerpter: holds its settings and text; finding hits needs the search engine.</summary>
+    public class ExcerpterClass : IExcerpter
+    {
+        private string m_Text;
+
+        public TextFormatSpec TextFormat { get; set; }
+        public EncodingEnum ExcerptEncoding { get; set; }
+        public ProximityModeEnum ProximityMode { get; set; }
+        public int Proximity { get; set; }
+        public string SearchString { get; set; }
+        public void SetTextString(string bstrText) => m_Text = bstrText;
+
+        public IExcerpt GetExcerpt(short nRadius, short nMaxLines, bool bHighlight, string bstrHitStart, string bstrHitEnd)
+            => throw new NotImplementedException("ExcerpterClass.GetExcerpt");
+
+        public string HighlightStr(string bstrText, string bstrSearchString, string bstrHitStart, string bstrHitEnd)
+            => throw new NotImplementedException("ExcerpterClass.HighlightStr");
+    }
+
+    /// <summary>Encodes a text (XML, Base64, Unicode) the way the excerpter does.</summary>
+    public interface ITextEncoder
+    {
+        string EncodeString(string bstrText, EncodingEnum eEncoding);
+    }
+
+    /// <summary>The text encoder of the search engine.</summary>
+    public class TextEncoderClass : ITextEncoder
+    {
+        public string EncodeString(string bstrText, EncodingEnum eEncoding)
+            => throw new NotImplementedException("TextEncoderClass.EncodeString");
+    }
+
+    /// <summary>Turns quick-search text into the WHERE clause of a database.</summary>
+    public interface IDBQuickSearchTranslator
+    {
+        string ColumnAliases { set; }
+        string ColumnNames { set; }
+        string TranslateSearch(string bstrQuickSearch);
+    }
+
+    /// <summary>The quick-search translator for Saturn databases: holds its settings; translating needs the search engine.</summary>
+    public class SaturnQuickSearchTranslatorClass : IDBQuickSearchTranslator
+    {
+        public SaturnQuoteMode QuoteMode { get; set; }
+        public string ColumnAliases { get; set; }
+        public string ColumnNames { get; set; }
+        public string TranslateSearch(string bstrQuickSearch)
+            => throw new NotImplementedException("SaturnQuickSearchTranslatorClass.TranslateSearch");
+    }
+
+    /// <summary>The quick-search translator for Access databases: holds its settings; translating needs the search engine.</summary>
+    public class AccessQuickSearchTranslatorClass : IDBQuickSearchTranslator
+    {
+        public string ColumnAliases { get; set; }
+        public string ColumnNames { get; set; }
+        public string TranslateSearch(string bstrQuickSearch)
+            => throw new NotImplementedException("AccessQuickSearchTranslatorClass.TranslateSearch");
+    }
+
+    /// <summary>Turns search text into the query language of a document repository.</summary>
+    public interface IQueryTranslator
+    {
+        string TranslateQuery(SearchTargetEnum eTarget, string bstrSearch, string bstrColumn, string bstrColumnAliases);
+    }
+
+    /// <summary>The repository query translator; translating needs the search engine.</summary>
+    public class QueryTranslatorClass : IQueryTranslator
+    {
+        public string TranslateQuery(SearchTargetEnum eTarget, string bstrSearch, string bstrColumn, string bstrColumnAliases)
+            => throw new NotImplementedException("QueryTranslatorClass.TranslateQuery");
+    }
+}
