@@ -1,0 +1,185 @@
+// Stand-in for the SLTMain COM library (the case server): the transcripts of a case, their links, and
+// the transcript repositories (external transcript databases).
+using System;
+
+namespace SLTMain
+{
+    /// <summary>The transcripts of the case as read through the interface.</summary>
+    public interface ITranscriptCollection
+    {
+        Transcript get_NamedItem(string transcriptId);
+    }
+
+    /// <summary>The transcripts loaded in the case (CaseInformation.TranscriptCollection).</summary>
+    public class TranscriptCollection : ITranscriptCollection
+    {
+        public Transcript this[int index]
+        {
+            get { throw new NotImplementedException("TranscriptCollection.this[]"); }
+        }
+
+        public int NumberOfTranscripts(CaseInformation caseInfo)
+        {
+            throw new NotImplementedException("TranscriptCollection.NumberOfTranscripts");
+        }
+
+        public Transcript get_NamedItem(string transcriptId)
+        {
+            throw new NotImplementedException("TranscriptCollection.get_NamedItem");
+        }
+
+        public string GetTranscriptIDFromName(string name)
+        {
+            throw new NotImplementedException("TranscriptCollection.GetTranscriptIDFromName");
+        }
+
+        public string GetTranscriptIDFromPath(string path)
+        {
+            throw new NotImplementedException("TranscriptCollection.GetTranscriptIDFromPath");
+        }
+    }
+
+    /// <summary>A transcript as read through the interface.</summary>
+    public interface ITranscript
+    {
+        ITranscriptLinkCollection TranscriptLinkCollection { get; }
+    }
+
+    /// <summary>One transcript: its text file, its page layout, its notes and its hit excerpter.</summary>
+    public class Transcript : ITranscript
+    {
+        public string DocumentId
+        {
+            get { throw new NotImplementedException("Transcript.DocumentId"); }
+        }
+
+        public string Name
+        {
+            get { throw new NotImplementedException("Transcript.Name"); }
+        }
+
+        public string Path
+        {
+            get { throw new NotImplementedException("Transcript.Path"); }
+        }
+
+        public int SortOrder
+        {
+            get { throw new NotImplementedException("Transcript.SortOrder"); }
+        }
+
+        public int Pages
+        {
+            get { throw new NotImplementedException("Transcript.Pages"); }
+        }
+
+        public int Preface
+        {
+            get { throw new NotImplementedException("Transcript.Preface"); }
+        }
+
+        public int Preamble
+        {
+            get { throw new NotImplementedException("Transcript.Preamble"); }
+        }
+
+        public int Header
+        {
+            get { throw new NotImplementedException("Transcript.Header"); }
+        }
+
+        public int Margin
+        {
+            get { throw new NotImplementedException("Transcript.Margin"); }
+        }
+
+        public int LinesPerPage
+        {
+            get { throw new NotImplementedException("Transcript.LinesPerPage"); }
+        }
+
+        public ITranscriptLinkCollection TranscriptLinkCollection
+        {
+            get { throw new NotImplementedException("Transcript.TranscriptLinkCollection"); }
+        }
+
+        // dateParserConfig is a VELRONOR.IDateParserConfig, which no declaration holds yet.
+        public NoteCollection get_NoteCollection(CaseInformation caseInfo, object dateParserConfig)
+        {
+            throw new NotImplementedException("Transcript.get_NoteCollection");
+        }
+
+        public void ResetExcerpter(string query, ProximityModeEnum proximityMode, int proximity)
+        {
+            throw new NotImplementedException("Transcript.ResetExcerpter");
+        }
+
+        public string GetExcerpt(short radius, short showQAPairs, ref int page, ref int line, ref int absoluteLine)
+        {
+            throw new NotImplementedException("Transcript.GetExcerpt");
+        }
+    }
+
+    /// <summary>The hyperlinks defined in a transcript.</summary>
+    public interface ITranscriptLinkCollection
+    {
+        ITranscriptLink this[int index] { get; }
+        int NumberOfTranscriptLinks(CaseInformation caseInfo);
+    }
+
+    /// <summary>One hyperlink of a transcript: its action, tooltip and line/offset bounds.</summary>
+    public interface ITranscriptLink
+    {
+        string Action { get; }
+        string Tooltip { get; }
+        void GetLinkBounds(ref int beginLine, ref int beginOffset, ref int endLine, ref int endOffset);
+    }
+
+    /// <summary>The transcript repositories of the case (CaseInformation.TranscriptRepositoryCollection).</summary>
+    public class TranscriptRepositoryCollection
+    {
+        public TranscriptRepository this[int index]
+        {
+            get { throw new NotImplementedException("TranscriptRepositoryCollection.this[]"); }
+        }
+
+        public int NumberOfTranscriptRepositories(CaseInformation caseInfo)
+        {
+            throw new NotImplementedException("TranscriptRepositoryCollection.NumberOfTranscriptRepositories");
+        }
+
+        public TranscriptRepository get_NamedItem(string repositoryId)
+        {
+            throw new NotImplementedException("TranscriptRepositoryCollection.get_NamedItem");
+        }
+    }
+
+    /// <summary>One transcript repository and the stored credentials of a user for it.</summary>
+    public class TranscriptRepository
+    {
+        public string Name
+        {
+            get { throw new NotImplementedException("TranscriptRepository.Name"); }
+        }
+
+        public string UDL
+        {
+            get { throw new NotImplementedException("TranscriptRepository.UDL"); }
+        }
+
+        public string UserName
+        {
+            get { throw new NotImplementedException("TranscriptRepository.UserName"); }
+        }
+
+        public string Password
+        {
+            get { throw new NotImplementedException("TranscriptRepository.Password"); }
+        }
+
+        public void LoadUserNamePassword(string userName, string repositoryId)
+        {
+            throw new NotImplementedException("TranscriptRepository.LoadUserNamePassword");
+        }
+    }
+}
