@@ -67,7 +67,7 @@ namespace Midania.Web.UI
         permissions = cases.Permissions();
       }
 
-      bool ViewNetStatus = permissions.HasRight( SLTMain.RemotePermissionEnum.RemotePermViewNetStatus );
+      bool ViewNetStatus = permissions.HasRight( SLTMain.RemotePermissionEnum.PermSvrStatus );
       bool AdministerNetStatus = permissions.HasRight( SLTMain.RemotePermissionEnum.RemotePermAdminNetStatus );
 
       if ( !ViewNetStatus && !AdministerNetStatus )

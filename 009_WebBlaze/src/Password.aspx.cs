@@ -67,7 +67,7 @@ namespace Midania.Web.UI
           AuthenicatorResultType result = auth.Update(User.Identity.Name, oldPassword.Text, newPassword.Text);
           switch (result)
           {
-            case AuthenicatorResultType.ResponseSuccess:
+            case AuthenicatorResultType.AuthenticatorSuccessWithAD:
               ResultsLabel.Text = "You have successfully changed your password.";
               Response.Write("<html><head><script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script></head><body onload=\"document.all.passwordTbl.style.display='none';setTimeout('goHome()',1500);\"></body></html>");
               break;
@@ -75,7 +75,7 @@ namespace Midania.Web.UI
             case AuthenicatorResultType.ResponseFailure:
               ResultsLabel.Text = "Authentication failure while attempting to set password.  Please verify your Old Password is correct.";
               break;
-            case AuthenicatorResultType.ResponseNoLicense:
+            case AuthenicatorResultType.AuthenticatorLicenseFailure:
               ResultsLabel.Text = "Your AD Midania license has been removed.  Please see your System Administrator.";
               break;
             case AuthenicatorResultType.ResponseError:

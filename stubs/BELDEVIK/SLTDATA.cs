@@ -21,7 +21,7 @@ namespace BELDEVIK
         public int MaxNumRecords { get; set; }
         public ISearchTree SearchTree => throw new NotImplementedException("DefaultQueryClass.SearchTree");
         public ISortOrderCollection SortCollection => throw new NotImplementedException("DefaultQueryClass.SortCollection");
-        public IVirtualColumnCollection VirtualColumns => throw new NotImplementedException("DefaultQueryClass.VirtualColumns");
+        public IWritableVirtualColumnCollection VirtualColumns => throw new NotImplementedException("DefaultQueryClass.VirtualColumns");
         public void AppendSort(ISortOrder pSortOrder) => throw new NotImplementedException("DefaultQueryClass.AppendSort");
         public void ClearSort() => throw new NotImplementedException("DefaultQueryClass.ClearSort");
         public object get_Property(QueryPropertyEnum eProperty) => throw new NotImplementedException("DefaultQueryClass.get_Property");

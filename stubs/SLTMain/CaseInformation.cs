@@ -9,10 +9,14 @@ namespace SLTMain
     {
         string UserName { get; }
         DocumentRepositoryCollection DocumentRepositoryCollection();
-        // The callers hand the result to their own Midania.BusinessLogic.IImageInformation parameter.
-        object ImageInformation();
+        IImageInformation ImageInformation();
         Permissions Permissions();
         SettingsCase SettingsCase(string userName);
+    }
+
+    /// <summary>The image information of the case.</summary>
+    public interface IImageInformation
+    {
     }
 
     /// <summary>One case opened by one user; kept in the web session as "caseinfo".</summary>
@@ -100,7 +104,7 @@ namespace SLTMain
             throw new NotImplementedException("CaseInformation.DocumentRepositoryCollection");
         }
 
-        public object ImageInformation()
+        public IImageInformation ImageInformation()
         {
             throw new NotImplementedException("CaseInformation.ImageInformation");
         }
@@ -121,7 +125,7 @@ namespace SLTMain
         }
 
         // dateParserConfig is a VELRONOR.IDateParserConfig, which no declaration holds yet.
-        public NoteCollection GetOcrNoteCollection(string documentId, object dateParserConfig)
+        public NoteCollection GetOcrNoteCollection(string documentId, VELRONOR.IDateParserConfig dateParserConfig)
         {
             throw new NotImplementedException("CaseInformation.GetOcrNoteCollection");
         }

@@ -11,7 +11,7 @@ namespace SLTMain
         public NoteTypeEnum NoteCollectionType { get; set; }
         public string DocumentId { get; set; }
         // A VELRONOR.IDateParserConfig, which no declaration holds yet.
-        public object DateParserConfig { get; set; }
+        public VELRONOR.IDateParserConfig DateParserConfig { get; set; }
 
         public int NumberOfNotes()
         {

@@ -104,7 +104,7 @@ namespace SLTMain
         }
 
         // dateParserConfig is a VELRONOR.IDateParserConfig, which no declaration holds yet.
-        public NoteCollection get_NoteCollection(CaseInformation caseInfo, object dateParserConfig)
+        public NoteCollection get_NoteCollection(CaseInformation caseInfo, VELRONOR.IDateParserConfig dateParserConfig)
         {
             throw new NotImplementedException("Transcript.get_NoteCollection");
         }

@@ -102,6 +102,8 @@ namespace SLTSearch
         void SetTextString(string bstrText);
         IExcerpt GetExcerpt(short nRadius, short nMaxLines, bool bHighlight, string bstrHitStart, string bstrHitEnd);
         string HighlightStr(string bstrText, string bstrSearchString, string bstrHitStart, string bstrHitEnd);
+        void SetSearchStartPosition(int lAbsoluteLine, int lCharacterOffset);
+        SearchHit GetNextHit();
     }
 
     /// <summary>The excerpter: holds its settings and text; finding hits needs the search engine.</summary>
@@ -121,6 +123,11 @@ namespace SLTSearch
 
         public string HighlightStr(string bstrText, string bstrSearchString, string bstrHitStart, string bstrHitEnd)
             => throw new NotImplementedException("ExcerpterClass.HighlightStr");
+
+        public void SetSearchStartPosition(int lAbsoluteLine, int lCharacterOffset)
+            => throw new NotImplementedException("ExcerpterClass.SetSearchStartPosition");
+
+        public SearchHit GetNextHit() => throw new NotImplementedException("ExcerpterClass.GetNextHit");
     }
 
     /// <summary>Encodes a text (XML, Base64, Unicode) the way the excerpter does.</summary>

@@ -95,7 +95,7 @@ namespace VELRONOR
         int MaxNumRecords { get; set; }
         ISearchTree SearchTree { get; }
         ISortOrderCollection SortCollection { get; }
-        IVirtualColumnCollection VirtualColumns { get; }
+        IWritableVirtualColumnCollection VirtualColumns { get; }
         void AppendSort(ISortOrder pSortOrder);
         void ClearSort();
         object get_Property(QueryPropertyEnum eProperty);
@@ -172,6 +172,12 @@ namespace VELRONOR
     public interface IQuerySyntaxProvider
     {
         IQuerySyntax GetQuerySyntaxForTable(ITableDef pTableDef);
+    }
+
+    /// <summary>The virtual columns a query asks for.</summary>
+    public interface IWritableVirtualColumnCollection : IVirtualColumnCollection
+    {
+        void Add(VirtualColumnEnum eColumn);
     }
 
     /// <summary>A condition node of a query's search tree.</summary>

@@ -161,7 +161,7 @@ namespace Midania.BusinessLogic
         {
             CultureInfo culture = CultureFormatProvider.Instance().Culture;
             bool bHasImageSearchRight = perms.HasRight(RemotePermissionEnum.Case_Organizer_Link_image) && perms.HasRight(RemotePermissionEnum.Image_Search);
-            bool bHasTextSearchRight = perms.HasRight(RemotePermissionEnum.Ocr_View);
+            bool bHasTextSearchRight = perms.HasRight(RemotePermissionEnum.PermOcrRead);
             bool bHasContextualSearchRight = perms.HasRight(RemotePermissionEnum.Contextual_Search);
             String strLowerAttribs = attribs.ToLower(culture);
             if (strLowerAttribs.EndsWith(TranLinkExt.ToLower(culture)))

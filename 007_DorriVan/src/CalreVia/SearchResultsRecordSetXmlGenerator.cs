@@ -13,7 +13,7 @@ namespace Midania.Xml
 		// Private fields
 		// --------------------------------------------------------------------------------
 
-		private SearchSortFieldEnum m_SortField = SearchSortFieldEnum.ssfDate;
+		private SearchSortFieldEnum m_SortField = SearchSortFieldEnum.enDocDate;
 		SearchSortOrderEnum m_SortOrder;
 		SearchSortExplodedEnum m_SortExploded;
 		FieldValueFormatInfo m_DateFormatInfo;
@@ -164,14 +164,14 @@ namespace Midania.Xml
 
 			switch (m_SortField)
 			{
-				case SearchSortFieldEnum.ssfByField:
+				case SearchSortFieldEnum.enCanonical:
 					if (m_SortColumn.Length > 0)
 					{
 						sortValue = m_DataSource.GetFieldValue(m_SortColumn, new FieldValueFormatInfo(m_CaseInfo));
 					}
 					break;
 
-				case SearchSortFieldEnum.ssfDate:
+				case SearchSortFieldEnum.enDocDate:
 				default:
 					if (m_SortColumn.Length > 0)
 					{
@@ -184,8 +184,8 @@ namespace Midania.Xml
 					}
 					break;
 
-				case SearchSortFieldEnum.ssfExploded:
-					if (m_SortExploded == SearchSortExplodedEnum.efExplodedFiles)
+				case SearchSortFieldEnum.enIssues:
+					if (m_SortExploded == SearchSortExplodedEnum.srchSortExplodedStandard)
 					{
 						sortValue = m_DataSource.GetExplodedSortValue();
 						if (sortValue.Length == 0)

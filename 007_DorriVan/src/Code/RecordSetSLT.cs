@@ -118,7 +118,7 @@ namespace Midania.BusinessLogic
 
                 string sUserName =
                     ((SLTMain.IDocumentRepository)documentRepository).GetUdlProperty(
-                        SLTMain.DocumentRepositoryUdlType.roUdlExport,
+                        SLTMain.DocumentRepositoryUdlType.UDLRead,
                         SLTMain.UDLPropertyEnum.csUDLProvider);
 
 				switch(sUserName.ToLower(ciCurr))
@@ -689,7 +689,7 @@ namespace Midania.BusinessLogic
 				}
 
 
-				if(features.IsFeatureInstalled(SLTMain.FeatureEnum.drdocumentrepository))
+				if(features.IsFeatureInstalled(SLTMain.FeatureEnum.ULM))
 				{
 					blazeSvrEnt = new ADOSrvrEnt.cBlazeSrvr();
 					m_adors = blazeSvrEnt.GetWebRecset(toQuery, sUdl, toSort, sUser, sPassword);
@@ -710,7 +710,7 @@ namespace Midania.BusinessLogic
 					int errorNumber;
 					string xmlErrorLocation;
 					
-						if(features.IsFeatureInstalled(SLTMain.FeatureEnum.drdocumentrepository))
+						if(features.IsFeatureInstalled(SLTMain.FeatureEnum.ULM))
 						{
 							errorMessage = blazeSvrEnt.ErrorMsg.ToString();
 							errorNumber = blazeSvrEnt.ErrorNum;
@@ -743,7 +743,7 @@ namespace Midania.BusinessLogic
 					int errorNumber;
 					string xmlErrorLocation;
 					
-						if(features.IsFeatureInstalled(SLTMain.FeatureEnum.drdocumentrepository))
+						if(features.IsFeatureInstalled(SLTMain.FeatureEnum.ULM))
 						{
 							errorMessage = blazeSvrEnt.ErrorMsg.ToString();
 							errorNumber = blazeSvrEnt.ErrorNum;
@@ -1153,21 +1153,21 @@ namespace Midania.BusinessLogic
 		public string GetBegDocColumn()
 		{
 			return m_DocumentRepository.GetUdlProperty(m_UdlType,
-													   UDLPropertyEnum.csBegDocKeyField);
+													   SLTMain.UDLPropertyEnum.csBegDocKeyField);
 		}			
 
 
 		public string GetDocDateColumn()
 		{
 			return m_DocumentRepository.GetUdlProperty(m_UdlType,
-													   UDLPropertyEnum.csDocDateKeyField);
+													   SLTMain.UDLPropertyEnum.csDocDateKeyField);
 		}			
 
 
 		public string GetIssuesColumn()
 		{
 			return m_DocumentRepository.GetUdlProperty(m_UdlType,
-													   UDLPropertyEnum.csIssuesValueField);
+													   SLTMain.UDLPropertyEnum.csIssuesValueField);
 		}			
 		public string GetMediaColumn()
 		{
@@ -1203,13 +1203,13 @@ namespace Midania.BusinessLogic
 		public string GetImagingColumn()
 		{
 			return m_DocumentRepository.GetUdlProperty(m_UdlType,
-													   UDLPropertyEnum.csImagingPageField);
+													   SLTMain.UDLPropertyEnum.csImagingPageField);
 		}
 
 		public string GetUniqueIdColumn()
 		{
 			return m_DocumentRepository.GetUdlProperty(m_UdlType,
-													   UDLPropertyEnum.csImagingUniqueKeyField);
+													   SLTMain.UDLPropertyEnum.csImagingUniqueKeyField);
 		}
 
 		public void Close()

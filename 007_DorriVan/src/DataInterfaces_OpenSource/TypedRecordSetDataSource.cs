@@ -220,7 +220,7 @@ namespace Midania.BusinessLogic
 					
 					// hate to do the IsCurrentRowMarked call here - better to use a MoveFirst()
 					// that honors the mark mode & markset, but don't know how.
-					bool bIsCurrentRowMarked = markSet.get_IsCurrentRowMarked(m_RecordSet as VELRONOR.ITypedRecordSet);
+					bool bIsCurrentRowMarked = markSet[m_RecordSet as VELRONOR.ITypedRecordSet];
 					switch (markMode)
 					{
 				
@@ -489,7 +489,7 @@ namespace Midania.BusinessLogic
 			if (fields.ItemExists(field) == false)
 				return true;
 
-			IRecordSetField theField = fields.get_NamedItem(field) as IRecordSetField;
+			IRecordSetField theField = fields[field] as IRecordSetField;
 			FieldPermissionEnum permission = FieldPermissionEnum.SFP_None;
 			
 			// (SCR 34321) Check that m_PermContainer is not null.  If null, may need to 
@@ -512,7 +512,7 @@ namespace Midania.BusinessLogic
 		public bool IsFieldNullable(string field)
 		{
 			VELRONOR.IRecordSetFieldCollection fields = m_RecordSet.Fields;
-			IRecordSetField theField = fields.get_NamedItem(field) as IRecordSetField;
+			IRecordSetField theField = fields[field] as IRecordSetField;
 			return theField.IsNullable;
 		}
 		
@@ -1450,7 +1450,7 @@ namespace Midania.BusinessLogic
 		public bool IsCurrentRowMarked(IMarkSet markset)
 		{
 			VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
-			return markset.get_IsCurrentRowMarked(trs);  
+			return markset[trs];  
 		}
 
 		private IDataObjectFactory GetDataObjectFactory(string tableName)
@@ -1688,9 +1688,9 @@ namespace Midania.BusinessLogic
 
 				switch (qParams.eHotFact)
 				{
-					case SLTMain.SearchHotFactsEnum.hotFactIgnore:
+					case SLTMain.SearchHotFactsEnum.HotFactNoFilter:
 						break;
-					case SLTMain.SearchHotFactsEnum.hotFactIgnoreForUser:
+					case SLTMain.SearchHotFactsEnum.srchHFShowMyHotFacts:
 						hotFactField = new DefaultHotFactSearchFieldClass();
 						hotFactField.SearchType = HOTFACT_USERHOTFACTED;
 						hotFactField.MinNumUsersHotfacting = 1;
@@ -1956,7 +1956,7 @@ namespace Midania.BusinessLogic
 					if (fields.ItemExists(field) == false)
 					return false;
 
-					theField = fields.get_NamedItem(field);
+					theField = fields[field];
 					string fieldName = theField.Name;
 					bool bIsReadOnly = theField.IsReadOnly;
 
@@ -2500,7 +2500,7 @@ namespace Midania.BusinessLogic
 				{
 					ITableFieldCollection tableFields = formDescriptionFactory.get_TableFieldCollection(tableName);
 					if (tableFields != null)
-						strAttach = tableFields.get_MetaColumn(enMetaColumn);
+						strAttach = tableFields[enMetaColumn];
 				}
 			}
 			catch( Exception )

@@ -43,7 +43,7 @@ namespace Midania.Web.UI
 					percentSimilar.Text = searchSettings.PercentSimilar.ToString(culture);
 					excerptsPerPage.Text = searchSettings.HitsPerPage.ToString(culture);
 					sortField.Attributes.Add("onclick", "return checkSortClick()");
-					bool canShowOthersHotfact = ((SLTMain.IPermissions)caseInformation.Permissions()).HasRight( RemotePermissionEnum.remPerm_ShowOthersHotFact );
+					bool canShowOthersHotfact = ((SLTMain.IPermissions)caseInformation.Permissions()).HasRight( RemotePermissionEnum.rpViewOtherHotfact );
 					canViewOthersHotfact.Text =canShowOthersHotfact.ToString();
 					
 					switch (searchSettings.ProximityMode) 
@@ -55,10 +55,10 @@ namespace Midania.Web.UI
 					
 					switch (searchSettings.SortField) 
 					{
-						case SearchSortFieldEnum.srchSortFieldNone:
+						case SearchSortFieldEnum.enNone:
 							sortField.SelectedIndex = 2;
 							break;
-						case SearchSortFieldEnum.srchSortFieldIssueOrder:
+						case SearchSortFieldEnum.enDocDate:
 						default:
 							sortField.SelectedIndex = 0;
 							if (searchSettings.SortOrder == SearchSortOrderEnum.srchSortOrderDescending) 
@@ -66,7 +66,7 @@ namespace Midania.Web.UI
 							else
 							{ SO.Text = "A"; issueOrderAD.Text = "A"; }
 							break;
-						case SearchSortFieldEnum.srchSortFieldExploded:
+						case SearchSortFieldEnum.enIssues:
 							sortField.SelectedIndex = 1;
 							SO.Text = "Ex"; 
 							if (searchSettings.SortOrder == SearchSortOrderEnum.srchSortOrderDescending) 
@@ -77,7 +77,7 @@ namespace Midania.Web.UI
 					}
 					switch (searchSettings.HotFacts) 
 					{
-						case SearchHotFactsEnum.srchHFMarkHotFacts: hotFacts.SelectedIndex = 0; break;
+						case SearchHotFactsEnum.HotFactNoFilter: hotFacts.SelectedIndex = 0; break;
 						case SearchHotFactsEnum.srchHFShowMyHotFacts: hotFacts.SelectedIndex = 1; break;
 						case SearchHotFactsEnum.srchHFShowSearchHotFacts:
 							if (!canShowOthersHotfact)
@@ -136,18 +136,18 @@ namespace Midania.Web.UI
 				switch (sortField.SelectedIndex)
 				{
 					case 2:
-						searchSettings.SortField = SearchSortFieldEnum.srchSortFieldNone;
+						searchSettings.SortField = SearchSortFieldEnum.enNone;
 						break;
 					case 0:
 					default:
-						searchSettings.SortField = SearchSortFieldEnum.srchSortFieldIssueOrder;
+						searchSettings.SortField = SearchSortFieldEnum.enDocDate;
 						if( SO.Text == "A" )
 							searchSettings.SortOrder = SearchSortOrderEnum.srchSortOrderAscending;
 						else
 							searchSettings.SortOrder = SearchSortOrderEnum.srchSortOrderDescending;
 						break;
 					case 1:
-						searchSettings.SortField = SearchSortFieldEnum.srchSortFieldExploded;
+						searchSettings.SortField = SearchSortFieldEnum.enIssues;
 						searchSettings.SortExploded = SearchSortExplodedEnum.srchSortExplodedStandard;
 						if( issueOrderAD.Text == "A" )
 							searchSettings.SortOrder = SearchSortOrderEnum.srchSortOrderAscending;
@@ -159,7 +159,7 @@ namespace Midania.Web.UI
 				{
 					case 1: searchSettings.HotFacts = SearchHotFactsEnum.srchHFShowMyHotFacts; break;
 					case 2: searchSettings.HotFacts = SearchHotFactsEnum.srchHFShowSearchHotFacts; break;
-					default: searchSettings.HotFacts = SearchHotFactsEnum.srchHFMarkHotFacts; break;
+					default: searchSettings.HotFacts = SearchHotFactsEnum.HotFactNoFilter; break;
 				}
 				switch (ProximityMode.SelectedIndex) 
 				{

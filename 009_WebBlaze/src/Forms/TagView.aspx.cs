@@ -47,7 +47,7 @@ namespace Midania.Web.UI
 					else
 						HasSearchPerm.Text = "False";
 
- 					CanBatchAddMultiEntry.Text = ((SLTMain.IPermissions)permissions).HasRight(RemotePermissionEnum.remPerm_Batching_AddEntry).ToString();
+ 					CanBatchAddMultiEntry.Text = ((SLTMain.IPermissions)permissions).HasRight(RemotePermissionEnum.rpBatchMultiEntry).ToString();
 
 					caseTree = new Midania.BusinessLogic.CaseTree(Application);				
 					

@@ -337,11 +337,11 @@ namespace Midania.Web.UI
 			CaseInformation caseInfo = Session["caseinfo"] as CaseInformation;
 			Permissions permissions = caseInfo.Permissions();
 
-			canAddNote.Text = permissions.HasRight(RemotePermissionEnum.eRightNotesAdd).ToString();
-			canViewNote.Text = permissions.HasRight(RemotePermissionEnum.eRightNotesView).ToString();
+			canAddNote.Text = permissions.HasRight(RemotePermissionEnum.rpNoteManage).ToString();
+			canViewNote.Text = permissions.HasRight(RemotePermissionEnum.enViewNotes).ToString();
 
 			Table table = new Table();
-			if (permissions.HasRight(RemotePermissionEnum.eRightNotesAdd))
+			if (permissions.HasRight(RemotePermissionEnum.rpNoteManage))
 			{
 				TableRow excerptToNoteRow = new TableRow();
 				TableCell addExcerptToNote = new TableCell();
@@ -357,7 +357,7 @@ namespace Midania.Web.UI
 				table.Controls.Add(excerptToNoteRow);
 			}
 
-			if (permissions.HasRight(RemotePermissionEnum.eRightCaseOrganizer))
+			if (permissions.HasRight(RemotePermissionEnum.PermCaseViewOrganizer))
 			{
 				CaseOrganizerCollection caseOrganizerCollection = caseInfo.CaseOrganizerCollection();
 				int itemCount = caseOrganizerCollection.NumberOfItems(caseInfo);

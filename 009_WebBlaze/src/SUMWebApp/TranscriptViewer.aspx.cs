@@ -121,7 +121,7 @@ namespace Midania.Web.UI
 			Permissions permObj = caseInfo.Permissions();
 
 			canAddNote.Text = permObj.HasRight(RemotePermissionEnum.rpNoteManage).ToString();
-			canViewNote.Text = permObj.HasRight(RemotePermissionEnum.rpNoteView).ToString();
+			canViewNote.Text = permObj.HasRight(RemotePermissionEnum.enViewNotes).ToString();
 			Table menuTable = new Table();
 			TableRow theRow;
 			TableCell theCell;
@@ -144,7 +144,7 @@ namespace Midania.Web.UI
 			}
 
 
-			if (permObj.HasRight(RemotePermissionEnum.rpCaseManage))
+			if (permObj.HasRight(RemotePermissionEnum.PermCaseViewOrganizer))
 			{
 				SLTMain.CaseOrganizerCollection caseOrgCollection = caseInfo.CaseOrganizerCollection();
 				int count = caseOrgCollection.NumberOfItems(caseInfo);

@@ -48,7 +48,7 @@ namespace Midania.Web.UI
                 Permissions perms = ci.Permissions();
                 DocumentRepositoryCollection drc = ci.DocumentRepositoryCollection();
                 SLTMain.DocumentRepository dr = drc.get_NamedItem(driId);
-                ImagingUDL.Text = dr.GetUDL(DocumentRepositoryUdlType.UDLWrite);
+                ImagingUDL.Text = dr.GetUDL(DocumentRepositoryUdlType.eImaging);
                 DocumentRepositoryTitle.Text = dr.Name;
                 DocumentRepositoryId.Text = driId;
                 DocumentRepositoryType drtype = dr.Type;
@@ -83,7 +83,7 @@ namespace Midania.Web.UI
                 }
                 dataSource = null;
 
-                string sIssueField = dr.GetUdlProperty(DocumentRepositoryUdlType.UDLRead, UDLPropertyEnum.UDLIssueField);
+                string sIssueField = dr.GetUdlProperty(DocumentRepositoryUdlType.UDLRead, UDLPropertyEnum.csIssuesValueField);
                 if (sIssueField.Length > 0)
                 {
                     IssuesField.Text = sIssueField;
@@ -94,7 +94,7 @@ namespace Midania.Web.UI
                     Issues.BackColor = System.Drawing.Color.LightGray;
                 }
 
-                string sDateField = dr.GetUdlProperty(DocumentRepositoryUdlType.UDLRead, UDLPropertyEnum.UDLDateField);
+                string sDateField = dr.GetUdlProperty(DocumentRepositoryUdlType.UDLRead, UDLPropertyEnum.csDocDateKeyField);
                 FieldValueFormatInfo fldInfo = new FieldValueFormatInfo(ci);
                 DateFromFormat.Text= fldInfo.m_DateFormat.m_FormatDefaultDate;
                 DateToFormat.Text = fldInfo.m_DateFormat.m_FormatDefaultDate;

@@ -122,18 +122,18 @@ namespace Midania.Web.UI
             
             	switch (settings.HotFacts)
             	{
-                	case SearchHotFactsEnum.sltHotFactsDisable:
+                	case SearchHotFactsEnum.HotFactNoFilter:
                 	default:
                 	{
                     	this.hotFacts.Text = "0";
                     	break;
                 	}
-                	case SearchHotFactsEnum.sltHotFactsEnable:
+                	case SearchHotFactsEnum.srchHFShowMyHotFacts:
                 	{
                     	this.hotFacts.Text = "1";
                     	break;
                 	}
-                	case SearchHotFactsEnum.sltHotFactsLimited:
+                	case SearchHotFactsEnum.srchHFShowSearchHotFacts:
                 	{
                     	this.hotFacts.Text = "2";
                     	break;

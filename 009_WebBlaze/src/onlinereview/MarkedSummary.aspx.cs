@@ -77,7 +77,7 @@ namespace Midania.Web.UI
                 SLTMain.Permissions myPerms = iCase.Permissions();
 
 
-                canViewImages.Text = myPerms.HasRight(SLTMain.RemotePermissionEnum.rperCanViewImages).ToString();
+                canViewImages.Text = myPerms.HasRight(SLTMain.RemotePermissionEnum.rpViewImage).ToString();
                 printImgBtn.Attributes.Add("onclick", "javascript:return printSummaries();");
                 ok.Attributes.Add("onclick", "javascript:return hideOKBtn();");
 

@@ -85,8 +85,8 @@ namespace Midania.Web.UI
                 // Check for the "View & Edit All ReviewSet" security poperty to see if we need to disable the
                 // "User Name" text box or not.
                 Permissions permissions = caseInfo.Permissions(); 
-                bool canViewAll = permissions.HasRight(RemotePermissionEnum.erpReviewSetsViewAllById);
-                bool canAdmin   = permissions.HasRight(RemotePermissionEnum.erpReviewSetsAdministerById);
+                bool canViewAll = permissions.HasRight(RemotePermissionEnum.PermReviewSetViewAll);
+                bool canAdmin   = permissions.HasRight(RemotePermissionEnum.PermReviewSetEdit);
 
                 // Variables for later Init and binding
                 string formName = string.Empty;

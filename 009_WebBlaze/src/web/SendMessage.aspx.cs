@@ -72,7 +72,7 @@ namespace Midania.Web.UI
                 clsRemPermissions = objCases.Permissions();
             }
 
-            bool bIsSystemAdmin = clsRemPermissions.HasRight(SLTMain.RemotePermissionEnum.rperIsSystemAdmin);
+            bool bIsSystemAdmin = clsRemPermissions.HasRight(SLTMain.RemotePermissionEnum.PermSvrAdmin);
             if (!bIsSystemAdmin)
             {
                 throw new WebBlazeException("You do not have the rights to Message Users.", true);

@@ -531,31 +531,31 @@ namespace Midania.Web.UI
                 case "CoreGrid":
                 case "CoreSR":
                 case "eDocsSR":
-                    if (!perms.HasRight(RemotePermissionEnum.RemoteFormView))
+                    if (!perms.HasRight(RemotePermissionEnum.rpOpenEditForm))
                     {
                         throw new WebBlazeException("You do not have permissions to open the Core Database form view.", true);
                     }
 
-                    canAdd.Text = (perms.HasRight(RemotePermissionEnum.RemoteGridCanAdd)) ? "1" : "0";
-                    CanEditDatabase.Text = (perms.HasRight(RemotePermissionEnum.WebGridCanEdit)) ? "1" : "0";
-                    CanHotfact.Text = (perms.HasRight(RemotePermissionEnum.RemoteFormHotfact)) ? "1" : "0";
-                    CanViewOcr.Text = (perms.HasRight(RemotePermissionEnum.WebFormCanViewOcr)) ? "1" : "0";
-                    CanViewEDocs.Text = (perms.HasRight(RemotePermissionEnum.WebGridCanViewEdoc)) ? "1" : "0";
-                    CanViewImage.Text = (perms.HasRight(RemotePermissionEnum.WebGridCanViewImage)) ? "1" : "0";
+                    canAdd.Text = (perms.HasRight(RemotePermissionEnum.PermCoreTableDataAdd)) ? "1" : "0";
+                    CanEditDatabase.Text = (perms.HasRight(RemotePermissionEnum.rpEditDatabase)) ? "1" : "0";
+                    CanHotfact.Text = (perms.HasRight(RemotePermissionEnum.rpHotfact)) ? "1" : "0";
+                    CanViewOcr.Text = (perms.HasRight(RemotePermissionEnum.PermOcrRead)) ? "1" : "0";
+                    CanViewEDocs.Text = (perms.HasRight(RemotePermissionEnum.rpViewEDocs)) ? "1" : "0";
+                    CanViewImage.Text = (perms.HasRight(RemotePermissionEnum.rpViewImage)) ? "1" : "0";
                     stackedForm &= (perms.HasRight(RemotePermissionEnum.RemoteFormSwitchViews)) ? true : false;
                     break;
                 case "DocCollGrid":
-                    if (!perms.HasRight(RemotePermissionEnum.RemoteFormViewDocColl))
+                    if (!perms.HasRight(RemotePermissionEnum.rpOpenDocCollEditForm))
                     {
                         throw new WebBlazeException("You do not have permissions to open the Core Database form view.", true);
                     }
 
                     canAdd.Text = (perms.HasRight(RemotePermissionEnum.RemoteFormCanAdd)) ? "1" : "0";
-                    CanEditDatabase.Text = (perms.HasRight(RemotePermissionEnum.RemoteFormCanEdit)) ? "1" : "0";
-                    CanHotfact.Text = (perms.HasRight(RemotePermissionEnum.RemoteFormDocCollHotfact)) ? "1" : "0";
-                    CanViewOcr.Text = (perms.HasRight(RemotePermissionEnum.WebFormCanViewOcr)) ? "1" : "0";
-                    CanViewEDocs.Text = (perms.HasRight(RemotePermissionEnum.WebGridCanViewEdoc)) ? "1" : "0";
-                    CanViewImage.Text = (perms.HasRight(RemotePermissionEnum.WebGridCanViewImage)) ? "1" : "0";
+                    CanEditDatabase.Text = (perms.HasRight(RemotePermissionEnum.rpEditDocColl)) ? "1" : "0";
+                    CanHotfact.Text = (perms.HasRight(RemotePermissionEnum.rpDocCollHotfact)) ? "1" : "0";
+                    CanViewOcr.Text = (perms.HasRight(RemotePermissionEnum.PermOcrRead)) ? "1" : "0";
+                    CanViewEDocs.Text = (perms.HasRight(RemotePermissionEnum.rpViewEDocs)) ? "1" : "0";
+                    CanViewImage.Text = (perms.HasRight(RemotePermissionEnum.rpViewImage)) ? "1" : "0";
                     stackedForm &= (perms.HasRight(RemotePermissionEnum.RemoteFormDocCollSwitchViews)) ? true : false;
                     break;
                 default:

@@ -32,7 +32,7 @@ namespace Midania.BusinessLogic
 		{
 			m_DocumentRepository = documentRepository;
 			m_RecordId = recordId;
-            m_DataUdlFileName = m_DocumentRepository.GetUDL(DocumentRepositoryUdlType.eData);
+            m_DataUdlFileName = m_DocumentRepository.GetUDL(DocumentRepositoryUdlType.UDLRead);
             m_ImagingUdlFileName = m_DocumentRepository.GetUDL(DocumentRepositoryUdlType.eImaging);
 
             if (File.Exists(m_ImagingUdlFileName) == false)
@@ -59,7 +59,7 @@ namespace Midania.BusinessLogic
             String objStr = "";
 
 
-            if (features.IsFeatureInstalled(FeatureEnum.eFeatureEnterpriseIntegration) == true)
+            if (features.IsFeatureInstalled(FeatureEnum.ULM) == true)
             {
                 EntBlaze = new ADOSrvrEnt.cBlazeSrvr();
                 objStr = "ADOSrvrEnt ";
@@ -470,7 +470,7 @@ namespace Midania.BusinessLogic
 		{
 			System.Globalization.CultureInfo culture = ((CultureFormatProvider)CultureFormatProvider.Instance()).Culture;
 
-			string strInterntlDllName = m_DocumentRepository.GetUdlProperty((DocumentRepositoryUdlType)DocumentRepositoryUdlType.eData, (UDLPropertyEnum)UDLPropertyEnum.eDataProvider);
+			string strInterntlDllName = m_DocumentRepository.GetUdlProperty((DocumentRepositoryUdlType)DocumentRepositoryUdlType.UDLRead, (UDLPropertyEnum)UDLPropertyEnum.csUDLProvider);
 			if (strInterntlDllName.ToLower(culture).Equals("*casevault".ToLower(culture)))
 				return String.Empty;
 

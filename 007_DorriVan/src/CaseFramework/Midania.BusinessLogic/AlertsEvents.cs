@@ -60,7 +60,7 @@ namespace Midania.BusinessLogic
 				 i < containerIndex;
 				 i++)
 			{
-				IAlertManagerContainer container = alertManagerCollection[i];
+				IAlertManagerContainer container = alertManagerCollection.get_Item(i);
 				string alertObjectName = container.ObjectName;
 
 				hasAlertTypePermission = this.GetAlertTypePermission(permissions, alertObjectName);
@@ -102,7 +102,7 @@ namespace Midania.BusinessLogic
 
 				for (int alertCount = alertCollection.Count, i = 0; i < alertCount; i++)
 				{
-					IAlert alert = alertCollection[i];
+					IAlert alert = alertCollection.get_Item(i);
 					XmlElement item = CreateElement(retVal, "item");
 
 					this.WriteThisItem(retVal, item, alert, alertObjectName, formatInfo, sortFormatInfo, cultureInfo);
@@ -151,19 +151,19 @@ namespace Midania.BusinessLogic
 			eventSearch.AlertType = VELRONOR.AlertTypeEnum.SAT_Calendar;
 			eventSearch.RelativeEndDays = eventDisplayDays;
 			eventSearch.RelativeStartDays = 0;
-			alertTypeSearchBag.set_Search(VELRONOR.AlertTypeEnum.SAT_Calendar, eventSearch);
+			alertTypeSearchBag[VELRONOR.AlertTypeEnum.SAT_Calendar] = eventSearch;
 
 			VELRONOR.IAlertTypeSearch dueSearch = new BELDEVIK.DefaultAlertTypeSearchClass() as VELRONOR.IAlertTypeSearch;
 			dueSearch.AlertType = VELRONOR.AlertTypeEnum.SAT_Alert;
 			dueSearch.RelativeEndDays = 0;
 			dueSearch.RelativeStartDays = -alertDisplayDays;
-			alertTypeSearchBag.set_Search(VELRONOR.AlertTypeEnum.SAT_Alert, dueSearch);
+			alertTypeSearchBag[VELRONOR.AlertTypeEnum.SAT_Alert] = dueSearch;
 
 			VELRONOR.IAlertTypeSearch worksheetSearch = new BELDEVIK.DefaultAlertTypeSearchClass() as VELRONOR.IAlertTypeSearch;
 			worksheetSearch.AlertType = VELRONOR.AlertTypeEnum.SAT_Worksheet;
 			worksheetSearch.RelativeEndDays = 0;
 			worksheetSearch.RelativeStartDays = -alertDisplayDays;
-			alertTypeSearchBag.set_Search(VELRONOR.AlertTypeEnum.SAT_Worksheet, worksheetSearch);
+			alertTypeSearchBag[VELRONOR.AlertTypeEnum.SAT_Worksheet] = worksheetSearch;
 		}
 
 
@@ -179,7 +179,7 @@ namespace Midania.BusinessLogic
 		/// <param name="cultureInfo"></param>
 		private void WriteThisItem(XmlDocument retVal, XmlElement item, IAlert alert, string alertObjectName, FieldValueFormatInfo formatInfo, FieldValueFormatInfo sortFormatInfo, CultureInfo cultureInfo)
 		{
-			BusinessLogicBase.AddAttribute(retVal, item, "id", alert.Id);
+			BusinessLogicBase.AddAttribute(retVal, item, "id", alert.ID);
 			BusinessLogicBase.AddAttribute(retVal, item, "type", alertObjectName);
 
 			XmlElement alertChildNode = null;
@@ -338,11 +338,11 @@ namespace Midania.BusinessLogic
 
 			if (alertObjectName.ToLower(cultureInfo).Equals("case"))
 			{
-				hasAlertTypePermission = perms.HasRight(RemotePermissionEnum.enCaseAlerts);
+				hasAlertTypePermission = perms.HasRight(RemotePermissionEnum.spriCaseAlertEventsAccess);
 			}
 			else if (alertObjectName.ToLower(cultureInfo).Equals("global"))
 			{
-				hasAlertTypePermission = perms.HasRight(RemotePermissionEnum.enGlobalAlerts);
+				hasAlertTypePermission = perms.HasRight(RemotePermissionEnum.spriGlobalAlertsAccess);
 			}
 
 			return hasAlertTypePermission;

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using SLTMain;
+using VELRONOR;
 using BELDEVIK;
 
 namespace Midania.BusinessLogic

@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using Midania.Session;
 using SLTMain;
+using VELRONOR;
 using Midania.Shared.Types;
 
 namespace Midania.BusinessLogic

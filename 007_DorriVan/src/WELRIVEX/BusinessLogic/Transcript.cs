@@ -583,7 +583,7 @@ namespace Midania.BusinessLogic
 					if (notes > 0)
 					{
 						m_Note = m_NoteCollection.GetNote(notesCounter, m_CaseInfo);
-						note = new Note( m_CaseInfo, WELRIVEXMain.NoteTypeEnum.enTranscriptNote );
+						note = new Note( m_CaseInfo, WELRIVEXMain.NoteTypeEnum.TRANSCRIPT_NOTE );
 					}
 				}
 			}

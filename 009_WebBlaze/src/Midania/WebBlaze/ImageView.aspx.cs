@@ -407,7 +407,7 @@ namespace Midania.Web.UI
 
 			SLTMain.Permissions permissions = m_CaseInfo.Permissions();
 
-			bool bCanViewImages = permissions.HasRight( SLTMain.RemotePermissionEnum.remImageViewer );
+			bool bCanViewImages = permissions.HasRight( SLTMain.RemotePermissionEnum.rpViewImage );
 			bool bAnnotationsFilter = permissions.HasRight( SLTMain.RemotePermissionEnum.remImageMarkupFilter );
 			bool bCanViewMarkups = permissions.HasRight( SLTMain.RemotePermissionEnum.remImageMarkupView );
 			bool bBurnInMarkups = permissions.HasRight( SLTMain.RemotePermissionEnum.remImageMarkupPrint );

@@ -27,7 +27,7 @@ namespace Midania.BusinessLogic
 
 			FeaturesClass features = new FeaturesClass();
 
-			if (features.IsFeatureInstalled(FeatureEnum.ZenEnterprise))
+			if (features.IsFeatureInstalled(FeatureEnum.ULM))
 			{
 				ULMFactoryClass ulmf = new ULMFactoryClass();
 				ulmf.Initialize(GetIBlazeInstallation());

@@ -392,7 +392,7 @@ namespace Midania.Web.UI
 
 				String currString;
 				Permissions permissions = caseInfo.Permissions();
-				if (permissions.HasRight(RemotePermissionEnum.rpCaseOrganizerView)) 
+				if (permissions.HasRight(RemotePermissionEnum.PermCaseViewOrganizer)) 
 				{
 					CaseOrganizerCollection coCollection = caseInfo.CaseOrganizerCollection();
 
@@ -588,7 +588,7 @@ namespace Midania.Web.UI
 				{
 					CaseInformation caseInfo=Session["caseinfo"] as CaseInformation;
 					Permissions permCategoriesCollection=caseInfo.Permissions();
-					Boolean hasCoreRights=permCategoriesCollection.HasRight(RemotePermissionEnum.rpCoreView);
+					Boolean hasCoreRights=permCategoriesCollection.HasRight(RemotePermissionEnum.PermCoreTableDataView);
 					if(!hasCoreRights)
 						throw new WebBlazeException("Image View Failed: You Do Not Have Rights To View The Core DB.",true);
 					ds=new CoreDatabase(caseInfo);
@@ -872,7 +872,7 @@ namespace Midania.Web.UI
 				}else if(id != "core")
 				{
 					currDs = DocumentRepository.GetDocumentRepository(caseInfo,id,
-						SLTMain.DocumentRepositoryUdlType.drutCaseDir);
+						SLTMain.DocumentRepositoryUdlType.UDLRead);
 					if(tableName!=null && tableName.Length>0)
 						currDs.TableName=tableName;
 					DocumentRepositoryQueryParameters drQp = new DocumentRepositoryQueryParameters();

@@ -319,7 +319,7 @@ namespace Midania.Web.UI {
                         }
                         break;
                     case Constants.DocCollGrid:
-                        if (!perms.HasRight(SLTMain.RemotePermissionEnum.rpOpenDocCollGrid))
+                        if (!perms.HasRight(SLTMain.RemotePermissionEnum.PermDocumentViewRepository))
                         {
                             strError = "You do not have permissions to open the "
                                 + "Document Collections column view.";
@@ -465,7 +465,7 @@ namespace Midania.Web.UI {
 
 			CanViewForm.Text			= (perms.HasRight(SLTMain.RemotePermissionEnum.rpOpenEditForm))   ? "1" : "0";
 			CanViewImage.Text			= (perms.HasRight(SLTMain.RemotePermissionEnum.rpViewImage))      ? "1" : "0";
-			CanViewOcr.Text				= (perms.HasRight(SLTMain.RemotePermissionEnum.rpViewOcr))        ? "1" : "0";
+			CanViewOcr.Text				= (perms.HasRight(SLTMain.RemotePermissionEnum.PermOcrRead))        ? "1" : "0";
 			CanEditDatabase.Text		= (perms.HasRight(SLTMain.RemotePermissionEnum.rpEditDatabase))   ? "1" : "0";
 			CanHotFactCore.Text			= (perms.HasRight(SLTMain.RemotePermissionEnum.rpHotfact))        ? "1" : "0";
 			CanViewOthersHotFact.Text	= (perms.HasRight(SLTMain.RemotePermissionEnum.rpViewOtherHotfact)) ? "1" : "0";
@@ -475,7 +475,7 @@ namespace Midania.Web.UI {
 			canEditDocCollection.Text     = (perms.HasRight(SLTMain.RemotePermissionEnum.rpEditDocColl))	    ? "1" : "0";
 			CanHotFactDocCollection.Text  = (perms.HasRight(SLTMain.RemotePermissionEnum.rpDocCollHotfact))      ? "1" : "0";
 
-			CanViewCaseOrgTabs.Text		= (perms.HasRight(SLTMain.RemotePermissionEnum.rpViewCaseOrgTabs))   ? "1" : "0";
+			CanViewCaseOrgTabs.Text		= (perms.HasRight(SLTMain.RemotePermissionEnum.PermCaseViewOrganizer))   ? "1" : "0";
 
 			CanTally.Text				= (perms.HasRight(SLTMain.RemotePermissionEnum.rpTally))              ? "1" : "0";
 			CanSetEffects.Text			= (perms.HasRight(SLTMain.RemotePermissionEnum.rpSetEffects)) ? "1" : "0";
@@ -1201,7 +1201,7 @@ namespace Midania.Web.UI {
 					CaseInformation theCase = Session["caseinfo"] as CaseInformation;
 					TranscriptCollection trCol = theCase.TranscriptCollection();
 					trCol.NumberOfTranscripts(theCase);
-					bool bViewTranscripts = perms.HasRight(SLTMain.RemotePermissionEnum.rpViewTranscripts);
+					bool bViewTranscripts = perms.HasRight(SLTMain.RemotePermissionEnum.PermTranscriptView);
 
 					// Depo ids open the linked transcripts in the text viewer.
 					if(bViewTranscripts && bViewEventLinks){

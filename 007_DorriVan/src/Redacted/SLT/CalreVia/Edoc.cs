@@ -377,11 +377,11 @@ namespace Midania.BusinessLogic
                 SLTSearch.ProximityModeEnum snPModeEnum = SLTSearch.ProximityModeEnum.enPMDontExceed;
                 switch (proximityMode)
                 {
-                    case SLTMain.ProximityModeEnum.enPMWords:
+                    case SLTMain.ProximityModeEnum.proximityModeStandard:
                         snPModeEnum = SLTSearch.ProximityModeEnum.enPMWords;
                         break;
                     default:
-                    case SLTMain.ProximityModeEnum.enPMLines:
+                    case SLTMain.ProximityModeEnum.proximityModeSimple:
                         snPModeEnum = SLTSearch.ProximityModeEnum.enPMDontExceed;
                         break;
                 } // switch
@@ -538,11 +538,11 @@ namespace Midania.BusinessLogic
                     SLTSearch.ProximityModeEnum snPModeEnum = SLTSearch.ProximityModeEnum.enPMDontExceed;
                     switch (proximityMode)
                     {
-                        case SLTMain.ProximityModeEnum.enPMWords:
+                        case SLTMain.ProximityModeEnum.proximityModeStandard:
                             snPModeEnum = SLTSearch.ProximityModeEnum.enPMWords;
                             break;
                         default:
-                        case SLTMain.ProximityModeEnum.enPMLines:
+                        case SLTMain.ProximityModeEnum.proximityModeSimple:
                             snPModeEnum = SLTSearch.ProximityModeEnum.enPMDontExceed;
                             break;
                     } // switch

@@ -71,12 +71,12 @@ namespace Midania.BusinessLogic
                 CoreDatabase ds = new CoreDatabase(caseInfo);
                 SLTMain.Permissions caseTreePermissions = caseInfo.Permissions();
                 bool canViewCore = caseTreePermissions.HasRight(SLTMain.RemotePermissionEnum.PermCoreTableDataView);
-                bool canGridView = caseTreePermissions.HasRight(SLTMain.RemotePermissionEnum.PermCoreTableDataViewModeGrid);
+                bool canGridView = caseTreePermissions.HasRight(SLTMain.RemotePermissionEnum.rpOpenDBGrid);
 
                 caseElements.InnerText = caseInfo.Title;
                 AddDatabases(userName,caseInfo,  ds, theDocument, caseElements,canViewCore);
                 AddTranscripts(userName, caseInfo, theDocument, caseElements,ref tranOrderType);
-                bool canViewNotes = caseTreePermissions.HasRight(SLTMain.RemotePermissionEnum.PermTranscriptViewTextNote);
+                bool canViewNotes = caseTreePermissions.HasRight(SLTMain.RemotePermissionEnum.enViewNotes);
                 if (canViewNotes)
                 {
                     AddTranscriptNotes(userName, caseInfo, theDocument, caseElements);
@@ -310,7 +310,7 @@ namespace Midania.BusinessLogic
 
                     int count = transColl.NumberOfTranscripts(caseInfo);
 
-                    if(permissions.HasRight(SLTMain.RemotePermissionEnum.PermTranscriptViewTextNote))
+                    if(permissions.HasRight(SLTMain.RemotePermissionEnum.enViewNotes))
                     {	
                         XmlElement notes = CreateElement(theDocument,"Notes");
 
@@ -359,7 +359,7 @@ namespace Midania.BusinessLogic
             {
                 SLTMain.Permissions permissions = caseInfo.Permissions();
 	
-                if(permissions.HasRight(SLTMain.RemotePermissionEnum.PermOcrRead) && permissions.HasRight(SLTMain.RemotePermissionEnum.PermTranscriptViewTextNote))
+                if(permissions.HasRight(SLTMain.RemotePermissionEnum.PermOcrRead) && permissions.HasRight(SLTMain.RemotePermissionEnum.enViewNotes))
                 {	
                     XmlElement notes = CreateElement(theDocument,"Notes");
 
@@ -420,7 +420,7 @@ namespace Midania.BusinessLogic
                             XmlElement docRepElement = CreateElement(theDocument, "DocumentRepository");
                             docRepElement.InnerText = docRep.Name;
 
-                            string docRepUDL = docRep.GetUDL(SLTMain.DocumentRepositoryUdlType.sltDocRepUdlTypeAbsoluteExternal);
+                            string docRepUDL = docRep.GetUDL(SLTMain.DocumentRepositoryUdlType.UDLRead);
                             string udl = docRepUDL.Replace("&", ":");
 
                             AddAttribute(theDocument, docRepElement, "id", udl);
@@ -737,7 +737,7 @@ namespace Midania.BusinessLogic
             {
                 SLTMain.Permissions permissions = caseInfo.Permissions();
 
-                bool canViewEdocs = permissions.HasRight(SLTMain.RemotePermissionEnum.PermEDocViewLinked);
+                bool canViewEdocs = permissions.HasRight(SLTMain.RemotePermissionEnum.rpViewEDocs);
 
                 if(canViewEdocs)
                 {

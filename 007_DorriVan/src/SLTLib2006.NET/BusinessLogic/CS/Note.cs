@@ -211,11 +211,11 @@ namespace Midania.BusinessLogic
 			bool bHasHits = false;
 
 			// Modifiy Query Parameters
-			if (caseInfo.SearchSettings().HotFacts == SearchHotFactsEnum.enumUserHotFacts)
+			if (caseInfo.SearchSettings().HotFacts == SearchHotFactsEnum.srchHFShowMyHotFacts)
 			{
 				qParams.AnyText = qParams.AnyText + " and hotfact eq " + caseInfo.UserName;
 			}
-			else if (caseInfo.SearchSettings().HotFacts == SearchHotFactsEnum.enumAllHotFacts)
+			else if (caseInfo.SearchSettings().HotFacts == SearchHotFactsEnum.srchHFShowSearchHotFacts)
 			{
 				qParams.AnyText = qParams.AnyText + " and hotfact exists ";
 			}
@@ -646,7 +646,7 @@ namespace Midania.BusinessLogic
 
 			switch (m_NoteCollectionType)
 			{
-				case SLTMain.NoteTypeEnum.enumTranscriptNote:
+				case SLTMain.NoteTypeEnum.TRANSCRIPT_NOTE:
 				{
 					// Get the Actual Doc Name from the FileCaptionIssueTable Transcript Table
 					SLTMain.TranscriptCollection		transcripts = m_CaseInfo.TranscriptCollection();

@@ -3,6 +3,7 @@ using System.Text;
 
 using SLTMain;
 using BELDEVIK;
+using VELRONOR;
 using SLTDATAUTIL;
 using SLTTRANSCRIPTLib;
 

@@ -129,7 +129,7 @@ namespace Midania.BusinessLogic
 		{
 			Permissions perms = (Permissions) m_CaseInfo.Permissions();
 			bool canViewOcrZoom = perms.HasRight(RemotePermissionEnum.enOcrBaseZoom);
-			bool hasImageRight = perms.HasRight(RemotePermissionEnum.enDocumentImages);
+			bool hasImageRight = perms.HasRight(RemotePermissionEnum.rpViewImage);
 
 			if (canViewOcrZoom)
 			{
@@ -267,11 +267,11 @@ namespace Midania.BusinessLogic
 
 			switch(proximityMode)
 			{
-				case SLTMain.ProximityModeEnum.enMultipleDocSameFieldProximity:
+				case SLTMain.ProximityModeEnum.proximityModeStandard:
 					excerptProximityMode = SLTSearch.ProximityModeEnum.enMultipleDocSameFieldProximity;
 					break;
 
-				case SLTMain.ProximityModeEnum.enMultipleDocProximity:
+				case SLTMain.ProximityModeEnum.proximityModeSimple:
 				default:
 					excerptProximityMode = SLTSearch.ProximityModeEnum.enMultipleDocProximity;
 					break;
@@ -370,7 +370,7 @@ namespace Midania.BusinessLogic
 				if (numberOfNotes > 0)
 				{
 					m_TextDocument.m_Note = m_TextDocument.m_NoteCollection.GetNote(currentNote, this.m_CaseInfo);
-					note = new Note(m_CaseInfo, NoteTypeEnum.enEFileNote);
+					note = new Note(m_CaseInfo, NoteTypeEnum.enumOcrNote);
 				}
 			}
 
@@ -398,11 +398,11 @@ namespace Midania.BusinessLogic
 
 				switch(proximityMode)
 				{
-					case SLTMain.ProximityModeEnum.enMultipleDocSameFieldProximity:
+					case SLTMain.ProximityModeEnum.proximityModeStandard:
 						excerptProximityMode = SLTSearch.ProximityModeEnum.enMultipleDocSameFieldProximity;
 						break;
 
-					case SLTMain.ProximityModeEnum.enMultipleDocProximity:
+					case SLTMain.ProximityModeEnum.proximityModeSimple:
 					default:
 						excerptProximityMode = SLTSearch.ProximityModeEnum.enMultipleDocProximity;
 						break;
@@ -547,7 +547,7 @@ namespace Midania.BusinessLogic
 			{
 				SearchSettings settings = this.m_CaseInfo.SearchSettings();
 				
-				if ((settings.SortField == SearchSortFieldEnum.enSearchSortNone) && !searchResultManager.dbElementWritten)
+				if ((settings.SortField == SearchSortFieldEnum.enNone) && !searchResultManager.dbElementWritten)
 				{
 					xmlTextWriter.WriteStartElement("OcrBase");
 				}

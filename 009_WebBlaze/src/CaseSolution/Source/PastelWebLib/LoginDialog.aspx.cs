@@ -41,17 +41,17 @@ namespace Midania.Web.UI
 					string documentRepositoryId=Request.QueryString.Get("documentRepositoryId");
 					string udltype=Request.QueryString.Get("udltype");
 
-					DocumentRepositoryUdlType eUDLType=DocumentRepositoryUdlType.DocumentRepositoryUdlTypeDataUDL;
+					DocumentRepositoryUdlType eUDLType=DocumentRepositoryUdlType.UDLRead;
 
 					if(udltype.Equals(Constants.PREFIX_DATA_UDL))
 					{
 						UDLLabel.Text="Data User Name & Password";
-						eUDLType=DocumentRepositoryUdlType.DocumentRepositoryUdlTypeDataUDL;
+						eUDLType=DocumentRepositoryUdlType.UDLRead;
 					}
 					else if(udltype.Equals(Constants.PREFIX_IMAGING_UDL))
 					{
 						UDLLabel.Text="Imaging User Name & Password";
-						eUDLType=DocumentRepositoryUdlType.DocumentRepositoryUdlTypeImagingUDL;
+						eUDLType=DocumentRepositoryUdlType.eImaging;
 					}
 					else if(udltype.Equals(Constants.PREFIX_FULL_TEXT_UDL))
 					{
@@ -119,7 +119,7 @@ namespace Midania.Web.UI
 				{
                     if (documentRepositoryId != null && documentRepositoryId.Length > 0)
                     {
-                        if (CoreZen.Instance().IsFeatureInstalled(FeatureEnum.ZenEnterprise))
+                        if (CoreZen.Instance().IsFeatureInstalled(FeatureEnum.ULM))
                         {
                             oEntRepository = new ADOSrvrEnt.cBlazeSrvrClass();
                             errAppName = "ADOSrvrEnt ";
@@ -130,13 +130,13 @@ namespace Midania.Web.UI
                             errAppName = "ADOSrvr ";
                         }
 
-                        DocumentRepositoryUdlType eUDLType = DocumentRepositoryUdlType.DocumentRepositoryUdlTypeDataUDL;
+                        DocumentRepositoryUdlType eUDLType = DocumentRepositoryUdlType.UDLRead;
 
                         string udltype = Request.QueryString.Get("udltype");
 
                         if (udltype.Equals(Constants.PREFIX_DATA_UDL))
                         {
-                            eUDLType = DocumentRepositoryUdlType.DocumentRepositoryUdlTypeDataUDL;
+                            eUDLType = DocumentRepositoryUdlType.UDLRead;
                             if (oRepository != null)
                                 bValidUDL = oRepository.ValidateLogin(documentRepositoryId, userName, password);
                             else
@@ -144,7 +144,7 @@ namespace Midania.Web.UI
                         }
                         else if (udltype.Equals(Constants.PREFIX_IMAGING_UDL))
                         {
-                            eUDLType = DocumentRepositoryUdlType.DocumentRepositoryUdlTypeImagingUDL;
+                            eUDLType = DocumentRepositoryUdlType.eImaging;
                             if (oRepository != null)
                                 bValidUDL = oRepository.ValidateLogin(imagingUDL, userName, password);
                             else

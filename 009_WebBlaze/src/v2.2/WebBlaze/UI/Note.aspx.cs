@@ -101,7 +101,7 @@ namespace Midania.Web.UI
 				CaseInformation caseInfo = Session["caseinfo"] as CaseInformation;
 				Permissions permissions  = caseInfo.Permissions();
 
-				if(!permissions.HasRight(RemotePermissionEnum.VIEW_NOTE))
+				if(!permissions.HasRight(RemotePermissionEnum.enViewNotes))
 				{
 					Error err = new Error("You cannot view notes");
                     err.Send(Response, Session);
@@ -171,12 +171,12 @@ namespace Midania.Web.UI
 					}
 					else
 					{
-						SLTMain.NoteTypeEnum noteType    = (documentType.Text.Equals("transcript")) ? NoteTypeEnum.TRANSCRIPT_NOTE : NoteTypeEnum.DOCUMENT_NOTE;
+						SLTMain.NoteTypeEnum noteType    = (documentType.Text.Equals("transcript")) ? NoteTypeEnum.TRANSCRIPT_NOTE : NoteTypeEnum.enumOcrNote;
 						Midania.BusinessLogic.Note note = new Midania.BusinessLogic.Note(caseInfo);
 						
 						if(id == null || id.Length == 0 || isNewNote)
 						{
-							if(!permissions.HasRight(RemotePermissionEnum.CREATE_NOTE))
+							if(!permissions.HasRight(RemotePermissionEnum.rpNoteManage))
 							{
 								Error err = new Error("You cannot add notes");
                                 err.Send(Response, Session);

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Xml;
 using SLTMain;
+using VELRONOR;
 using Midania.Xml;
 using Midania.Session;
 
@@ -206,21 +207,21 @@ namespace Midania.BusinessLogic
 				BELDEVIK.DefaultHotFactSearchField searchField;
 				switch(pSearchSettings.HotFacts)
 				{
-					case SearchHotFactsEnum.enAll:
+					case SearchHotFactsEnum.srchHFShowSearchHotFacts:
 						searchField = new BELDEVIK.DefaultHotFactSearchFieldClass();
 						searchField.SearchType = VELRONOR.HotFactSearchType.SHF_MinUsers;
 						searchField.MinNumUsersHotfacting = 1;
 						pSearchField = searchField as VELRONOR.ISearchField;
 						queryHandler.AddWhereField( pSearchField, VELRONOR.FilterConnectorEnum.SEFC_And );
 						break;
-					case SearchHotFactsEnum.enMine:
+					case SearchHotFactsEnum.srchHFShowMyHotFacts:
 						searchField = new BELDEVIK.DefaultHotFactSearchFieldClass();
 						searchField.SearchType = VELRONOR.HotFactSearchType.SHF_HotfactedByMe;                                                
 						pSearchField = searchField as VELRONOR.ISearchField;
 
 						queryHandler.AddWhereField( pSearchField, VELRONOR.FilterConnectorEnum.SEFC_And );
 						break;
-					case SearchHotFactsEnum.enNone:
+					case SearchHotFactsEnum.HotFactNoFilter:
 					default:
 						break;
 				}
@@ -258,7 +259,7 @@ namespace Midania.BusinessLogic
 					strColumn = this.GetDocDateColumn();
 					if( strColumn.Length  != 0 )
 					{
-						if ( pSearchSettings.SortOrder == SearchSortOrderEnum.enDescending )
+						if ( pSearchSettings.SortOrder == SearchSortOrderEnum.srchSortOrderDescending )
 						{
 							queryHandler.AddSort( strColumn, QueryParameters.DataSourceSortOrder.sortDescending );							
 						}
@@ -273,9 +274,9 @@ namespace Midania.BusinessLogic
 					strColumn = this.GetIssuesColumn();
 					if( strColumn.Length  != 0 )
 					{
-						if ( pSearchSettings.SortExploded == SearchSortExplodedEnum.enSortIssuesExploded )
+						if ( pSearchSettings.SortExploded == SearchSortExplodedEnum.srchSortExplodedStandard )
 						{
-							if ( pSearchSettings.SortOrder == SearchSortOrderEnum.enDescending )
+							if ( pSearchSettings.SortOrder == SearchSortOrderEnum.srchSortOrderDescending )
 							{						
 								queryHandler.AddSort( strColumn, QueryParameters.DataSourceSortOrder.sortExplodedDescending );						
 							}
@@ -286,7 +287,7 @@ namespace Midania.BusinessLogic
 						}
 						else
 						{
-							if ( pSearchSettings.SortOrder == SearchSortOrderEnum.enDescending )
+							if ( pSearchSettings.SortOrder == SearchSortOrderEnum.srchSortOrderDescending )
 							{						
 								queryHandler.AddSort( strColumn, QueryParameters.DataSourceSortOrder.sortDescending );						
 							}

@@ -53,7 +53,7 @@ namespace Midania.BusinessLogic {
         private int m_AndProximity;
         private bool m_ShowQAPairs = true;
         private short m_Radius;
-        private SearchSortFieldEnum m_SortField = SearchSortFieldEnum.enDate;
+        private SearchSortFieldEnum m_SortField = SearchSortFieldEnum.enDocDate;
         private SearchSortExplodedEnum m_SortExploded;
         private SearchSortOrderEnum m_SortOrder;
 
@@ -428,7 +428,7 @@ namespace Midania.BusinessLogic {
             string prevSortValue = null;
 
             // Check the ASC/DESC ordering
-            bool sortAsc = (m_SortOrder == SearchSortOrderEnum.enSortAscending);
+            bool sortAsc = (m_SortOrder == SearchSortOrderEnum.srchSortOrderAscending);
 
             while(DetermineNextQueryObject(queryableCollection, sortAsc, ref currentObject) == true) {
                 hitCount = 0;
@@ -709,7 +709,7 @@ namespace Midania.BusinessLogic {
 			foreach(string itemId in queryableItems){
                 switch(itemId.ToLower(ci)) {
                     case "core":
-						if (!m_Permissions.HasRight(RemotePermissionEnum.enSearchCore)) {
+						if (!m_Permissions.HasRight(RemotePermissionEnum.PermCoreTableDataSearch)) {
 							throw new Exception("You do not have rights to Search the Core DB.");
 						}
 						hasCore = true;
@@ -720,8 +720,8 @@ namespace Midania.BusinessLogic {
 						break;
 
 					case "transcriptnotes":
-						if(m_Permissions.HasRight(RemotePermissionEnum.enSearchTranscript) &&
-							m_Permissions.HasRight(RemotePermissionEnum.enTranscriptNotes)){
+						if(m_Permissions.HasRight(RemotePermissionEnum.PermTranscriptViewBlitzSearchText) &&
+							m_Permissions.HasRight(RemotePermissionEnum.enViewNotes)){
 						}
 						else{
 							throw new Exception("You do not have rights to Search Transcript Notes.");
@@ -729,15 +729,15 @@ namespace Midania.BusinessLogic {
 						break;
 
 					case "ocrbase":
-						if (!m_Permissions.HasRight(RemotePermissionEnum.enSearchOcrBase)) {
+						if (!m_Permissions.HasRight(RemotePermissionEnum.PermTranscriptViewBlitzSearchText)) {
 							throw new Exception("You do not have rights to Search ocrBase Documents.");
 						}
 						hasOcr = true;
 						break;
 
 					case "ocrnotes":
-						if(m_Permissions.HasRight(RemotePermissionEnum.enSearchOcrBase) &&
-							m_Permissions.HasRight(RemotePermissionEnum.enTranscriptNotes)){
+						if(m_Permissions.HasRight(RemotePermissionEnum.PermTranscriptViewBlitzSearchText) &&
+							m_Permissions.HasRight(RemotePermissionEnum.enViewNotes)){
 						}
 						else{
 							throw new Exception("You do not have rights to Search ocrBase Notes.");
@@ -751,7 +751,7 @@ namespace Midania.BusinessLogic {
 					case "edoc":
 					case "email":
 					case "attachment":
-							if (!m_Permissions.HasRight(RemotePermissionEnum.enSearchEdocs)) {
+							if (!m_Permissions.HasRight(RemotePermissionEnum.PermTranscriptViewBlitzSearchText)) {
 								throw new Exception("You do not have rights to Search electronic Documents.");
 							}
 							// Create the temporary list of the items for the Edoc record sets
@@ -765,13 +765,13 @@ namespace Midania.BusinessLogic {
 
 					default:
 						if (itemId.StartsWith("T|")) {
-							if (!m_Permissions.HasRight(RemotePermissionEnum.enSearchTranscript)) {
+							if (!m_Permissions.HasRight(RemotePermissionEnum.PermTranscriptViewBlitzSearchText)) {
 								throw new Exception("You do not have rights to Search Transcripts.");
 							}
 							hasTran = true;
 						}
 						else if (itemId.ToLower(ci).EndsWith("udl")) {
-							if (!m_Permissions.HasRight(RemotePermissionEnum.enSearchDocumentCollections)) {
+							if (!m_Permissions.HasRight(RemotePermissionEnum.PermDocumentViewRepositoryDocRepSearchText)) {
 								throw new Exception("You do not have rights to Search Document Collections.");
 							}
 							hasUdl = true;
@@ -883,7 +883,7 @@ namespace Midania.BusinessLogic {
 					objectsToRemove.Add(itemId);
 					DocumentRepositoryCollection doCol = this.m_CaseInfo.DocumentRepositoryCollection();
 					SLTMain.DocumentRepository doRepos = doCol.get_NamedItem(itemId);
-					IDataSource ds4 = new TypedRecordSetDocumentRepository(m_CaseInfo, doRepos, DocumentRepositoryUdlType.enAny);
+					IDataSource ds4 = new TypedRecordSetDocumentRepository(m_CaseInfo, doRepos, DocumentRepositoryUdlType.UDLRead);
 					ds4.RecordSetId = id++;
 					searchableObject = ds4 as IQueryable;
 
@@ -912,7 +912,7 @@ namespace Midania.BusinessLogic {
 								continue;
 							}
 							objectsToRemove.Add(itemId);
-							searchableObject = new Note(m_CaseInfo, NoteTypeEnum.enNoteOnTranscript);
+							searchableObject = new Note(m_CaseInfo, NoteTypeEnum.TRANSCRIPT_NOTE);
 							queryableCollection.Add(searchableObject);
 
 							tranNoteAdded = true;
@@ -922,7 +922,7 @@ namespace Midania.BusinessLogic {
 						case "ocrnotes":
 							if(ocrAdded || (!hasOcr && removeNote) || (!hasTran && !hasCore && !hasOcr)){
 								objectsToRemove.Add(itemId);
-								searchableObject = new Note(m_CaseInfo, NoteTypeEnum.enNoteOnOcr);
+								searchableObject = new Note(m_CaseInfo, NoteTypeEnum.enumOcrNote);
 								queryableCollection.Add(searchableObject);
 								ocrNoteAdded = true;
 							}
@@ -943,12 +943,12 @@ namespace Midania.BusinessLogic {
 				SearchResultsWriterSortType sortingType = SearchResultsWriterSortType.enNone;
 
 				switch(this.m_SortField) {
-					case SearchSortFieldEnum.enDate:
+					case SearchSortFieldEnum.enDocDate:
 						sortingType = SearchResultsWriterSortType.enDate;
 						break;
 
-					case SearchSortFieldEnum.enIssue:
-						if (m_SortExploded == SearchSortExplodedEnum.enExploded){
+					case SearchSortFieldEnum.enIssues:
+						if (m_SortExploded == SearchSortExplodedEnum.srchSortExplodedStandard){
 							sortingType = SearchResultsWriterSortType.enIssueExploded;
 						}
 						else{
