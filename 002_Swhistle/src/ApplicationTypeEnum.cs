@@ -13,5 +13,6 @@ namespace VELRONOR
 		iBlazeSSENetwork = 2,  
 		iBlazeSSEMobile = 4,  
 		SWAdminSSE = 8,
+		AppAll = WebBlazeSSE | iBlazeSSENetwork | iBlazeSSEMobile | SWAdminSSE,
 	}
 }

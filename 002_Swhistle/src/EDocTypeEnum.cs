@@ -12,5 +12,6 @@ namespace VELRONOR
 		ETYPE_Efile = 1,
 		ETYPE_Email = 2,
 		ETYPE_Attachment = 4,
+		ETYPE_Xml = 8,
 	}
 }

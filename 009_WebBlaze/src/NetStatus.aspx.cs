@@ -10,6 +10,7 @@ namespace Midania.Web.UI
   using System.Web.UI.HtmlControls;
   using System.Web.UI.WebControls;
   using Midania.BusinessLogic;
+  using LicenseManager = Midania.BusinessLogic.LicenseManager;
   using WebBlaze.SAService;
  
   /// <summary>
@@ -82,22 +83,22 @@ namespace Midania.Web.UI
         LicenseManager licensingService = GetLicenseManager();
         string sortBy = GetQueryString("sortBy", string.Empty);
         string sortOrder = GetQueryString("sortOrder", string.Empty);
-        VELRONOR.SessionSortOrderEnum newSortOrder = VELRONOR.SessionSortOrderEnum.esSortAscending;
-        VELRONOR.SessionSortItemEnum newSortBy = VELRONOR.SessionSortItemEnum.esSortById;
+        VELRONOR.SessionSortOrderEnum newSortOrder = VELRONOR.SessionSortOrderEnum.SortAscending;
+        VELRONOR.SessionSortItemEnum newSortBy = VELRONOR.SessionSortItemEnum.SortUserName;
         if (sortOrder.Equals("descending"))
-          newSortOrder = VELRONOR.SessionSortOrderEnum.esSortDescending;
+          newSortOrder = VELRONOR.SessionSortOrderEnum.SortDescending;
         else
-          newSortOrder = VELRONOR.SessionSortOrderEnum.esSortAscending;
+          newSortOrder = VELRONOR.SessionSortOrderEnum.SortAscending;
         if (sortBy.Equals("IP"))
-          newSortBy = VELRONOR.SessionSortItemEnum.esSortByHost;
+          newSortBy = VELRONOR.SessionSortItemEnum.SortClientMachineName;
         else if (sortBy.Equals("accessDT"))
-          newSortBy = VELRONOR.SessionSortItemEnum.esSortByAccessTime;
+          newSortBy = VELRONOR.SessionSortItemEnum.SortTouchedDT;
         else if (sortBy.Equals("loginDT"))
-          newSortBy = VELRONOR.SessionSortItemEnum.esSortByLoginTime;
+          newSortBy = VELRONOR.SessionSortItemEnum.SortLoggedInDT;
         else if (sortBy.Equals("caseName"))
-          newSortBy = VELRONOR.SessionSortItemEnum.esSortByCaseName;
+          newSortBy = VELRONOR.SessionSortItemEnum.SortCaseName;
         else
-          newSortBy = VELRONOR.SessionSortItemEnum.esSortById;
+          newSortBy = VELRONOR.SessionSortItemEnum.SortUserName;
 
         WebBlaze.SAService.SessionItem [] sessions = licensingService.GetSessions (newSortBy, newSortOrder);
 

@@ -18,7 +18,8 @@ namespace VELRONOR
         SEFT_Currency = 6,
         SEFT_Double = 7,
         SEFT_VariableLengthText = 8,
-        SEFT_MultiEntry = 9
+        SEFT_MultiEntry = 9,
+        SEFT_DocIdVar = 10
     }
 
     [Guid("CF6D302C-FF57-4B7B-802F-0718905CFE6F")]

@@ -70,7 +70,7 @@ namespace Midania.Web.UI
 			string Query = Request.QueryString.Get (ToolbarOcr);
             if (Query.ToLower (culture).Equals ("true")) 
 			{
-				VocabTypeEnum vocabType = VocabTypeEnum.VocabTypeOcr;
+				VocabTypeEnum vocabType = VocabTypeEnum.VOC_OCR;
 				int ocrCount = PopulateVocabList (vocabType, percentSimilar, ocrVocList);
 				totalWordsCount += ocrCount;
 			}
@@ -78,7 +78,7 @@ namespace Midania.Web.UI
 			Query = Request.QueryString.Get ("Tran");
             if (Query.ToLower (culture).Equals ("true")) 
 			{
-				VocabTypeEnum vocabType = VocabTypeEnum.VocabTypeTran;
+				VocabTypeEnum vocabType = VocabTypeEnum.VOC_Transcripts;
 				int tranCount = PopulateVocabList (vocabType, percentSimilar, tranVocList);
 				totalWordsCount += tranCount;
 			}
@@ -191,13 +191,13 @@ namespace Midania.Web.UI
 
                     switch (vocabType)
                     {
-                        case VocabTypeEnum.VocabTypeOcr:
+                        case VocabTypeEnum.VOC_OCR:
                             numOfWordsOcr.Text = matchCount.ToString(culture);
                             numOfUniqueOcr.Text = uniqueWordCount.ToString(culture);
                             ocrInvalidSelIds.Text = strInvalidSelIds;
                             ocrConnectorRanges.Text = consecutiveIndexRanges;
                             break;
-                        case VocabTypeEnum.VocabTypeTran:
+                        case VocabTypeEnum.VOC_Transcripts:
                             numOfWordsTran.Text = matchCount.ToString(culture);
                             numOfUniqueTran.Text = uniqueWordCount.ToString(culture);
                             tranInvalidSelIds.Text = strInvalidSelIds;
@@ -220,7 +220,7 @@ namespace Midania.Web.UI
 			IDataObjectFactory dataObjectFactory = caseInfo.GetDataObjectFactory () as IDataObjectFactory;
 			if (dataObjectFactory != null)
 			{
-				fuzzyVocabProviderFactory = dataObjectFactory.GetDataObject (ObjectTypeEnum.ObjectTypeFuzzyVocabProvider) as IFuzzyVocabProviderFactory;
+				fuzzyVocabProviderFactory = dataObjectFactory.GetDataObject (ObjectTypeEnum.OT_FuzzyVocabProviderFactory) as IFuzzyVocabProviderFactory;
 				if (fuzzyVocabProviderFactory != null && fuzzyVocabProviderFactory.TableSupportsFuzzyVocab (vocabType, m_TableName) == false)
 					fuzzyVocabProviderFactory = null;
 			}

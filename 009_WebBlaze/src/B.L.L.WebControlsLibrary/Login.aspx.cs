@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.IO;
 using Midania.BusinessLogic;
+using LicenseManager = Midania.BusinessLogic.LicenseManager;
 using Midania.Session;
 
 namespace Midania.Web.UI
@@ -77,7 +78,7 @@ namespace Midania.Web.UI
 
 		protected void LoginBtn_Click (object sender, System.EventArgs e)
 		{
-			SLTMain.IStringCollection groups = null;
+			VELRONOR.IStringCollection groups = null;
 		
 			try 
 			{      
@@ -157,17 +158,17 @@ namespace Midania.Web.UI
                         case SLTMain.AuthenicatorResultType.AuthenticatorSuccessNoGroup:
                             errorMessage = "Login Failed.  You are not a member of any AD Midania Groups.  Please see your AD Midania Administrator.";
 
-                            licenseManager.Login(userName, VELRONOR.LoginResultEnum.LoginResultFailure, Request);
+                            licenseManager.Login(userName, VELRONOR.LoginResultEnum.Failure, Request);
                             throw new WebBlazeException(errorMessage, true);
 
                         case SLTMain.AuthenicatorResultType.AuthenticatorLicenseFailure:
                             errorMessage = "Login Failed.  There were no AD Midania licenses available.  Please see your AD Midania Administrator.";
 
-                            licenseManager.Login(userName, VELRONOR.LoginResultEnum.LoginResultFailure, Request);
+                            licenseManager.Login(userName, VELRONOR.LoginResultEnum.Failure, Request);
                             throw new WebBlazeException(errorMessage, true);
 
                     default:                           
-                            licenseManager.Login(userName, VELRONOR.LoginResultEnum.LoginResultFailure, Request);
+                            licenseManager.Login(userName, VELRONOR.LoginResultEnum.Failure, Request);
 
                             if (licenseManager.LockOut(userName, Request))
                             {
@@ -284,7 +285,7 @@ namespace Midania.Web.UI
 				{
 					throw new WebBlazeException ("Your AD Midania Administrator has temporarily disabled access to AD Midania.  Contact the Administrator if you have any questions.", true);
 				}
-				if (licenseManager.Login (userName, VELRONOR.LoginResultEnum.LoginResultSuccess, Request) == false) 
+				if (licenseManager.Login (userName, VELRONOR.LoginResultEnum.Success, Request) == false) 
 				{
 					throw new WebBlazeException ("You are already logged in on another machine.  Either log in using a different user name or log out from your other session.", true);
 				}
@@ -307,7 +308,7 @@ namespace Midania.Web.UI
 			}
 		}
 
-		private string GetPreviousCaseId (string userName, SLTMain.IStringCollection groups)
+		private string GetPreviousCaseId (string userName, VELRONOR.IStringCollection groups)
 		{
             SLTMain.Settings settings = new SLTMain.SettingsClass();
 			settings.UserName = userName;
@@ -315,7 +316,7 @@ namespace Midania.Web.UI
 
 			if (caseId.Length > 0) 
 			{
-                CaseOpen caseOpen = new CaseOpen(userName, groups);
+                Midania.BusinessLogic.CaseOpen caseOpen = new Midania.BusinessLogic.CaseOpen(userName, groups);
                 if (caseOpen.IsCaseAvailable(caseId) == false)
                 {
                     caseId = string.Empty;
@@ -347,11 +348,11 @@ namespace Midania.Web.UI
            
 		}
 
-		private void OpenPreviousCase (string previousCaseId, string userName, SLTMain.IStringCollection groups)
+		private void OpenPreviousCase (string previousCaseId, string userName, VELRONOR.IStringCollection groups)
 		{
 			if (previousCaseId != null && previousCaseId.Length > 0) 
 			{
-                CaseOpen caseOpen = new CaseOpen(userName, groups);
+                Midania.BusinessLogic.CaseOpen caseOpen = new Midania.BusinessLogic.CaseOpen(userName, groups);
 				try 
 				{
 					if (caseOpen.OpenCase ((SessionInfo) Session, previousCaseId))

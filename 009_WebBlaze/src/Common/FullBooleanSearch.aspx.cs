@@ -198,19 +198,19 @@ namespace Midania.Web.UI
             string connectText = string.Empty;
             switch (connector)
             {
-                case VELRONOR.FilterConnectorEnum.eFilterCnctAnd:
+                case VELRONOR.FilterConnectorEnum.SEFC_And:
                     connectText = "And";
                     break;
-                case VELRONOR.FilterConnectorEnum.eFilterCnctAndNot:
+                case VELRONOR.FilterConnectorEnum.SEFC_AndNot:
                     connectText = "And Not";
                     break;
-                case VELRONOR.FilterConnectorEnum.eFilterCnctOr:
+                case VELRONOR.FilterConnectorEnum.SEFC_Or:
                     connectText = "Or";
                     break;
-                case VELRONOR.FilterConnectorEnum.eFilterCnctOrNot:
+                case VELRONOR.FilterConnectorEnum.SEFC_OrNot:
                     connectText = "Or Not";
                     break;
-                case VELRONOR.FilterConnectorEnum.eFilterCnctUnknown:
+                case VELRONOR.FilterConnectorEnum.SEFC_None:
                 default:
                     connectText = "";
                     break;
@@ -242,51 +242,51 @@ namespace Midania.Web.UI
             condition = string.Empty;
             switch (queryOperator)
             {
-                case VELRONOR.QueryOperatorEnum.eQryOpContains:
+                case VELRONOR.QueryOperatorEnum.QO_Contains:
                     operatorText = "Contains";
                     condition = "Contains";
                     break;
-                case VELRONOR.QueryOperatorEnum.eQryOpEqual:
+                case VELRONOR.QueryOperatorEnum.QO_EqualTo:
                     operatorText = "EQ";
                     condition = "Equal To";
                     break;
-                case VELRONOR.QueryOperatorEnum.eQryOpNotEqual:
+                case VELRONOR.QueryOperatorEnum.QO_NotEqualTo:
                     operatorText = "NE";
                     condition = "Not Equal To";
                     break;
-                case VELRONOR.QueryOperatorEnum.eQryOpGreaterThan:
+                case VELRONOR.QueryOperatorEnum.QO_GreaterThan:
                     operatorText = "GT";
                     condition = "Greater Than";
                     break;
-                case VELRONOR.QueryOperatorEnum.eQryOpGreaterThanOrEqual:
+                case VELRONOR.QueryOperatorEnum.QO_GreaterThanOrEqualTo:
                     operatorText = "GE";
                     condition = "Greater Than Or Equal To";
                     break;
-                case VELRONOR.QueryOperatorEnum.eQryOpLessThan:
+                case VELRONOR.QueryOperatorEnum.QO_LessThan:
                     operatorText = "LT";
                     condition = "Less Than";
                     break;
-                case VELRONOR.QueryOperatorEnum.eQryOpLessThanOrEqual:
+                case VELRONOR.QueryOperatorEnum.QO_LessThanOrEqualTo:
                     operatorText = "LE";
                     condition = "Less Than Or Equal To";
                     break;
-                case VELRONOR.QueryOperatorEnum.eQryOpStartsWith:
+                case VELRONOR.QueryOperatorEnum.QO_BeginsWith:
                     operatorText = "BW";
                     condition = "Begins With";
                     break;
-                case VELRONOR.QueryOperatorEnum.eQryOpEndsWith:
+                case VELRONOR.QueryOperatorEnum.QO_EndsWith:
                     operatorText = "EW";
                     condition = "Ends With";
                     break;
-                case VELRONOR.QueryOperatorEnum.eQryOpExists:
+                case VELRONOR.QueryOperatorEnum.QO_Exists:
                     operatorText = "Exists";
                     condition = "Exists";
                     break;
-                case VELRONOR.QueryOperatorEnum.eQryOpFails:
+                case VELRONOR.QueryOperatorEnum.QO_Fails:
                     operatorText = "Fails";
                     condition = "Fails";
                     break;
-                case VELRONOR.QueryOperatorEnum.eQryOpUnknown:
+                case VELRONOR.QueryOperatorEnum.QO_None:
                 default:
                     operatorText = "";
                     condition = "";

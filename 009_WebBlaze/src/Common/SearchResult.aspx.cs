@@ -123,7 +123,7 @@ namespace Midania.Web.UI
 					////Handling OCR queries
 					if (isClosed == "true" && isOCRSearch.Value == "true")
 					{
-						TypedRecordSetDataSource datasource = new Ocr( caseInformation, (Midania.Session.SessionInfo)this.Session);
+						TypedRecordSetDataSource datasource = new Midania.BusinessLogic.Ocr( caseInformation, (Midania.Session.SessionInfo)this.Session);
                         datasource.SetFields((System.Collections.Specialized.StringCollection)null);
 						if (datasource.Query(new QueryParameters(inputQuery)) == true)
 						{

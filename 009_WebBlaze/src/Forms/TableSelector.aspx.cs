@@ -37,7 +37,7 @@ namespace Midania.Web.UI
 					}
 					else
 					{
-						SLTMain.ISLTPropertyBag propertyBag = new BELDEVIK.DefaultPropertyBagClass() as SLTMain.ISLTPropertyBag;
+						VELRONOR.ISLTPropertyBag propertyBag = new BELDEVIK.DefaultPropertyBagClass() as VELRONOR.ISLTPropertyBag;
 						propertyBag.Write("Name", "Core");
 						SLTMain.DataSource coreDB = caseInfo.GetDatabase(propertyBag);
 						calledFrom.Add(coreDB.DefaultTableName);

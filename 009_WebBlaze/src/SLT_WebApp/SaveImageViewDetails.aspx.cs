@@ -126,7 +126,7 @@ namespace Midania.Web.UI
 					Midania.BusinessLogic.QueryParameters queryParameters = null;
 
 					string ANYString = GetQueryString("anyText", string.Empty);
-					SearchSettings theSettings;
+					SLTMain.SearchSettings theSettings;
 		            theSettings = caseInfo.SearchSettings();
 					CoreDatabase s = new CoreDatabase(caseInfo);
 					string sortField = s.GetSortField(theSettings);				
@@ -375,7 +375,7 @@ namespace Midania.Web.UI
 					string displayname = string.Empty;
 					for (int i = 0; i < itemCount; ++i)
 					{
-						CaseOrganizerItem caseOrganizerItem = caseOrganizerCollection[i];
+						SLTMain.CaseOrganizerItem caseOrganizerItem = caseOrganizerCollection[i];
 						name = caseOrganizerItem.Name;
 						name =  name.Replace(@"\", @"\\");
 						displayname = name.Replace("'", "'");

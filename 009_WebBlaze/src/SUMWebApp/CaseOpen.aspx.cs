@@ -243,7 +243,7 @@ namespace Midania.Web.UI
 				// Add sum group IDs to session so that we can check them later in Search and
 				// Criteria list pages.
 				//
-				SLTMain.IStringCollection groupCollection = Session["MidaniaGroups"] as SLTMain.IStringCollection;
+				VELRONOR.IStringCollection groupCollection = Session["MidaniaGroups"] as VELRONOR.IStringCollection;
 				Midania.BusinessLogic.CaseOpen caseOpen = new Midania.BusinessLogic.CaseOpen(strUserID, groupCollection);
 				int[] indices = new int[2];
 				indices[caseIdIndex] = 0;

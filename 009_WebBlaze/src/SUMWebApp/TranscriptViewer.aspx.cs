@@ -162,7 +162,7 @@ namespace Midania.Web.UI
 					string addbackslash = String.Empty;
 					for (int i = 0; i < count; i++)
 					{
-						CaseOrganizerItem caseOrgItem = caseOrgCollection[i];
+						SLTMain.CaseOrganizerItem caseOrgItem = caseOrgCollection[i];
 						orgName = caseOrgItem.Name;
 						orgName = orgName.Replace(@"\", @"\\");
 						addbackslash = orgName.Replace("'", "\'");

@@ -6,6 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using SLTMain;
+using VELRONOR;
 using System.Globalization;
 using System.Web.Configuration;
 using Midania.BusinessLogic;

@@ -9,8 +9,6 @@ using System.Web.UI.HtmlControls;
 
 using SLTMain;
 using Midania.BusinessLogic;
-using Midania.Utilities;
-using Midania.WebControls;
 using Midania.Session;
 
 namespace Midania.Web.UI

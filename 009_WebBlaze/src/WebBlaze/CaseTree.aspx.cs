@@ -8,8 +8,6 @@ using System.Xml.Xsl;
 using System.Web.Services;
 
 using Midania.BusinessLogic;
-using Midania.WebBlazeBusinessLogic;
-using Midania.WebBlazeCommon;
 using SLTMain;
 
 namespace Midania.Web.UI

@@ -12,13 +12,10 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.ComponentModel;
-using Midania.WebBlazeBusinessLogic;
-using Midania.WebBlazeCommon;
 using VELRONOR;
-using SLTSEARCHLib;
 using Midania.BusinessLogic;
+using IDataSource = Midania.BusinessLogic.IDataSource;
 using SLTMain;
-using BeldeVik;
 namespace Midania.Web.UI
 {
     /// <summary>
@@ -348,7 +345,7 @@ namespace Midania.Web.UI
             if (eDoc != null)
             {
                 EDocTypeEnum eDocType = eDoc.EDocType;
-                if (iFile != null && eDocType != VELRONOR.EDocTypeEnum.sltEDocXML)
+                if (iFile != null && eDocType != VELRONOR.EDocTypeEnum.ETYPE_Xml)
                 {
                     filePath = iFile.FilePath;
                     fileName = Path.GetFileName(filePath);
@@ -364,7 +361,7 @@ namespace Midania.Web.UI
                     }
                     fileExt.Text = fileExtn;
                 }
-                if (whatFormat.Equals("text") && fileExtn != ("HTM") && fileExtn != ("HTML") || eDocType == VELRONOR.EDocTypeEnum.sltEDocXML)
+                if (whatFormat.Equals("text") && fileExtn != ("HTM") && fileExtn != ("HTML") || eDocType == VELRONOR.EDocTypeEnum.ETYPE_Xml)
                 {
                     this.eDocXml.Document = edoc.GetDocument(typedDS);
 

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Net;
 using System.Xml;
-using BeldeVikLib;
 using TalsaZa;
 using Midania.BusinessLogic;
 

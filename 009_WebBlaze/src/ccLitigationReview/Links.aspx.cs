@@ -3,8 +3,6 @@ using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.UI.WebControls;
-using SLTCommon=BeldeVik;
-using SLTMain=SLTMain;
 using SLTData=VELRONOR;
 using MidaniaBL=Midania.BusinessLogic;
 

@@ -2,9 +2,7 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using SLTCommon=BeldeVik;
 using MidaniaBL=Midania.BusinessLogic;
-using SLTMain=SLTMain;
 
 namespace Midania.Web.UI
 {

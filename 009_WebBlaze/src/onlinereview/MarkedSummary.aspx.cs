@@ -10,6 +10,7 @@ using System.Web.UI.HtmlControls;
 using VELRONOR;
 using SLTMain;
 using Midania.BusinessLogic;
+using IDataSource = Midania.BusinessLogic.IDataSource;
 
 namespace Midania.Web.UI
 {
@@ -44,7 +45,7 @@ namespace Midania.Web.UI
 		protected System.Web.UI.WebControls.CheckBox MarkAddedSummaries;
 
 		private TypedRecordSetDataSource m_TypedDS = null;
-		private MarkModeEnum m_eMarkMode = MarkModeEnum.mmMarkedOnly;
+		private MarkModeEnum m_eMarkMode = MarkModeEnum.MM_Marked;
         private IMarkSet m_Markset = null;
 
 		//-------------------------------------------------------
@@ -298,15 +299,15 @@ namespace Midania.Web.UI
             switch (Summary.SelectedItem.Value)
             {
                 case "Marked":
-                    this.m_eMarkMode = MarkModeEnum.mmMarkedOnly;
+                    this.m_eMarkMode = MarkModeEnum.MM_Marked;
                     strSelectedMarkSet = strDbMarkSet;
                     break;
                 case "UnMarked":
-                    this.m_eMarkMode = MarkModeEnum.mmUnmarkedOnly;
+                    this.m_eMarkMode = MarkModeEnum.MM_Unmarked;
                     strSelectedMarkSet = strDbMarkSet;
                     break;
                 case "All":
-                    this.m_eMarkMode = MarkModeEnum.mmAll;
+                    this.m_eMarkMode = MarkModeEnum.MM_All;
                     strSelectedMarkSet = strDbMarkSet;
                     break;
                 default:

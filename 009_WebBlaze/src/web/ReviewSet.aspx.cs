@@ -7,6 +7,7 @@ namespace Midania.Web.UI
     using System.Web.UI.WebControls;
     using SLTMain;
     using BELDEVIK;
+    using VELRONOR;
     using Midania.BusinessLogic;
     using Midania.Web.UI;
     using System.Collections.Specialized;
@@ -362,7 +363,7 @@ namespace Midania.Web.UI
                 // use the UUID to retrieve ReviewSetMgr object
                 if (reviewSet != null)
                 {
-                    reviewSet.ReviewSetType = ReviewSetTypeEnum.erstUser;
+                    reviewSet.ReviewSetType = ReviewSetTypeEnum.RST_Core;
 
                     reviewSet.SortClause = this.getSortText();
 

@@ -7,6 +7,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Midania.BusinessLogic;
+using LicenseManager = Midania.BusinessLogic.LicenseManager;
 using Midania.Web.UI;
 using SLTMain;
 using VELRONOR;
@@ -81,7 +82,7 @@ namespace Midania.Web.UI
             try
             {
                 LicenseManager licenseManager = GetLicenseManager();
-                global::WebBlaze.SAService.SessionItem[] mySessions = licenseManager.GetSessions(VELRONOR.SessionSortItemEnum.idSessionSortIP, VELRONOR.SessionSortOrderEnum.soSessionAsc);
+                global::WebBlaze.SAService.SessionItem[] mySessions = licenseManager.GetSessions(VELRONOR.SessionSortItemEnum.SortClientMachineName, VELRONOR.SessionSortOrderEnum.SortAscending);
 
                 for (int i = 0, iLen = mySessions.Length; i < iLen; i++)
                 {

@@ -8,6 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Midania.BusinessLogic;
+using LicenseManager = Midania.BusinessLogic.LicenseManager;
 using VELRONOR;
 using Microsoft.Win32;
 using System.Xml.XPath;

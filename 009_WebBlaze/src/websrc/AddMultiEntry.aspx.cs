@@ -123,17 +123,17 @@ namespace Midania.Web.UI
                         markSet = m_typedDS.GetMarkSet(intRows, out markSetInfo);
                     }
 
-                    MarkModeEnum mode = MarkModeEnum.AllMarked;
+                    MarkModeEnum mode = MarkModeEnum.MM_Marked;
                     switch (Summary.SelectedItem.Value)
                     {
                         case "All":
-                            mode = MarkModeEnum.All;
+                            mode = MarkModeEnum.MM_All;
                             break;
                         case "Marked":
-                            mode = MarkModeEnum.AllMarked;
+                            mode = MarkModeEnum.MM_Marked;
                             break;
                         case "UnMarked":
-                            mode = MarkModeEnum.AllUnMarked;
+                            mode = MarkModeEnum.MM_Unmarked;
                             break;
                         default:
                             throw new Exception("Unknown Mark Mode: " + Summary.SelectedItem.Value);

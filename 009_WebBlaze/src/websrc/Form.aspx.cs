@@ -6,7 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using Midania.BusinessLogic;
-using Midania.BusinessLogic.QueryParameters;
+using static Midania.BusinessLogic.QueryParameters;
 using SLTMain;
 using VELRONOR;
 using System.Globalization;
@@ -583,7 +583,7 @@ namespace Midania.Web.UI
 
                 switch (dataSource.GetFieldType(theFieldName))
                 {
-                    case FieldTypeEnum.FldDate:
+                    case FieldTypeEnum.SEFT_Date:
                         if (!IsDateValid(theFieldValue))
                         {
                             AppendErrorMessage("Date", theFieldName, theFieldValue);
@@ -591,7 +591,7 @@ namespace Midania.Web.UI
                         }
 
                         break;
-                    case FieldTypeEnum.FldTime:
+                    case FieldTypeEnum.SEFT_Time:
                         if (!IsTimeValid(theFieldValue))
                         {
                             AppendErrorMessage("Time", theFieldName, theFieldValue);
@@ -599,7 +599,7 @@ namespace Midania.Web.UI
                         }
 
                         break;
-                    case FieldTypeEnum.FldCurrency:
+                    case FieldTypeEnum.SEFT_Currency:
                         if (!IsCurrencyValid(fieldValues[fieldNumber]))
                         {
                             AppendErrorMessage("Currency", theFieldName, theFieldValue);
@@ -607,7 +607,7 @@ namespace Midania.Web.UI
                         }
 
                         break;
-                    case FieldTypeEnum.FldDouble:
+                    case FieldTypeEnum.SEFT_Double:
                         if (!IsDoubleValid(theFieldValue))
                         {
                             AppendErrorMessage("Double", theFieldName, theFieldValue);
@@ -615,7 +615,7 @@ namespace Midania.Web.UI
                         }
 
                         break;
-                    case FieldTypeEnum.FldInteger:
+                    case FieldTypeEnum.SEFT_Int32:
                         if (!IsIntegerValid(theFieldValue))
                         {
                             AppendErrorMessage("Integer", theFieldName, theFieldValue);
@@ -628,7 +628,7 @@ namespace Midania.Web.UI
                         }
 
                         break;
-                    case FieldTypeEnum.FldReal:
+                    case FieldTypeEnum.SEFT_Real:
                         if (!IsRealValid(theFieldValue))
                         {
                             AppendErrorMessage("Real", theFieldName, theFieldValue);

@@ -51,28 +51,28 @@ namespace Midania.BusinessLogic
 					{
 						switch(fieldType)
 						{
-							case FieldTypeEnum.eFieldTypeFuzzyDate:
-							case FieldTypeEnum.eFieldTypeDate:
+							case FieldTypeEnum.SEFT_Date:
+							case FieldTypeEnum.SEFT_DateTime:
 								VELRONOR.IFuzzyDate date = FieldTypeFormat.ParseDate(searchValue, formatInfo);
 								if (date != null)
 								{
 									if (ignoreDay) date.Day = -1;
 									if (ignoreMonth) date.Month = -1;
 									if (ignoreYear) date.Year = -1;
-									searchValue = FieldTypeFormat.FormatDate(date as SLTMain.IFuzzyDate, formatInfo);
+									searchValue = FieldTypeFormat.FormatDate(date as VELRONOR.IFuzzyDate, formatInfo);
 								}
 								VELRONOR.IFuzzyDate formatDate = FieldTypeFormat.ParseDate(value, formatInfo);
 								if (formatDate != null)
 								{
-									value = FieldTypeFormat.FormatDate(formatDate as SLTMain.IFuzzyDate, formatTallyInfo);
+									value = FieldTypeFormat.FormatDate(formatDate as VELRONOR.IFuzzyDate, formatTallyInfo);
 								}
 								break;
-							case FieldTypeEnum.eFieldTypeTime:
-								SLTMain.IFuzzyTime time = FieldTypeFormat.ParseTime(searchValue, formatInfo) as SLTMain.IFuzzyTime;
+							case FieldTypeEnum.SEFT_Time:
+								VELRONOR.IFuzzyTime time = FieldTypeFormat.ParseTime(searchValue, formatInfo) as VELRONOR.IFuzzyTime;
 								value = FieldTypeFormat.FormatTime(time, formatInfo);
 								searchValue = value;
 								break;
-							case FieldTypeEnum.eFieldTypeCurrency:
+							case FieldTypeEnum.SEFT_Currency:
 								searchValue = value;
 								decimal vcurrency = FieldTypeFormat.ParseCurrency(value);
 								value = FieldTypeFormat.FormatCurrency(vcurrency, formatInfo);
@@ -110,10 +110,10 @@ namespace Midania.BusinessLogic
 			FieldValueFormatInfo formatInfo = new FieldValueFormatInfo(caseInfo);
 			switch(eDateTally)
 			{
-				case DateTallyEnum.eTallyYear:
+				case DateTallyEnum.SDT_Year:
 					formatInfo.m_DateFormat.m_FormatDefaultDate = "YYYY";
 					break;
-				case DateTallyEnum.eTallyMonth:
+				case DateTallyEnum.SDT_Month:
 					string formatYear = "YY";
 					if (formatInfo.m_DateFormat.m_FormatDefaultDate.IndexOf("YYYY") != -1)
 						formatYear = "YYYY";

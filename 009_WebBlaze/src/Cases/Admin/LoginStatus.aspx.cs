@@ -13,6 +13,7 @@ using System.Web.UI.HtmlControls;
 using Midania.Web.UI;
 using Midania.Session;
 using Midania.BusinessLogic;
+using LicenseManager = Midania.BusinessLogic.LicenseManager;
 using SLTMain;
 
 namespace Midania.Web.UI {

@@ -308,8 +308,8 @@ namespace Midania.Web.UI
 			if( m_CaseInfo != null )
 			{
 				//retrieve user name
-				string sName = m_CaseInfo.UserName;
-				SLTMain.Settings settings = m_CaseInfo.SettingsCase( sName );
+				string userName = m_CaseInfo.UserName;
+				SLTMain.Settings settings = m_CaseInfo.SettingsCase( userName );
 
 				int lineSize = GetSettingsKeyValue( settings, "ImageMarkupsLineSize", 3 );
 				int arrowSize = GetSettingsKeyValue( settings, "ImageMarkupsArrowSize", 3 );

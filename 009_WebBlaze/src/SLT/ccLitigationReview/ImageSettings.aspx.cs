@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using SLTMain=SLTMain;
 using SLTData=VELRONOR;
 using MidaniaBL=Midania.BusinessLogic;
 using MidaniaSession=Midania.Session;
@@ -265,7 +264,7 @@ namespace Midania.Web.UI
 
                     switch (eColumnType)
                     {
-                        case SLTData.FieldTypeEnum.e_dtDocIdVar:
+                        case SLTData.FieldTypeEnum.SEFT_DocIdVar:
                         // we don't add DOCID to the list of available stamps
                         break;
                         default:

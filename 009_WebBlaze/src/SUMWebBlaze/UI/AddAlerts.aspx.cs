@@ -9,7 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using SLTMain;
 using Midania.BusinessLogic;
-using Midania.WebBlaze.AppCode;
+using VELRONOR;
 using System.Resources;
 using System.Globalization;
 
@@ -97,7 +97,7 @@ namespace Midania.Web.UI
 
                    for (int i = 0; i < count; i++)
                    {
-                      IAlertManagerContainer mgr = (IAlertManagerContainer)m_alertManagerCollection[i];
+                      IAlertManagerContainer mgr = (IAlertManagerContainer)m_alertManagerCollection.get_Item(i);
 
                       if (mgr.ObjectName == m_Display)
                       {
@@ -126,12 +126,12 @@ namespace Midania.Web.UI
                    if (m_Add)
                    {
                       CreateFormatInfo();
-                      SLTMain.IFuzzyDate fDateTime = FieldTypeFormat.ParseDate(DateTime.Today) as SLTMain.IFuzzyDate;
+                      VELRONOR.IFuzzyDate fDateTime = FieldTypeFormat.ParseDate(DateTime.Today) as VELRONOR.IFuzzyDate;
                       string sDateTime = FieldTypeFormat.FormatDate(fDateTime, m_FormatInfo);
 
                       eventDate.Text = sDateTime;
 
-                      // don't use AlertScopeEnum.AlertScopeGlobal, when calling a method using an
+                      // don't use AlertScopeEnum.SAS_AllUsers, when calling a method using an
                       // interface that is compiled in c++ it will cause an exception due to being
                       // not automation compliant.
                       securityLevel.Items[0].Selected = true;
@@ -177,7 +177,7 @@ namespace Midania.Web.UI
             int nAlertManager = alertManagerCollection.Count;
             for (int nItem = 0; nItem < nAlertManager; ++nItem)
             {
-                IAlertManagerContainer alertMgrCont = (IAlertManagerContainer)alertManagerCollection[nItem];
+                IAlertManagerContainer alertMgrCont = (IAlertManagerContainer)alertManagerCollection.get_Item(nItem);
                 IAlertManager alertMgr = alertMgrCont.AlertManager;
                 if (alertMgr != null)
                 {
@@ -197,7 +197,7 @@ namespace Midania.Web.UI
             int nAlertManager = alertManagerCollection.Count;
             for (int nItem = 0; nItem < nAlertManager;++nItem)
             {
-                IAlertManagerContainer alertMgrCont = (IAlertManagerContainer)alertManagerCollection[nItem];
+                IAlertManagerContainer alertMgrCont = (IAlertManagerContainer)alertManagerCollection.get_Item(nItem);
                 m_alertMgr = alertMgrCont.AlertManager;
 
                 if (m_alertMgr != null)
@@ -266,8 +266,8 @@ namespace Midania.Web.UI
           // handle the scope to decide what interface to display.
             CultureInfo culture = CultureFormatProvider.Instance().Culture;
             int scope = System.Convert.ToInt32(thisAlert.Scope, culture);
-            if (scope == (int)AlertScopeEnum.AlertScopeGlobalForGroup)	// not supported 
-                scope = (int)AlertScopeEnum.AlertScopeGlobal;
+            if (scope == (int)AlertScopeEnum.SAS_Group)	// not supported 
+                scope = (int)AlertScopeEnum.SAS_AllUsers;
             securityLevel.Items[scope].Selected = true;
         }
         #endregion
@@ -357,7 +357,7 @@ namespace Midania.Web.UI
                   for(int i = 0; i < m_alertManagerCollection.Count; i++)
                   {
 
-                     IAlertManagerContainer mgr = (IAlertManagerContainer)m_alertManagerCollection[i];
+                     IAlertManagerContainer mgr = (IAlertManagerContainer)m_alertManagerCollection.get_Item(i);
                      if (mgr.ObjectName == m_Display)
                      {
                         m_alertMgr = mgr.AlertManager;
@@ -374,7 +374,7 @@ namespace Midania.Web.UI
                 iScope      =   securityLevel.SelectedIndex;
                 // handle the scope a little differently (i.e. not supported) 
                 if (iScope == 0)
-                  iScope =  (int) AlertScopeEnum.AlertScopeGlobalForGroup;
+                  iScope =  (int) AlertScopeEnum.SAS_Group;
                 newAlert.Scope =  (AlertScopeEnum) iScope;
 
 
@@ -419,7 +419,7 @@ namespace Midania.Web.UI
                   newAlert.EventDate = null;
               else if (IsDateValid(eventDateString))
               {
-                  SLTMain.IFuzzyDate todayDate = FieldTypeFormat.ParseDate(DateTime.Today) as SLTMain.IFuzzyDate;
+                  VELRONOR.IFuzzyDate todayDate = FieldTypeFormat.ParseDate(DateTime.Today) as VELRONOR.IFuzzyDate;
                   string todayDateString = FieldTypeFormat.FormatDate(todayDate, fInfo);
                   VELRONOR.IFuzzyDate date = FieldTypeFormat.ParseDate(eventDateString, fInfo);
                   VELRONOR.IFuzzyDate currSysDate = FieldTypeFormat.ParseDate(todayDateString, fInfo);
@@ -432,7 +432,7 @@ namespace Midania.Web.UI
                   }
                   else
                   {
-                      newAlert.EventDate = date as SLTMain.IFuzzyDate;
+                      newAlert.EventDate = date as VELRONOR.IFuzzyDate;
                   }
 
                   //##### event time ######//
@@ -443,7 +443,7 @@ namespace Midania.Web.UI
                   }
                   else if (IsTimeValid(eventTimeString))
                   {
-                      SLTMain.IFuzzyTime todayTime = FieldTypeFormat.ParseTime(DateTime.Now) as SLTMain.IFuzzyTime;
+                      VELRONOR.IFuzzyTime todayTime = FieldTypeFormat.ParseTime(DateTime.Now) as VELRONOR.IFuzzyTime;
                       string todayTimeString = FieldTypeFormat.FormatTime(todayTime, fInfo);
                       VELRONOR.IFuzzyTime time = FieldTypeFormat.ParseTime(eventTimeString, fInfo);
                       VELRONOR.IFuzzyTime currSysTime = FieldTypeFormat.ParseTime(todayTimeString, fInfo);
@@ -458,11 +458,11 @@ namespace Midania.Web.UI
                           }
                           else
                           {
-                              newAlert.EventTime = time as SLTMain.IFuzzyTime;
+                              newAlert.EventTime = time as VELRONOR.IFuzzyTime;
                           }
                       }
                       else
-                          newAlert.EventTime = time as SLTMain.IFuzzyTime;
+                          newAlert.EventTime = time as VELRONOR.IFuzzyTime;
                   }
                   else
                   {
@@ -487,13 +487,13 @@ namespace Midania.Web.UI
                     for (int i = 0; i < m_alertManagerCollection.Count; i++)
                     {
 
-                        IAlertManagerContainer mgr = (IAlertManagerContainer)m_alertManagerCollection[i];
+                        IAlertManagerContainer mgr = (IAlertManagerContainer)m_alertManagerCollection.get_Item(i);
                         if (mgr.ObjectName == m_Display)
                         {
                             m_alertMgr = mgr.AlertManager;
                             if (m_alertMgr != null)
                             {
-                                m_alertMgr.SaveAlert(newAlert, StaleOverwriteBehaviorEnum.OverwriteAll);
+                                m_alertMgr.SaveAlert(newAlert, StaleOverwriteBehaviorEnum.OW_AlwaysOverwrite);
                                 Response.Write("<html><head>");
                                 Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
                                 Response.Write("<script language=\"javascript\" src=\"js/alertsEvents.js\" type=\"text/javascript\"></script>");

@@ -3,8 +3,8 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Midania.BusinessLogic;
-using Midania.WebBlaze.AppCode;
 using SLTMain;
+using VELRONOR;
 using System.Globalization;
 
 namespace Midania.Web.UI
@@ -40,7 +40,7 @@ namespace Midania.Web.UI
                 Midania.BusinessLogic.FieldValueFormatInfo fInfo = new Midania.BusinessLogic.FieldValueFormatInfo(thisCase);
 
                 fInfo.m_DateFormat.m_FormatDefaultDate = "MMM DD, YYYY";
-                SLTMain.IFuzzyDate fDate = FieldTypeFormat.ParseDate(dateStr, fInfo) as IFuzzyDate;
+                VELRONOR.IFuzzyDate fDate = FieldTypeFormat.ParseDate(dateStr, fInfo) as IFuzzyDate;
 
                 if (FuzzyYearCheck.Checked)
                     fDate.Year = 0;
@@ -113,7 +113,7 @@ namespace Midania.Web.UI
 
                     dateFormatText.Text = dateFormatStr;
 
-                    SLTMain.IFuzzyDate fDate = FieldTypeFormat.ParseDate(DateTime.Today) as SLTMain.IFuzzyDate;
+                    VELRONOR.IFuzzyDate fDate = FieldTypeFormat.ParseDate(DateTime.Today) as VELRONOR.IFuzzyDate;
 
                     FuzzyYearCheck.Checked = false;
                     FuzzyMonthCheck.Checked = false;

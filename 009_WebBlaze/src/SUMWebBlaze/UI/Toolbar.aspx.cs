@@ -4,7 +4,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Globalization;
 using Midania.BusinessLogic;
-using Midania.WebBlaze.AppCode;
 using SLTSearch;
 using SLTMain;
 

@@ -92,7 +92,7 @@ namespace Midania.BusinessLogic
 				m_SessionID = m_LicenseManager.LoginWB(	userName,
 					strClientIP,
 					strClientHostName,
-					ApplicationTypeEnum.ApplicationTypeWebBlaze,
+					ApplicationTypeEnum.WebBlazeSSE,
 					eLoginResult,
 					strServerIP,
 					strServerHost );
@@ -310,13 +310,13 @@ namespace Midania.BusinessLogic
 				LoginResultEnum eLoginResult = loginLog.LoginResult;
 				switch(eLoginResult)
 				{
-					case LoginResultEnum.LoginResultFailure:
+					case LoginResultEnum.Failure:
 						log.LogType = LoginLogType.LoginFailure;
 						break;
-					case LoginResultEnum.LoginResultLockedOut:
+					case LoginResultEnum.LockedOut:
 						log.LogType = LoginLogType.LoginLockout;
 						break;
-					case LoginResultEnum.LoginResultSuccess:
+					case LoginResultEnum.Success:
 						log.LogType = LoginLogType.LoginSuccess;
 						break;
 				}
@@ -324,16 +324,16 @@ namespace Midania.BusinessLogic
 				ApplicationTypeEnum appType = loginLog.ApplicationType;
 				switch(appType)
 				{
-					case ApplicationTypeEnum.ApplicationTypeIBWebBlaze:
+					case ApplicationTypeEnum.iBlazeSSENetwork:
 						log.AppType = WebBlaze.SAService.ApplicationType.ApplicationIBlazeNetwork;
 						break;
-					case ApplicationTypeEnum.ApplicationTypeWebBlaze:
+					case ApplicationTypeEnum.WebBlazeSSE:
 						log.AppType = WebBlaze.SAService.ApplicationType.ApplicationWebBlaze;
 						break;
-					case ApplicationTypeEnum.ApplicationTypeMobile:
+					case ApplicationTypeEnum.iBlazeSSEMobile:
 						log.AppType = WebBlaze.SAService.ApplicationType.ApplicationIBlazeMobil;
 						break;
-					case ApplicationTypeEnum.ApplicationTypeSWAdmin:
+					case ApplicationTypeEnum.SWAdminSSE:
 						log.AppType = WebBlaze.SAService.ApplicationType.ApplicationSWAdmin;
 						break;
 					default:
@@ -368,16 +368,16 @@ namespace Midania.BusinessLogic
 				ApplicationTypeEnum appType = caseAccessItem.ApplicationType;
 				switch(appType)
 				{
-					case ApplicationTypeEnum.ApplicationTypeIBWebBlaze:
+					case ApplicationTypeEnum.iBlazeSSENetwork:
 						item.AppType = WebBlaze.SAService.ApplicationType.ApplicationIBlazeNetwork;
 						break;
-					case ApplicationTypeEnum.ApplicationTypeWebBlaze:
+					case ApplicationTypeEnum.WebBlazeSSE:
 						item.AppType = WebBlaze.SAService.ApplicationType.ApplicationWebBlaze;
 						break;
-					case ApplicationTypeEnum.ApplicationTypeMobile:
+					case ApplicationTypeEnum.iBlazeSSEMobile:
 						item.AppType = WebBlaze.SAService.ApplicationType.ApplicationIBlazeMobil;
 						break;
-					case ApplicationTypeEnum.ApplicationTypeSWAdmin:
+					case ApplicationTypeEnum.SWAdminSSE:
 						item.AppType = WebBlaze.SAService.ApplicationType.ApplicationSWAdmin;
 						break;
 					default:
@@ -385,11 +385,11 @@ namespace Midania.BusinessLogic
 						break;
 				}
 
-				item.CaseName = caseAccessItem.CaseName;
+				item.CaseName = caseAccessItem.caseName;
 				item.CaseOpenDT = caseAccessItem.CaseOpenDT;
 				item.UserName = caseAccessItem.UserName;
 				item.CaseCloseDT = caseAccessItem.CaseCloseDT;
-				item.CaseGUID = caseAccessItem.CaseGUID;
+				item.CaseGUID = caseAccessItem.caseGuid;
 				item.CIFilePath = caseAccessItem.CIFilePath;
 
 				caseAccessItems[i] = item;
@@ -409,29 +409,29 @@ namespace Midania.BusinessLogic
 
 				switch(eSortItem)
 				{
-					case SessionSortItemEnum.eSortOnUserName:
+					case SessionSortItemEnum.SortUserName:
 						eRealSortItem = WebBlaze.SAService.SessionItemSortField.eUserName;
 						break;
-					case SessionSortItemEnum.eSortOnClientMachine:
+					case SessionSortItemEnum.SortClientMachineName:
 						eRealSortItem = WebBlaze.SAService.SessionItemSortField.eClientMachine;
 						break;
-					case SessionSortItemEnum.eSortOnCaseName:
+					case SessionSortItemEnum.SortCaseName:
 						eRealSortItem = WebBlaze.SAService.SessionItemSortField.eCaseName;
 						break;
-					case SessionSortItemEnum.eSortOnLoginDateTime:
+					case SessionSortItemEnum.SortLoggedInDT:
 						eRealSortItem = WebBlaze.SAService.SessionItemSortField.eLoggedInDT;
 						break;
-					case SessionSortItemEnum.eSortOnLastRefreshDateTime:
+					case SessionSortItemEnum.SortTouchedDT:
 						eRealSortItem = WebBlaze.SAService.SessionItemSortField.eTouchedDT;
 						break;
 				}
 
 				switch(eSortOrder)
 				{
-					case SessionSortOrderEnum.eSortOrderAscending:
+					case SessionSortOrderEnum.SortAscending:
 						eRealSortOrder = WebBlaze.SAService.SortOrder.eSortAscending;
 						break;
-					case SessionSortOrderEnum.eSortOrderDescending:
+					case SessionSortOrderEnum.SortDescending:
 						eRealSortOrder = WebBlaze.SAService.SortOrder.eSortDescending;
 						break;
 				}
@@ -442,7 +442,7 @@ namespace Midania.BusinessLogic
 			else
 			{
 				ValidateSession();
-				ISessionInfoCollection sessionInfos = m_LicenseManager.GetSessions(m_SessionID, ApplicationTypeEnum.ApplicationTypeAll, eSortItem, eSortOrder);
+				ISessionInfoCollection sessionInfos = m_LicenseManager.GetSessions(m_SessionID, ApplicationTypeEnum.AppAll, eSortItem, eSortOrder);
 				int nSessions = sessionInfos.NumberOfSessions();
 
 				SessionItem[] sessions = new SessionItem[nSessions];
@@ -455,16 +455,16 @@ namespace Midania.BusinessLogic
 					ApplicationTypeEnum appType = sessionInfo.ApplicationType;
 					switch(appType)
 					{
-						case ApplicationTypeEnum.ApplicationTypeIBWebBlaze:
+						case ApplicationTypeEnum.iBlazeSSENetwork:
 							item.AppType = WebBlaze.SAService.ApplicationType.ApplicationIBlazeNetwork;
 							break;
-						case ApplicationTypeEnum.ApplicationTypeWebBlaze:
+						case ApplicationTypeEnum.WebBlazeSSE:
 							item.AppType = WebBlaze.SAService.ApplicationType.ApplicationWebBlaze;
 							break;
-						case ApplicationTypeEnum.ApplicationTypeMobile:
+						case ApplicationTypeEnum.iBlazeSSEMobile:
 							item.AppType = WebBlaze.SAService.ApplicationType.ApplicationIBlazeMobil;
 							break;
-						case ApplicationTypeEnum.ApplicationTypeSWAdmin:
+						case ApplicationTypeEnum.SWAdminSSE:
 							item.AppType = WebBlaze.SAService.ApplicationType.ApplicationSWAdmin;
 							break;
 						default:
@@ -584,7 +584,7 @@ namespace Midania.BusinessLogic
 			else
 			{		
 				ValidateSession();
-				return m_LicenseManager.GetParameterValue(m_SessionID, ParametersEnum.ParameterClearLoginLog);
+				return m_LicenseManager.GetParameterValue(m_SessionID, ParametersEnum.SessionLogsClearDaysOld);
 			}
 		}
 
@@ -598,7 +598,7 @@ namespace Midania.BusinessLogic
 			else
 			{
 				ValidateSession();
-				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.ParameterClearLoginLog, days);
+				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.SessionLogsClearDaysOld, days);
 			}
 		}
 
@@ -612,7 +612,7 @@ namespace Midania.BusinessLogic
 			else
 			{
 				ValidateSession();
-				return m_LicenseManager.GetParameterValue(m_SessionID, ParametersEnum.ParameterLoginLockout);
+				return m_LicenseManager.GetParameterValue(m_SessionID, ParametersEnum.LockoutTimeoutMinutes);
 			}
 		}
 
@@ -630,7 +630,7 @@ namespace Midania.BusinessLogic
 			else
 			{
 				ValidateSession();
-				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.ParameterLoginLockout, sMinutes);
+				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.LockoutTimeoutMinutes, sMinutes);
 			}
 		}
 
@@ -644,7 +644,7 @@ namespace Midania.BusinessLogic
 			else
 			{
 				ValidateSession();
-				return m_LicenseManager.GetParameterValue(m_SessionID, ParametersEnum.ParameterLoginFailure);
+				return m_LicenseManager.GetParameterValue(m_SessionID, ParametersEnum.LoginFailureTimeoutMinutes);
 			}
 		}
 
@@ -662,7 +662,7 @@ namespace Midania.BusinessLogic
 			else
 			{
 				ValidateSession();
-				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.ParameterLoginFailure, sMinutes);
+				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.LoginFailureTimeoutMinutes, sMinutes);
 			}
 		}
 
@@ -676,7 +676,7 @@ namespace Midania.BusinessLogic
 			else
 			{
 				ValidateSession();
-				return m_LicenseManager.GetParameterValue(m_SessionID, ParametersEnum.ParameterMaxFailuresBeforeLockout);
+				return m_LicenseManager.GetParameterValue(m_SessionID, ParametersEnum.MaximumLoginFailures);
 			}
 		}
 
@@ -694,7 +694,7 @@ namespace Midania.BusinessLogic
 			else
 			{
 				ValidateSession();
-				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.ParameterMaxFailuresBeforeLockout, sMaxFailures);
+				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.MaximumLoginFailures, sMaxFailures);
 			}
 		}
 
@@ -703,7 +703,7 @@ namespace Midania.BusinessLogic
 			if (m_LicenseManager == null)
 				return m_SessionManager.GetAllowLogins();
 
-			return m_LicenseManager.GetLoginsAllowed(ApplicationTypeEnum.ApplicationTypeWebBlaze);
+			return m_LicenseManager.GetLoginsAllowed(ApplicationTypeEnum.WebBlazeSSE);
 		}
 
 		public void SetAllowLogins(bool bAllowLogins)
@@ -716,7 +716,7 @@ namespace Midania.BusinessLogic
 			{
 				ValidateSession();
 				string sDisallowLogins = bAllowLogins ? "0" : "1";
-				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.ParameterAllowNewLogins, sDisallowLogins);
+				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.DisableFutureLoginsWebBlaze, sDisallowLogins);
 			}
 		}
 
@@ -732,7 +732,7 @@ namespace Midania.BusinessLogic
 				int nMinutes = Convert.ToInt32(dMinutes);
 
 				ValidateSession();
-				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.ParameterSessionCleanup, nMinutes.ToString(ourInfo));
+				m_LicenseManager.SetParameterValue(m_SessionID, ParametersEnum.SessionSweeperTimeoutMinutes, nMinutes.ToString(ourInfo));
 			}
 		}
 	}

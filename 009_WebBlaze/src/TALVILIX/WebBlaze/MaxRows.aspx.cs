@@ -6,8 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Midania.BusinessLogic;
-using Midania.Utilities;
-using Midania.WebControls;
 using Midania.Session;
 using SLTMain;
 using System.Globalization ;

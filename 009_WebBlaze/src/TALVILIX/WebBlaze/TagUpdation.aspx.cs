@@ -12,8 +12,6 @@ using System.Threading;
 using System.Xml;
 
 using Midania.BusinessLogic;
-using Midania.Utilities;
-using Midania.WebControls;
 using Midania.Session;
 using System.Globalization;
 
@@ -63,10 +61,10 @@ namespace Midania.Web.UI
 
 				switch ( MarkMode.Text )
 				{
-					case "Marked"	:	  mm = MarkModeEnum.MarkModeEnum_Marked; break;
-					case "All"		:	  mm = MarkModeEnum.MarkModeEnum_All; break;
-					case "UnMarked" :	  mm = MarkModeEnum.MarkModeEnum_NoMarked; break;
-					default			:	  mm = MarkModeEnum.MarkModeEnum_Marked; break;
+					case "Marked"	:	  mm = MarkModeEnum.MM_Marked; break;
+					case "All"		:	  mm = MarkModeEnum.MM_All; break;
+					case "UnMarked" :	  mm = MarkModeEnum.MM_Unmarked; break;
+					default			:	  mm = MarkModeEnum.MM_Marked; break;
 				}
 
 			if (FromMenu.Text == "True" && MarkMode.Text != "")
@@ -96,7 +94,7 @@ namespace Midania.Web.UI
 					string fieldName =  h.Substring(0,index);
 					sCollection.Add(h.Substring(index+1));
 				
-					if ( m_typedDS.GetFieldType(fieldName) == FieldTypeEnum.FieldTypeEnum_MultiKeyword)
+					if ( m_typedDS.GetFieldType(fieldName) == FieldTypeEnum.SEFT_MultiEntry)
 					{
 						if (AddorRemove.Text == "Add")
 						{
@@ -152,7 +150,7 @@ namespace Midania.Web.UI
 					string fieldName =  h.Substring(0,index);
 					sCollection.Add(h.Substring(index+1));
 				
-					if ( m_typedDS.GetFieldType(fieldName) == FieldTypeEnum.FieldTypeEnum_MultiKeyword)
+					if ( m_typedDS.GetFieldType(fieldName) == FieldTypeEnum.SEFT_MultiEntry)
 					{
 						if (AddorRemove.Text == "Add")
 						{
@@ -253,7 +251,7 @@ namespace Midania.Web.UI
 								sCollection.Add(itemsArray[i]);
 							}
 						}
-						if ( m_typedDS.GetFieldType(control.ID) == FieldTypeEnum.FieldTypeEnum_MultiKeyword)
+						if ( m_typedDS.GetFieldType(control.ID) == FieldTypeEnum.SEFT_MultiEntry)
 						{
 							m_typedDS.EditMultiEntries(sCollection,control.ID,mm, ref markSet);
 						}
@@ -283,7 +281,7 @@ namespace Midania.Web.UI
 			else
 			{
 				XmlDocument doc = new XmlDocument();
-				CaseTree caseTree = new CaseTree(Application);
+				Midania.BusinessLogic.CaseTree caseTree = new Midania.BusinessLogic.CaseTree(Application);
 				doc = caseTree.TaggingXMLForTagView(caseInfo, Session);
 				XmlNodeList nodeList = doc.SelectNodes("Tagging/Div");
 				string FieldsList = "";

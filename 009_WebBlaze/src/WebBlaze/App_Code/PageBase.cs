@@ -22,6 +22,8 @@ using SLTMain;
 using VELRONOR;
 using Midania.Session;
 using Midania.BusinessLogic;
+using IDataSource = Midania.BusinessLogic.IDataSource;
+using IImageInformation = Midania.BusinessLogic.IImageInformation;
 
 namespace Midania.Web.UI
 {
@@ -401,7 +403,7 @@ namespace Midania.Web.UI
 					{
 						for(int i = 0; i < itemsCount ; ++i) 
 						{
-							CaseOrganizerItem coItem = coCollection[i];
+							SLTMain.CaseOrganizerItem coItem = coCollection[i];
 
 							currString = coItem.Name;
 							currString = currString.Replace("'", @"\'");
@@ -871,7 +873,7 @@ namespace Midania.Web.UI
 					currDs.Query(qp);
 				}else if(id != "core")
 				{
-					currDs = DocumentRepository.GetDocumentRepository(caseInfo,id,
+					currDs = Midania.BusinessLogic.DocumentRepository.GetDocumentRepository(caseInfo,id,
 						SLTMain.DocumentRepositoryUdlType.UDLRead);
 					if(tableName!=null && tableName.Length>0)
 						currDs.TableName=tableName;

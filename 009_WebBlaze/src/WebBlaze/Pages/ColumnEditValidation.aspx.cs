@@ -6,6 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Midania.BusinessLogic;
+using IDataSource = Midania.BusinessLogic.IDataSource;
 
 namespace Midania.Web.UI
 {

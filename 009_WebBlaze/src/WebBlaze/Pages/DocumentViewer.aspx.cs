@@ -10,6 +10,7 @@ using System.Xml;
 using System.Xml.Xsl;
 using System.Globalization;
 using Midania.BusinessLogic;
+using IDataSource = Midania.BusinessLogic.IDataSource;
 
 /// <summary>
 /// Provides structures, such as classes, that have defined behaviors that the 
@@ -250,7 +251,7 @@ namespace Midania.Web.UI
 		public override XmlDocument GetToolbar(string targetType)
 		{
 			XmlDocument doc = base.GetToolbar(targetType);
-			AddToolbarElement(doc, this.ToolbarEdoc, targetType);
+			AddToolbarElement(doc, ToolbarEdoc, targetType);
 
 			return doc;
 		}

@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using Midania.Session;
 using System.Globalization;
 using SLTMain;
+using VELRONOR;
 using Midania.BusinessLogic;
 using System.Threading;
 

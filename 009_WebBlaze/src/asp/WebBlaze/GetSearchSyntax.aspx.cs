@@ -12,6 +12,7 @@ namespace Midania.Web.UI
 	using System.Text;
 
 	using Midania.BusinessLogic;
+	using IDataSource = Midania.BusinessLogic.IDataSource;
 
 	/// <summary>
 	/// Summary description for GetSearchSyntax.
@@ -65,16 +66,16 @@ namespace Midania.Web.UI
 						if (fieldValue.Length != 0)
 						{
 							string searchMenu = string.Empty;
-							if(fieldType == VELRONOR.FieldTypeEnum.Date)
+							if(fieldType == VELRONOR.FieldTypeEnum.SEFT_Date)
 							{
 								searchMenu = GenerateDateMenu(fieldName, fieldValue, formatInfo, queryParams);
 							}
-							else if( fieldType == VELRONOR.FieldTypeEnum.MultiEntry )
+							else if( fieldType == VELRONOR.FieldTypeEnum.SEFT_MultiEntry )
 							{
 								searchMenu = GenerateMultiEntryMenu(fieldName, fieldValue, formatInfo, queryParams);
 							}
-							else if((fieldType == VELRONOR.FieldTypeEnum.Text) ||
-									(fieldType == VELRONOR.FieldTypeEnum.AutoNumber))
+							else if((fieldType == VELRONOR.FieldTypeEnum.SEFT_FixedLengthText) ||
+									(fieldType == VELRONOR.FieldTypeEnum.SEFT_Int32))
 							{
 								searchMenu = GenerateTextMenu(fieldName, fieldValue, formatInfo, queryParams);
 							}
@@ -104,7 +105,7 @@ namespace Midania.Web.UI
 			string dsName = dsType.Text;
 			string hrStartString = "<hr style=\"pixelHeight:1;width:100%;";
 
-			SLTMain.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(fieldValue, formatInfo) as SLTMain.IFuzzyDate;
+			VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(fieldValue, formatInfo) as VELRONOR.IFuzzyDate;
 			BELDEVIK.ISLTDate date = fuzzyDate as BELDEVIK.ISLTDate;
 			if (date == null)
 			{

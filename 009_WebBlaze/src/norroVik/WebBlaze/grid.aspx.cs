@@ -17,6 +17,7 @@ namespace Midania.Web.UI {
 	using VELRONOR;
 	using SLTMain;
 	using ADODB;
+	using IDataSource = Midania.BusinessLogic.IDataSource;
 
 	public class Grid : PageBase { 
 		

@@ -6,6 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
 using Midania.BusinessLogic;
+using IDataSource = Midania.BusinessLogic.IDataSource;
 using Midania.Session;
 using SLTMain;
 

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using SLTMain;
-using SLTData;
 using Midania.BusinessLogic;
 using Midania.Session;
 

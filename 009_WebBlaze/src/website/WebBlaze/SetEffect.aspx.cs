@@ -7,8 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using SLTMain;
-using SLTData;
-using SLTDATALib;
 using Midania.BusinessLogic;
 using Midania.Session;
 

@@ -29,7 +29,7 @@ namespace Midania.Web.UI
 				{
 					LoadLicensingWebServiceSettings(caseInfo);
 
-                    DateFormat dateF = new DateFormat();
+                    Midania.BusinessLogic.DateFormat dateF = new Midania.BusinessLogic.DateFormat();
                     string dateFormat = dateF.GetCaseDateFormat(caseInfo);
 
                     IniFile ini = new IniFile(Server.MapPath("DateFormat.ini"));

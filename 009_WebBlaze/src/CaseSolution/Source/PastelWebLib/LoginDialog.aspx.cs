@@ -64,7 +64,7 @@ namespace Midania.Web.UI
 
 					DocumentRepositoryCollection dRepoCollection = caseInfo.DocumentRepositoryCollection();
 
-					DocumentRepository dRepo = dRepoCollection.get_NamedItem(documentRepositoryId);
+					SLTMain.DocumentRepository dRepo = dRepoCollection.get_NamedItem(documentRepositoryId);
 
 					dRepo.LoadUserNamePassword(eUDLType, caseInfo.UserName);
 
@@ -154,7 +154,7 @@ namespace Midania.Web.UI
                         if (bValidUDL)      //user logged in successfully
                         {
                             DocumentRepositoryCollection dRepoCollection = caseInfo.DocumentRepositoryCollection();
-                            DocumentRepository dRepo = dRepoCollection.get_NamedItem(documentRepositoryId);
+                            SLTMain.DocumentRepository dRepo = dRepoCollection.get_NamedItem(documentRepositoryId);
 
                             if (SavePassword.Checked)
                                 dRepo.SaveUserNamePassword(eUDLType, aduser, userName, password);

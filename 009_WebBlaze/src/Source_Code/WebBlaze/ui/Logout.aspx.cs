@@ -12,12 +12,8 @@ namespace Midania.Web.UI
 	using Midania.BusinessLogic;
 	using Midania.Session;
 
-	using SessionFactory;
 	using SLTMain;
-	using litto;
 
-	using SLTSecureObject;
-	using SLTUserOption;
 
 	/// <summary>
 	/// Logout.

@@ -11,9 +11,7 @@ namespace Midania.Web.UI
 	using System.Globalization;
 
 	using BELDEVIK;
-	using SLTSecureObject;
 	using SLTSearch;
-	using SLTUserOption;
 
 	/// <summary>
 	/// OcrSearch class implements OCR search.

@@ -19,13 +19,9 @@ namespace Midania.Web.UI
 	using Midania.Session;
 	using System.Globalization;
 
-	using SessionFactory;
 	using SLTMain;
 	using VELRONOR;
 
-	using litto;
-	using SLTSecureObject;
-	using SLTUserOption;
 
 	public class PrintPreview: PageBase
 	{
@@ -154,13 +150,13 @@ namespace Midania.Web.UI
 					switch (sTagList.ToLower(ci))
 					{
 						case "all":
-							markMode = MarkModeEnum.MarkModeAll;
+							markMode = MarkModeEnum.MM_All;
 							break;
 						case "marked":
-							markMode = MarkModeEnum.MarkModeMarked;
+							markMode = MarkModeEnum.MM_Marked;
 							break;
 						case "unmarked":
-							markMode = MarkModeEnum.MarkModeUnmarked;
+							markMode = MarkModeEnum.MM_Unmarked;
 							break;
 					}
 

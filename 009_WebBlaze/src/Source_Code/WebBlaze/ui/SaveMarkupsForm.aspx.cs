@@ -8,15 +8,11 @@ namespace Midania.Web.UI
 	using Midania.BusinessLogic;
 	using Midania.Session;
 
-	using SessionFactory;
 	using SLTMain;
 
 	using VELRONOR;
 	using BELDEVIK;
 
-	using sltcolorgrid;
-	using SLTSecureObject;
-	using SLTUserOption;
 
 	/// <summary>
 	/// This page accesses markups data, calls AD Midania Dll to save the markups data in the ImageManager class,

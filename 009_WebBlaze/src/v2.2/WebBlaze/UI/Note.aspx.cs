@@ -9,8 +9,7 @@ namespace Midania.Web.UI
 	using SLTMain;
     using SLTSearch;
     using Midania.BusinessLogic;
-    using Midania.BusinessLogic.QueryParameters;
-	using Midania.Common;
+    using static Midania.BusinessLogic.QueryParameters;
     using System.Text.RegularExpressions;
     using System.Xml;
 

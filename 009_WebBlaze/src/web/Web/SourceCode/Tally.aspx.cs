@@ -48,7 +48,7 @@ namespace Midania.Web.UI
 				}
 
 				VELRONOR.FieldTypeEnum myFieldType = callBack.GetFieldType(query);
-				if (myFieldType == VELRONOR.FieldTypeEnum.spriMultiEntry)
+				if (myFieldType == VELRONOR.FieldTypeEnum.SEFT_MultiEntry)
 				{
 					Title = "Multi-Entries in " + query;
 				}
@@ -69,15 +69,15 @@ namespace Midania.Web.UI
 
 				CultureInfo culture = CultureFormatProvider.Instance().Culture;
                 string dateTallyType=Request.QueryString.Get("DateTallyType");
-                VELRONOR.DateTallyEnum dateTally = VELRONOR.DateTallyEnum.spriDateTallyNone;
+                VELRONOR.DateTallyEnum dateTally = VELRONOR.DateTallyEnum.SDT_None;
                 switch(dateTallyType.ToUpper(culture))
                 {
                     case "Y":
-                        dateTally=VELRONOR.DateTallyEnum.spriDateTallyYear;
+                        dateTally=VELRONOR.DateTallyEnum.SDT_Year;
                         Title+=" by Year";
                         break;
                     case "M":
-                        dateTally=VELRONOR.DateTallyEnum.spriDateTallyMonth;
+                        dateTally=VELRONOR.DateTallyEnum.SDT_Month;
                         Title+=" by Month";
                         break;
                     case "D":

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Collections;
 
 using Midania.BusinessLogic;
-using Midania.Web.UI.Utilities;
 using SLTMain;
 
 namespace Midania.Web.UI

@@ -75,7 +75,7 @@ namespace Midania.BusinessLogic
 				CaseInformation	caseInfo = sess["caseinfo"] as CaseInformation;
 				if (caseInfo != null)
 				{
-					SLTMain.ISLTPropertyBag	bag = new DefaultPropertyBagClass() as SLTMain.ISLTPropertyBag;
+					VELRONOR.ISLTPropertyBag	bag = new DefaultPropertyBagClass() as VELRONOR.ISLTPropertyBag;
 					bag.Write("Name", "core");
 					DataSource		dataSource = caseInfo.GetDatabase(bag) as DataSource;
 
