@@ -71,7 +71,7 @@ namespace SLTMain
 
         public Settings SettingsGlobal(string userName)
         {
-            throw new NotImplementedException("CaseInformation.SettingsGlobal");
+            return new Settings { UserName = userName };
         }
 
         public SettingsCase SettingsCase(string userName)

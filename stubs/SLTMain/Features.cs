@@ -1,5 +1,6 @@
 // Stand-in for the SLTMain COM library (the case server): the installed-feature (licence) switches
-// (Features, FeaturesClass, IFeatures, FeatureEnum) and the sign-in (Authenticator, AuthenicatorResultType).
+// (Features, FeaturesClass, IFeatures, FeatureEnum) and the sign-in (Authenticator, AuthenicatorResultType), which
+// the product does against Active Directory and the stand-in against a users file.
 using System;
 
 namespace SLTMain
@@ -14,9 +15,14 @@ namespace SLTMain
     /// <summary>The installed features of this server.</summary>
     public class Features : IFeatures
     {
+        // The installed features are listed by name in appSettings "InstalledFeatures" (none by default).
         public bool IsFeatureInstalled(FeatureEnum feature)
         {
-            throw new NotImplementedException("Features.IsFeatureInstalled");
+            string installed = System.Configuration.ConfigurationManager.AppSettings["InstalledFeatures"] ?? string.Empty;
+            foreach (string name in installed.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                if (string.Equals(name, feature.ToString(), StringComparison.OrdinalIgnoreCase))
+                    return true;
+            return false;
         }
 
         public string GetServerPath()
@@ -45,22 +51,42 @@ namespace SLTMain
         FeatureEnumSLTDATA = 9
     }
 
-    /// <summary>Checks user names and passwords and the user's groups.</summary>
+    /// <summary>Checks user names and passwords and the user's groups against Users.ini under the data root:
+    /// one [user] section each, with Password, Groups (separated by ;) and UserType.</summary>
     public class Authenticator
     {
+        private static IniStore Users
+        {
+            get { return new IniStore(DataRoot.Combine("Users.ini")); }
+        }
+
         public AuthenicatorResultType Authenticate(ref string userName, string password, ref VELRONOR.IStringCollection groups)
         {
-            throw new NotImplementedException("Authenticator.Authenticate");
+            if (!IsPassword(userName, password))
+                return AuthenicatorResultType.ResponseFailure;
+            groups = new BELDEVIK.DefaultStringCollectionClass();
+            foreach (string group in Users.Read(userName, "Groups").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                groups.Add(group.Trim());
+            return groups.Count == 0 ? AuthenicatorResultType.AuthenticatorSuccessNoGroup : AuthenicatorResultType.AuthenticatorSuccessWithAD;
         }
 
         public string GetUserType(ref string userName, string password)
         {
-            throw new NotImplementedException("Authenticator.GetUserType");
+            return IsPassword(userName, password) ? Users.Read(userName, "UserType") : string.Empty;
         }
 
         public AuthenicatorResultType Update(string userName, string oldPassword, string newPassword)
         {
-            throw new NotImplementedException("Authenticator.Update");
+            if (!IsPassword(userName, oldPassword))
+                return AuthenicatorResultType.ResponseFailure;
+            Users.Write(userName, "Password", newPassword);
+            return AuthenicatorResultType.AuthenticatorSuccessWithAD;
+        }
+
+        private static bool IsPassword(string userName, string password)
+        {
+            string stored = string.IsNullOrEmpty(userName) ? string.Empty : Users.Read(userName, "Password");
+            return stored.Length > 0 && stored == password;
         }
     }
 

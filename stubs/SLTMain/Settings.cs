@@ -13,36 +13,49 @@ namespace SLTMain
         void set_SectionKey(string section, string key, string value);
     }
 
-    /// <summary>The global settings store of a user (CaseInformation.SettingsGlobal or new Settings()).</summary>
+    /// <summary>The global settings store of a user (CaseInformation.SettingsGlobal or new Settings()); with no
+    /// user name, the settings of all users. Kept in Settings.ini under the data root or the user's profile.</summary>
     public class Settings : ISettings
     {
+        private const string DefaultSection = "Settings";
+
         // The user whose settings a standalone store reads and writes; set before use.
         public string UserName { get; set; }
 
+        protected virtual string FilePath
+        {
+            get
+            {
+                return string.IsNullOrEmpty(UserName)
+                    ? DataRoot.Combine("Settings.ini")
+                    : DataRoot.Combine("Profiles", UserName, "Settings.ini");
+            }
+        }
+
         public string this[string key]
         {
-            get { throw new NotImplementedException("Settings.this[]"); }
-            set { throw new NotImplementedException("Settings.this[]"); }
+            get { return get_Key(key); }
+            set { set_Key(key, value); }
         }
 
         public string get_Key(string key)
         {
-            throw new NotImplementedException("Settings.get_Key");
+            return get_SectionKey(DefaultSection, key);
         }
 
         public void set_Key(string key, string value)
         {
-            throw new NotImplementedException("Settings.set_Key");
+            set_SectionKey(DefaultSection, key, value);
         }
 
         public string get_SectionKey(string section, string key)
         {
-            throw new NotImplementedException("Settings.get_SectionKey");
+            return new IniStore(FilePath).Read(section, key);
         }
 
         public void set_SectionKey(string section, string key, string value)
         {
-            throw new NotImplementedException("Settings.set_SectionKey");
+            new IniStore(FilePath).Write(section, key, value);
         }
     }
 
