@@ -269,7 +269,7 @@ namespace Midania.Web.UI
 					(Request.ServerVariables["LOCAL_ADDR"]);
 			    string plaintext = rand + "\\" + serverNameIP;
 			
-				string key = "<ENCRYPTION_KEY_PLACEHOLDER>" + rand;
+				string key = System.Configuration.ConfigurationManager.AppSettings["RegistrationPassphrase"] + rand;
 				Crypto crypt = new Crypto ();
 				string encryptText = crypt.EncryptString (plaintext, key);
 

@@ -211,7 +211,7 @@ namespace Midania.LicensingService
 				lock (ValidHostsCollection)
 				{
 					string toDecrypt =
-						"<encryption-passphrase>" + passwordAddition;
+						System.Configuration.ConfigurationManager.AppSettings["RegistrationPassphrase"] + passwordAddition;
 					Crypto crypt = new Crypto();
 					string decrypted = crypt.DecryptString(encryptedData, toDecrypt);
 

@@ -1,0 +1,1 @@
+<%@ WebService Class="Midania.LicensingService.SessionManager" %>
