@@ -56,7 +56,7 @@ namespace Midania.Web.UI
         if (ds == null)
         {
           string dataSourceName = "core";
-          Midania.BusinessLogic.QueryParameters.DataSourceSortOrder sortOrder = Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.Ascending;
+          Midania.BusinessLogic.QueryParameters.DataSourceSortOrder sortOrder = Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.sortAscending;
           ds = GetDataSource(ref dataSourceName, string.Empty, string.Empty, string.Empty, sortOrder, string.Empty, ref t, true) as TypedRecordSetDataSource;
         }
 

@@ -25,6 +25,12 @@ namespace Midania.BusinessLogic
 				this.LogMessage("Logfile successfully set.");
 		}
 		
+		// Whether the case server counts this repository as an events companion (the case tree lists those under Events).
+		public bool IsEventsCompanion()
+		{
+			return m_DocumentRepository.IsEventsCompanion();
+		}
+
 		private void LogMessage(string message)
 		{
 			if(m_recordSetLog != null)

@@ -90,7 +90,7 @@ namespace Midania.Web.UI
 				if(Session["currentRow"] != null)
 					recordNumber = Session["currentRow"].ToString();
 				
-                Midania.BusinessLogic.IDataSource dSource = GetDataSource(ref parameters[0], parameters[1], "", parameters[3], Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.NoSort, recordNumber, ref parameters[6], isEditableMode);
+                Midania.BusinessLogic.IDataSource dSource = GetDataSource(ref parameters[0], parameters[1], "", parameters[3], Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.sortAscending, recordNumber, ref parameters[6], isEditableMode);
 				
                 IUpdatableRecordSet updatableRecordSet = dSource.RecordSetSession["RecordSet"] as IUpdatableRecordSet;
                 updatableRecordSet.Move(int.Parse(rowHeaderPosition.Value));

@@ -130,7 +130,7 @@ namespace Midania.Web.UI
 		            theSettings = caseInfo.SearchSettings();
 					CoreDatabase s = new CoreDatabase(caseInfo);
 					string sortField = s.GetSortField(theSettings);				
-					Midania.BusinessLogic.QueryParameters.DataSourceSortOrder sortOrder = Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.eDataSourceSortOrderContinuous;
+					Midania.BusinessLogic.QueryParameters.DataSourceSortOrder sortOrder = Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.sortAscending;
 					queryParameters = new Midania.BusinessLogic.QueryParameters(ANYString, sortField, sortOrder);
 					cdDataSource.Query(queryParameters);
 
@@ -203,7 +203,7 @@ namespace Midania.Web.UI
 					Midania.BusinessLogic.QueryParameters queryParameters = null;
 					string query = begDocCol + " eq " + OcrSearchID;
 					string sortField = string.Empty;
-					Midania.BusinessLogic.QueryParameters.DataSourceSortOrder sortOrder = Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.eDataSourceSortOrderContinuous;
+					Midania.BusinessLogic.QueryParameters.DataSourceSortOrder sortOrder = Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.sortAscending;
 					queryParameters = new Midania.BusinessLogic.QueryParameters(query, sortField, sortOrder);
 
 					recSetDS.Query(queryParameters);

@@ -98,7 +98,7 @@ namespace Midania.Web.UI
             	this.caseTreeLoadedTime.Value = File.GetLastWriteTime(swCaseFilePath).ToString();
 
 
-            	Midania.BusinessLogic.CaseTree.TranSortOrderType sortOrder = Midania.BusinessLogic.CaseTree.TranSortOrderType.Normal;
+            	Midania.BusinessLogic.CaseTree.TranSortOrderType sortOrder = Midania.BusinessLogic.CaseTree.TranSortOrderType.NoSortOrder;
             	this.CaseTreeXML.Document = ct.GetCaseTree(this.Session, this.User.Identity.Name, ref sortOrder);
             
             	#region Support for ordering the Case Tree Grid //Bug Fix: #1009452

@@ -93,7 +93,7 @@ namespace Midania.Web.UI
                 if (dataSource == null)
                 {
                     string defaultTableName = "core";
-                    QueryParameters.DataSourceSortOrder defaultSortOrder = Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.Normal;
+                    QueryParameters.DataSourceSortOrder defaultSortOrder = Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.sortAscending;
                     dataSource = GetDataSource(ref defaultTableName, string.Empty, string.Empty, string.Empty,
                         defaultSortOrder, string.Empty, ref dsType, true);
                 }

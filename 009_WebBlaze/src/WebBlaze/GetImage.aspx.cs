@@ -1929,7 +1929,7 @@ namespace Midania.Web.UI
 			
 			switch(nArea)
 			{
-				case ImagingStampLocation.BOTTOM:
+				case ImagingStampLocation.STAMP_TOP_CENTER:
 				{
 					nXY[Y] = nBorderOffset;
 					nXY[X] = nBitmapWidth / 2 - nTextWidth / 2; 
@@ -1939,7 +1939,7 @@ namespace Midania.Web.UI
 					}
 					break;
 				}
-				case ImagingStampLocation.TOPRIGHT:
+				case ImagingStampLocation.STAMP_TOP_RIGHT:
 				{
 					nRightX = nBitmapWidth - nBorderOffset;
 					nXY[X] = nRightX - nTextWidth;
@@ -1947,7 +1947,7 @@ namespace Midania.Web.UI
 					nBottomY = nXY[Y] + nTextHeight;
 					break;
 				}
-				case ImagingStampLocation.RIGHT:
+				case ImagingStampLocation.STAMP_RIGHT_CENTER:
 				{
 					nRightX = nBitmapWidth - nBorderOffset;
 					nXY[X] = nRightX - nTextWidth;
@@ -1955,7 +1955,7 @@ namespace Midania.Web.UI
 					nBottomY = nXY[Y] + nTextHeight;
 					break;
 				}
-				case ImagingStampLocation.BOTTOMRIGHT:
+				case ImagingStampLocation.STAMP_BOTTOM_RIGHT:
 				{
 					nRightX = nBitmapWidth - nTextWidth;
 					nXY[X] = nRightX;
@@ -1964,7 +1964,7 @@ namespace Midania.Web.UI
 					nRightX = nXY[X] + nTextWidth;
 					break;
 				}
-				case ImagingStampLocation.BOTTOMMIDDLE1INCH:
+				case ImagingStampLocation.STAMP_BOTTOM_CENTER:
 				{
 					nBottomY = nBitmapHeight - 100;
 					nXY[Y] = nBottomY - nTextHeight;
@@ -1977,7 +1977,7 @@ namespace Midania.Web.UI
 					
 					break;
 				}
-				case ImagingStampLocation.BOTTOMLEFT:
+				case ImagingStampLocation.STAMP_BOTTOM_LEFT:
 				{
 					nXY[X] = nBorderOffset;
 					nRightX = nXY[X] + nTextWidth;
@@ -1985,7 +1985,7 @@ namespace Midania.Web.UI
 					nXY[Y] = nBottomY - nTextHeight;
 					break;
 				}
-				case ImagingStampLocation.LEFT:
+				case ImagingStampLocation.STAMP_LEFT_CENTER:
 				{
 					nXY[X] = nBorderOffset;
 					nRightX = nXY[X] + nTextWidth;;
@@ -1993,7 +1993,7 @@ namespace Midania.Web.UI
 					nBottomY = nXY[Y] + nTextHeight;
 					break;
 				}
-				case ImagingStampLocation.TOPLEFT:
+				case ImagingStampLocation.STAMP_TOP_LEFT:
 				default:
 				{
 					nXY[Y] = nBorderOffset;

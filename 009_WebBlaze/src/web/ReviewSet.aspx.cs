@@ -578,7 +578,7 @@ namespace Midania.Web.UI
 
 
             TypedRecordSetDataSource dataSource = this.GetDataSourceFromMap(docCollType) as TypedRecordSetDataSource;
-            Midania.BusinessLogic.QueryParameters.DataSourceSortOrder sortOrder = Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.SortOnly;
+            Midania.BusinessLogic.QueryParameters.DataSourceSortOrder sortOrder = Midania.BusinessLogic.QueryParameters.DataSourceSortOrder.sortInSortClause;
 
             if (dataSource == null)
             {

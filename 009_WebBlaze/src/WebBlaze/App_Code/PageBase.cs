@@ -1231,5 +1231,33 @@ namespace Midania.Web.UI
 			sb.Append(@"\HTM\");
 			return sb.ToString();
 		}
+
+		// The imaging control of the session, created on first use.
+		protected Midania.BusinessLogic.Imaging GetImaging()
+		{
+			Midania.BusinessLogic.Imaging imaging=Session["Imaging"] as Midania.BusinessLogic.Imaging;
+			if(imaging==null)
+			{
+				imaging=new Midania.BusinessLogic.Imaging(Session,Server,Trace);
+				Session["Imaging"]=imaging;
+			}
+			return imaging;
+		}
+
+		// The XML helpers of the business logic, for the pages that build XML themselves.
+		protected static XmlDocument CreateDocument()
+		{
+			return BusinessLogicBase.CreateDocument();
+		}
+
+		protected static XmlElement CreateElement(XmlDocument document,string elementName)
+		{
+			return BusinessLogicBase.CreateElement(document,elementName);
+		}
+
+		protected static XmlAttribute AddAttribute(XmlDocument document,XmlElement element,string attributeName,string attributeValue)
+		{
+			return BusinessLogicBase.AddAttribute(document,element,attributeName,attributeValue);
+		}
 	}
 }

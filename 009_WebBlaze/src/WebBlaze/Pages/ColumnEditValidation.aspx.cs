@@ -272,12 +272,12 @@ namespace Midania.Web.UI
                 if (QueryStrng[4] == "sortAscending")
                 {
 					 dSource = GetDataSource(ref QueryStrng[0], QueryStrng[1], QueryStrng[2], QueryStrng[3],
-                          QueryParameters.DataSourceSortOrder.ASCENDING, currentRow.Value, ref QueryStrng[6], cleared);
+                          QueryParameters.DataSourceSortOrder.sortAscending, currentRow.Value, ref QueryStrng[6], cleared);
                 }
                 else
                 {
 					 dSource = GetDataSource(ref QueryStrng[0], QueryStrng[1], QueryStrng[2], QueryStrng[3],
-                          QueryParameters.DataSourceSortOrder.DESCENDING, currentRow.Value, ref QueryStrng[6], cleared);
+                          QueryParameters.DataSourceSortOrder.sortDescending, currentRow.Value, ref QueryStrng[6], cleared);
                 }
 
 				dSource.Move(int.Parse(currentRow.Value));

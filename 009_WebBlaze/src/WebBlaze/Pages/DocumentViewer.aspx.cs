@@ -108,7 +108,7 @@ namespace Midania.Web.UI
 						{
 							string collectionName = "core";
 
-							QueryParameters.DataSourceSortOrder sort = QueryParameters.DataSourceSortOrder.ASCENDING;
+							QueryParameters.DataSourceSortOrder sort = QueryParameters.DataSourceSortOrder.sortAscending;
 							dataSource = GetDataSource(ref collectionName, string.Empty, string.Empty, string.Empty, sort, string.Empty, ref dataSourceType, true);
 						}
 

@@ -242,11 +242,11 @@ namespace Midania.Web.UI {
 				string sortOrder = Request.QueryString.Get("sortOrder");
 				QueryParameters.DataSourceSortOrder order;
 				if (sortOrder == null || sortOrder.Length == 0) {
-					order = QueryParameters.DataSourceSortOrder.Ascending;
+					order = QueryParameters.DataSourceSortOrder.sortAscending;
 				} else if (sortOrder == "Descending") {
-					order = QueryParameters.DataSourceSortOrder.Descending;
+					order = QueryParameters.DataSourceSortOrder.sortDescending;
 				} else {
-					order = QueryParameters.DataSourceSortOrder.Ascending;
+					order = QueryParameters.DataSourceSortOrder.sortAscending;
 				}
 				bool bCountingBegDocCol = false;
 				if (!Application["PersonalFolderColumn"].ToString().Equals(Constants.PersonalFoldersColumnName) &&

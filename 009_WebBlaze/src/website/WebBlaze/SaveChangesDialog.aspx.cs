@@ -126,11 +126,11 @@ namespace Midania.Web.UI
 			IDataSource dataSource;
 			if (queryValues[4] == "sortAscending")
 			{
-				dataSource = GetDataSource(ref queryValues[0], queryValues[1], queryValues[2], queryValues[3], QueryParameters.DataSourceSortOrder.Ascending, currentRow.Value, ref queryValues[6], showIds);
+				dataSource = GetDataSource(ref queryValues[0], queryValues[1], queryValues[2], queryValues[3], QueryParameters.DataSourceSortOrder.sortAscending, currentRow.Value, ref queryValues[6], showIds);
 			}
 			else
 			{
-				dataSource = GetDataSource(ref queryValues[0], queryValues[1], queryValues[2], queryValues[3], QueryParameters.DataSourceSortOrder.Descending, currentRow.Value, ref queryValues[6], showIds);
+				dataSource = GetDataSource(ref queryValues[0], queryValues[1], queryValues[2], queryValues[3], QueryParameters.DataSourceSortOrder.sortDescending, currentRow.Value, ref queryValues[6], showIds);
 			}
 			dataSource.Move(int.Parse(currentRow.Value));
 

@@ -112,7 +112,7 @@ namespace Midania.Web.UI
 
 					string whereClauseQuick = begDoc + " eq " + docId;
 					string secondarySortOrderQuick = string.Empty;
-					QueryParameters.DataSourceSortOrder sortOrderQuick = QueryParameters.DataSourceSortOrder.Forward;
+					QueryParameters.DataSourceSortOrder sortOrderQuick = QueryParameters.DataSourceSortOrder.sortAscending;
 
 					qpQuick = new QueryParameters(whereClauseQuick, secondarySortOrderQuick, sortOrderQuick);
 					m_TypedDS.Query(qpQuick);

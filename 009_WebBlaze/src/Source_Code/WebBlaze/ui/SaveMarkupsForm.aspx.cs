@@ -84,7 +84,7 @@ namespace Midania.Web.UI
 	
 						string begdoccolumn = dsRdctd.GetBegDocColumn();
 						string whereClause = begdoccolumn + "=\"" + (this.DocumentID.Text ?? String.Empty).Replace("\"", String.Empty) + "\"";
-						QueryParameters.DataSourceSortOrder sortOrder = QueryParameters.DataSourceSortOrder.Forward;
+						QueryParameters.DataSourceSortOrder sortOrder = QueryParameters.DataSourceSortOrder.sortAscending;
 						QueryParameters queryParams = new QueryParameters(whereClause, begdoccolumn, sortOrder);
 						dsRdctd.Query(queryParams);
 

@@ -126,7 +126,7 @@ namespace Midania.Web.UI
 				if(datasource == null)
 				{
 					string category = "core";
-					datasource = GetDataSource(ref category, string.Empty, string.Empty, string.Empty, DataSourceSortOrder.SortNone, string.Empty, ref dataGridCategory, true);
+					datasource = GetDataSource(ref category, string.Empty, string.Empty, string.Empty, DataSourceSortOrder.sortAscending, string.Empty, ref dataGridCategory, true);
 				}
 
 

@@ -84,6 +84,36 @@ namespace Midania.BusinessLogic
 		}
 
 		/// <summary>
+		/// Maps the name a page gives a right to the case server's right, to be passed to
+		/// Permissions.HasRight.
+		/// </summary>
+		/// <param name="right">CASETREE_RENAME, CASETREE_DELETE, CASETREE_LOAD (the transcripts of the
+		/// case tree) or SEARCH (the text search the case tree starts).</param>
+		/// <returns>The case server's right.</returns>
+		public static RemotePermissionEnum MapRight(string right)
+		{
+			string permission;
+			switch (right)
+			{
+				case "CASETREE_RENAME":
+					permission = "PermTranscriptRename";
+					break;
+				case "CASETREE_DELETE":
+					permission = "PermTranscriptDelete";
+					break;
+				case "CASETREE_LOAD":
+					permission = "PermTranscriptLoad";
+					break;
+				case "SEARCH":
+					permission = "PermTranscriptViewBlitzSearchText";
+					break;
+				default:
+					throw new ArgumentException("Unknown right: " + right, "right");
+			}
+			return (RemotePermissionEnum)Enum.Parse(typeof(RemotePermissionEnum), permission);
+		}
+
+		/// <summary>
 		/// Reads the case data directory from the case information file.
 		/// </summary>
 		/// <param name="caseInfo">The case whose data path should be read.</param>
