@@ -63,6 +63,9 @@ namespace SLTMain
         enPerformTranscriptLinkActions = 53,
         enViewDocDetail = 54,
         enViewRedlines = 55,
+        PermTranscriptRename = 56,
+        PermTranscriptDelete = 57,
+        PermTranscriptLoad = 58,
 
         // notes
         enViewNotes = 60,

@@ -92,25 +92,19 @@ namespace Midania.BusinessLogic
 		/// <returns>The case server's right.</returns>
 		public static RemotePermissionEnum MapRight(string right)
 		{
-			string permission;
 			switch (right)
 			{
 				case "CASETREE_RENAME":
-					permission = "PermTranscriptRename";
-					break;
+					return RemotePermissionEnum.PermTranscriptRename;
 				case "CASETREE_DELETE":
-					permission = "PermTranscriptDelete";
-					break;
+					return RemotePermissionEnum.PermTranscriptDelete;
 				case "CASETREE_LOAD":
-					permission = "PermTranscriptLoad";
-					break;
+					return RemotePermissionEnum.PermTranscriptLoad;
 				case "SEARCH":
-					permission = "PermTranscriptViewBlitzSearchText";
-					break;
+					return RemotePermissionEnum.PermTranscriptViewBlitzSearchText;
 				default:
 					throw new ArgumentException("Unknown right: " + right, "right");
 			}
-			return (RemotePermissionEnum)Enum.Parse(typeof(RemotePermissionEnum), permission);
 		}
 
 		/// <summary>
