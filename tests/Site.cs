@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Specialized;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+using Xunit;
+
+namespace WebBlaze.Tests
+{
+    // Starts the site once for the test run with the README's start command, and stops it at the end.
+    public class SiteFixture : IDisposable
+    {
+        public readonly int Port = int.Parse(Environment.GetEnvironmentVariable("WEBBLAZE_TEST_PORT") ?? "8090");
+        private readonly string m_Top;
+
+        public SiteFixture()
+        {
+            m_Top = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+            Run("start");
+        }
+
+        public string BaseUrl { get { return "http://127.0.0.1:" + Port + "/"; } }
+
+        // The working copy of the sample data root the started site uses.
+        public string DataRoot { get { return "/tmp/webblaze-" + Port + "/data"; } }
+
+        public void Dispose()
+        {
+            Run("stop");
+        }
+
+        private void Run(string command)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("bash", "site.sh " + command + " " + Port);
+            start.WorkingDirectory = m_Top;
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
+            using (Process process = Process.Start(start))
+            {
+                string output = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
+                process.WaitForExit();
+                if (process.ExitCode != 0)
+                    throw new InvalidOperationException("site.sh " + command + " failed: " + output);
+            }
+        }
+
+        // Calls a web method of the licensing service as the web app's proxy does, over HTTP POST.
+        public string CallLicensingService(string method, string form)
+        {
+            using (WebClient client = new WebClient())
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                return client.UploadString(BaseUrl + "saservice/SessionManager.asmx/" + method, form);
+            }
+        }
+    }
+
+    [CollectionDefinition("site")]
+    public class SiteCollection : ICollectionFixture<SiteFixture>
+    {
+    }
+
+    // A browser: an IE user agent, cookies, and the view state of the last page for postbacks.
+    public class Browser
+    {
+        private readonly string m_BaseUrl;
+        private readonly CookieContainer m_Cookies = new CookieContainer();
+
+        public Browser(SiteFixture site)
+        {
+            m_BaseUrl = site.BaseUrl;
+        }
+
+        public string Page { get; private set; }
+        public string Location { get; private set; }
+
+        public string Get(string page)
+        {
+            return Send(page, null);
+        }
+
+        // Posts the form of the page got last, with its view state and the given fields.
+        public string Post(string page, params string[] fieldsAndValues)
+        {
+            NameValueCollection form = new NameValueCollection();
+            foreach (Match hidden in Regex.Matches(Page, "<input type=\"hidden\" name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
+                form[hidden.Groups[1].Value] = HttpUtility.HtmlDecode(hidden.Groups[2].Value);
+            for (int i = 0; i < fieldsAndValues.Length; i += 2)
+                form[fieldsAndValues[i]] = fieldsAndValues[i + 1];
+            StringBuilder body = new StringBuilder();
+            foreach (string key in form.AllKeys)
+                body.Append(body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(key)).Append('=').Append(HttpUtility.UrlEncode(form[key]));
+            return Send(page, body.ToString());
+        }
+
+        private string Send(string page, string body)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(m_BaseUrl + page);
+            request.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1)";
+            request.CookieContainer = m_Cookies;
+            request.AllowAutoRedirect = false;
+            if (body != null)
+            {
+                request.Method = "POST";
+                request.ContentType = "application/x-www-form-urlencoded";
+                byte[] bytes = Encoding.UTF8.GetBytes(body);
+                using (Stream stream = request.GetRequestStream())
+                    stream.Write(bytes, 0, bytes.Length);
+            }
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+            {
+                Location = response.Headers["Location"];
+                Page = reader.ReadToEnd();
+                return Page;
+            }
+        }
+
+        // Logs in through the login page; true when the page answers loginResult True.
+        public bool LogIn(string user, string password)
+        {
+            Get("Login.aspx");
+            Post("Login.aspx", "UserName", user, "UserPass", password, "LoginBtn", "Login");
+            return Page.Contains("value=\"True\" name=\"loginResult\"");
+        }
+    }
+}
