@@ -193,33 +193,4 @@ namespace SLTMain
     public class CasesClass : Cases
     {
     }
-
-    /// <summary>One database of the case (core, notes), opened by CaseInformation.GetDatabase.</summary>
-    public class DataSource
-    {
-        public string DataDirectory
-        {
-            get { throw new NotImplementedException("DataSource.DataDirectory"); }
-        }
-
-        public string DefaultTableName
-        {
-            get { throw new NotImplementedException("DataSource.DefaultTableName"); }
-        }
-
-        public VELRONOR.IDataObjectFactory GetDataObjectFactory(string tableName)
-        {
-            throw new NotImplementedException("DataSource.GetDataObjectFactory");
-        }
-
-        public string ImagingColumn(string tableName)
-        {
-            throw new NotImplementedException("DataSource.ImagingColumn");
-        }
-
-        public string SortColumns(string tableName)
-        {
-            throw new NotImplementedException("DataSource.SortColumns");
-        }
-    }
 }
