@@ -139,8 +139,31 @@ namespace SLTSearch
     /// <summary>The text encoder of the search engine.</summary>
     public class TextEncoderClass : ITextEncoder
     {
+        // XML: the markup characters escaped; Unicode: also every character past ASCII as a character
+        // reference; Base64: the UTF-8 bytes.
         public string EncodeString(string bstrText, EncodingEnum eEncoding)
-            => throw new NotImplementedException("TextEncoderClass.EncodeString");
+        {
+            if (eEncoding == EncodingEnum.enBase64Encoding)
+                return Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(bstrText ?? string.Empty));
+            System.Text.StringBuilder encoded = new System.Text.StringBuilder();
+            foreach (char c in bstrText ?? string.Empty)
+            {
+                switch (c)
+                {
+                    case '&': encoded.Append("&amp;"); break;
+                    case '<': encoded.Append("&lt;"); break;
+                    case '>': encoded.Append("&gt;"); break;
+                    case '"': encoded.Append("&quot;"); break;
+                    default:
+                        if (c > 127 && eEncoding == EncodingEnum.enEnca_Unicode)
+                            encoded.Append("&#").Append((int)c).Append(';');
+                        else
+                            encoded.Append(c);
+                        break;
+                }
+            }
+            return encoded.ToString();
+        }
     }
 
     /// <summary>Turns quick-search text into the WHERE clause of a database.</summary>
