@@ -1,7 +1,8 @@
 // Stand-in declarations for the SLTDATA type library as imported under BELDEVIK: the coclasses the project's code
 // creates, their coclass interfaces and the interfaces only BELDEVIK names. Built into Interop.BELDEVIK, which sees
 // VELRONOR (the interfaces the coclasses implement) through a global using. Value holders keep what is put in them;
-// everything that needs a case database or the search engine throws.
+// fuzzy dates and times read and print themselves (FuzzyDates.cs); the query, the quick-search parser and the field
+// searcher are in QuickSearch.cs; what needs the search engine throws.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,26 +10,6 @@ using System.Runtime.InteropServices;
 
 namespace BELDEVIK
 {
-    /// <summary>Coclass interface of the default query.</summary>
-    public interface DefaultQuery : IQuery
-    {
-    }
-
-    /// <summary>The default query: table name and row limit are held, the rest needs the case database.</summary>
-    public class DefaultQueryClass : DefaultQuery
-    {
-        public string TableName { get; set; }
-        public int MaxNumRecords { get; set; }
-        public ISearchTree SearchTree => throw new NotImplementedException("DefaultQueryClass.SearchTree");
-        public ISortOrderCollection SortCollection => throw new NotImplementedException("DefaultQueryClass.SortCollection");
-        public IWritableVirtualColumnCollection VirtualColumns => throw new NotImplementedException("DefaultQueryClass.VirtualColumns");
-        public void AppendSort(ISortOrder pSortOrder) => throw new NotImplementedException("DefaultQueryClass.AppendSort");
-        public void ClearSort() => throw new NotImplementedException("DefaultQueryClass.ClearSort");
-        public object get_Property(QueryPropertyEnum eProperty) => throw new NotImplementedException("DefaultQueryClass.get_Property");
-        public void set_Property(QueryPropertyEnum eProperty, object vtValue)
-            => throw new NotImplementedException("DefaultQueryClass.set_Property");
-    }
-
     /// <summary>Coclass interface of the default property bag (the code creates it with new).</summary>
     [ComImport, Guid("7E749FB2-EC44-4A42-971E-873DEB20CCEC"), CoClass(typeof(DefaultPropertyBagClass))]
     public interface DefaultPropertyBag : ISLTPropertyBag
@@ -94,7 +75,7 @@ namespace BELDEVIK
         string ToString(string bstrFormat, string bstrReplacement);
     }
 
-    /// <summary>A fuzzy date: holds its parts; parsing and formatting need the date engine.</summary>
+    /// <summary>A fuzzy date: month, day and year (0: unknown, -1: any), read and printed with a date format.</summary>
     public class DefaultFuzzyDateClass : IFuzzyDate, ISLTDate
     {
         public int Month { get; set; }
@@ -108,14 +89,18 @@ namespace BELDEVIK
             Year = lYear;
         }
 
+        // Parts the text leaves out are unknown (0); a text that is no date throws the field format error (0x80DA001B).
         public void Parse(string bstrDate, string bstrFormat, string bstrNumeric, string bstrShortMonth, string bstrLongMonth)
-            => throw new NotImplementedException("DefaultFuzzyDateClass.Parse");
+        {
+            FuzzyDateText.Parse(bstrDate, bstrFormat, bstrNumeric, bstrShortMonth, bstrLongMonth, 0, out int month, out int day, out int year);
+            SetValues(month, day, year);
+        }
 
         public string ToString(string bstrFormat, string bstrNumeric, string bstrShortMonth, string bstrLongMonth)
-            => throw new NotImplementedException("DefaultFuzzyDateClass.ToString");
+            => FuzzyDateText.Format(Month, Day, Year, bstrFormat, bstrNumeric, bstrShortMonth, bstrLongMonth);
     }
 
-    /// <summary>A fuzzy time: holds its parts; parsing and formatting need the date engine.</summary>
+    /// <summary>A fuzzy time: hour, minute and second (-1: unknown, -2: any), read and printed with a time format.</summary>
     public class DefaultFuzzyTimeClass : IFuzzyTime, ISLTTime
     {
         public int Hour { get; set; }
@@ -136,10 +121,18 @@ namespace BELDEVIK
             plSecond = Second;
         }
 
+        // Unknown parts are -1; a text that is no time throws the field format error (0x80DA001B).
         public void Parse(string bstrTime, string bstrFormat, string bstrReplacement)
-            => throw new NotImplementedException("DefaultFuzzyTimeClass.Parse");
+        {
+            if (!FuzzyTimeText.TryParse(bstrTime, bstrReplacement, out int hour, out int minute, out int second))
+            {
+                throw new COMException("\"" + bstrTime + "\" is not a time in the format " + bstrFormat + ".", FuzzyDateText.FormatError);
+            }
+            PutValues(hour, minute, second);
+        }
+
         public string ToString(string bstrFormat, string bstrReplacement)
-            => throw new NotImplementedException("DefaultFuzzyTimeClass.ToString");
+            => FuzzyTimeText.Format(Hour, Minute, Second, bstrFormat, bstrReplacement);
     }
 
     /// <summary>Coclass interface of the date parser configuration (the code creates it with new).</summary>
@@ -182,36 +175,6 @@ namespace BELDEVIK
         public DefaultTableDef SourceTableDef { get; set; }
     }
 
-    /// <summary>The quick-search parser's own settings.</summary>
-    public interface IDefaultQuickSearchQueryParser
-    {
-        LikelyAliasMap ColumnAliases { set; }
-        DefaultTableDef SourceTableDef { set; }
-        UnknownColumnHandlingEnum UnknownColumnHandling { set; }
-        void AddDiscardColumns(DefaultTableDef pTableDef);
-    }
-
-    /// <summary>The quick-search parser: holds its settings; parsing needs the search engine.</summary>
-    public class QuickSearchQueryParserClass : IDefaultQuickSearchQueryParser, IQuickSearchWhereClauseParser, IQuickSearchSortClauseParser,
-        IDateParseInitialize, IQuerySyntaxProvider, IFullBooleanProcessor
-    {
-        private readonly List<DefaultTableDef> m_DiscardColumns = new List<DefaultTableDef>();
-
-        public LikelyAliasMap ColumnAliases { get; set; }
-        public DefaultTableDef SourceTableDef { get; set; }
-        public UnknownColumnHandlingEnum UnknownColumnHandling { get; set; }
-        public IDateParserConfig DateParserConfig { get; } = new DateParserConfigClass();
-        public void AddDiscardColumns(DefaultTableDef pTableDef) => m_DiscardColumns.Add(pTableDef);
-        public IQuery ParseWhereClause(string bstrWhereClause)
-            => throw new NotImplementedException("QuickSearchQueryParserClass.ParseWhereClause");
-        public ISortOrderCollection ParseSortClause(string bstrSortClause)
-            => throw new NotImplementedException("QuickSearchQueryParserClass.ParseSortClause");
-        public IQuerySyntax GetQuerySyntaxForTable(ITableDef pTableDef)
-            => throw new NotImplementedException("QuickSearchQueryParserClass.GetQuerySyntaxForTable");
-        public IFullBooleanItemCollection GetFullBooleanItemsForQuery(IQuery pQuery)
-            => throw new NotImplementedException("QuickSearchQueryParserClass.GetFullBooleanItemsForQuery");
-    }
-
     /// <summary>Coclass interface of the e-doc quick-search parser.</summary>
     public interface EDocQuickSearchParser : IQuickSearchWhereClauseParser
     {
@@ -250,27 +213,6 @@ namespace BELDEVIK
     {
         public string TranslateQuickSearch(string bstrQuickSearch)
             => throw new NotImplementedException("TextDocQuickSearchTranslatorClass.TranslateQuickSearch");
-    }
-
-    /// <summary>Derives from a query the search string that excerpts a field.</summary>
-    public interface IDBFieldSearcher
-    {
-        DefaultQuery Query { set; }
-        string GetExcerptSearchString(string bstrFieldName);
-    }
-
-    /// <summary>Coclass interface of the field searcher (the code creates it with new).</summary>
-    [ComImport, Guid("84316A71-F552-4360-9B8A-5EB2149CF1D0"), CoClass(typeof(DBFieldSearcherClass))]
-    public interface DBFieldSearcher : IDBFieldSearcher
-    {
-    }
-
-    /// <summary>The field searcher: holds its query; deriving the search string needs the search engine.</summary>
-    public class DBFieldSearcherClass : DBFieldSearcher
-    {
-        public DefaultQuery Query { get; set; }
-        public string GetExcerptSearchString(string bstrFieldName)
-            => throw new NotImplementedException("DBFieldSearcherClass.GetExcerptSearchString");
     }
 
     /// <summary>Coclass interface of the hot-fact condition of a query.</summary>
