@@ -6,6 +6,13 @@ namespace SLTMain
     /// <summary>One database of the case (core, notes), opened by CaseInformation.GetDatabase.</summary>
     public class DataSource
     {
+        // The constructor agreed with the database engine, which replaces this file: the case's data folder and the
+        // name of the database ("core", "Note").
+        public DataSource(string caseDataPath, string databaseName)
+        {
+            throw new NotImplementedException("DataSource.DataSource");
+        }
+
         public string DataDirectory
         {
             get { throw new NotImplementedException("DataSource.DataDirectory"); }
