@@ -1,6 +1,9 @@
-// Stand-in for the SLTMain COM library (the case server): the open case (CaseInformation), the case listing
-// (Cases) and the case databases (DataSource). Declarations only; the bodies are still to be written.
+// Stand-in for the SLTMain COM library (the case server): the open case (CaseInformation) and the case listing
+// (Cases). A case is a case file <root>\Cases\[<group folder>\...]<name>.scf under the data root and a data folder,
+// its CaseDir (<root>\CaseData\<Title>); stubs/data/README.md describes both.
 using System;
+using System.Collections.Generic;
+using System.IO;
 
 namespace SLTMain
 {
@@ -19,10 +22,14 @@ namespace SLTMain
     {
     }
 
-    /// <summary>One case opened by one user; kept in the web session as "caseinfo".</summary>
+    /// <summary>One case opened by one user; kept in the web session as "caseinfo". Initialize() reads the case file
+    /// named by Path.</summary>
     public class CaseInformation : ICaseInformation
     {
-        // Set before Initialize() and read back by the callers.
+        private CaseFile m_CaseFile;
+
+        // Set before Initialize() and read back by the callers. Path is the case file, <root>\Cases\...\<name>.scf;
+        // Password is the case password the user typed.
         public string Path { get; set; }
         public string UserName { get; set; }
         public VELRONOR.IStringCollection Groups { get; set; }
@@ -31,17 +38,17 @@ namespace SLTMain
 
         public string Title
         {
-            get { throw new NotImplementedException("CaseInformation.Title"); }
+            get { return m_CaseFile.Title; }
         }
 
         public string Guid
         {
-            get { throw new NotImplementedException("CaseInformation.Guid"); }
+            get { return m_CaseFile.Guid; }
         }
 
         public string SerialNumber
         {
-            get { throw new NotImplementedException("CaseInformation.SerialNumber"); }
+            get { return m_CaseFile.SerialNumber; }
         }
 
         public int PasswordMinLength
@@ -56,17 +63,19 @@ namespace SLTMain
 
         public void Initialize()
         {
-            throw new NotImplementedException("CaseInformation.Initialize");
+            m_CaseFile = new CaseFile(Path);
         }
 
+        // True when the case has no password or the password typed is the case's.
         public bool PasswordIsValid()
         {
-            throw new NotImplementedException("CaseInformation.PasswordIsValid");
+            return m_CaseFile.Password.Length == 0 || m_CaseFile.Password == Password;
         }
 
+        // The rights the case's [Rights] give the user's groups.
         public Permissions Permissions()
         {
-            throw new NotImplementedException("CaseInformation.Permissions");
+            return new Permissions(m_CaseFile.RightsOf(Groups));
         }
 
         public Settings SettingsGlobal(string userName)
@@ -76,17 +85,19 @@ namespace SLTMain
 
         public SettingsCase SettingsCase(string userName)
         {
-            throw new NotImplementedException("CaseInformation.SettingsCase");
+            return new SettingsCase(m_CaseFile.CaseDirectory, userName);
         }
 
+        // The search settings of the user in this case, kept with the user's case settings.
         public SearchSettings SearchSettings()
         {
-            throw new NotImplementedException("CaseInformation.SearchSettings");
+            return new SearchSettings(SettingsCase(UserName));
         }
 
+        // properties: "Name" names the database of the case ("core", or "Note" for the notes).
         public DataSource GetDatabase(VELRONOR.ISLTPropertyBag properties)
         {
-            throw new NotImplementedException("CaseInformation.GetDatabase");
+            return new DataSource(m_CaseFile.CaseDirectory, properties.Read("Name"));
         }
 
         public VELRONOR.IDataObjectFactory GetDataObjectFactory()
@@ -101,7 +112,7 @@ namespace SLTMain
 
         public DocumentRepositoryCollection DocumentRepositoryCollection()
         {
-            throw new NotImplementedException("CaseInformation.DocumentRepositoryCollection");
+            return new DocumentRepositoryCollection(CaseFolder("DocumentRepositories"));
         }
 
         public IImageInformation ImageInformation()
@@ -111,12 +122,12 @@ namespace SLTMain
 
         public TranscriptCollection TranscriptCollection()
         {
-            throw new NotImplementedException("CaseInformation.TranscriptCollection");
+            return new TranscriptCollection(CaseFolder("TRAN"));
         }
 
         public TranscriptRepositoryCollection TranscriptRepositoryCollection()
         {
-            throw new NotImplementedException("CaseInformation.TranscriptRepositoryCollection");
+            return new TranscriptRepositoryCollection(CaseFolder("TranscriptRepositories"));
         }
 
         public NoteCollection NoteCollection(NoteTypeEnum noteType)
@@ -132,65 +143,191 @@ namespace SLTMain
 
         public CaseOrganizerCollection CaseOrganizerCollection()
         {
-            throw new NotImplementedException("CaseInformation.CaseOrganizerCollection");
+            return new CaseOrganizerCollection(CaseFolder("CaseOrganizer"));
         }
 
         public ViewableFormCollection ViewableFormCollection()
         {
-            throw new NotImplementedException("CaseInformation.ViewableFormCollection");
+            return new ViewableFormCollection(System.IO.Path.Combine(CaseFolder("Database"), "Forms.xml"));
+        }
+
+        // A folder of the case's data folder, as this machine names it.
+        private string CaseFolder(string name)
+        {
+            return DataRoot.LocalPath(m_CaseFile.CaseDirectory + "\\" + name);
         }
     }
 
-    /// <summary>The case directories and cases visible to one user and its groups.</summary>
+    /// <summary>The case directories and cases visible to one user and its groups: the case files under the Cases
+    /// folder of the data root whose Groups hold one of the user's groups.</summary>
     public class Cases
     {
         // Set before the listing calls; they select whose cases are listed.
         public string UserName { get; set; }
         public VELRONOR.IStringCollection Groups { get; set; }
 
+        // The one case directory is the Cases folder of the data root; a directory is named by its path below that
+        // folder ("" for the folder itself, "Protected", "Protected\Older", ...). Directories without a case of the
+        // user's groups are left out.
         public int NumberOfDirectories()
         {
-            throw new NotImplementedException("Cases.NumberOfDirectories");
+            return HoldsCaseOfGroups(string.Empty) ? 1 : 0;
         }
 
         public string Directories(int index)
         {
-            throw new NotImplementedException("Cases.Directories");
+            return string.Empty;
         }
 
         public string get_RemoteGroupName(string directory)
         {
-            throw new NotImplementedException("Cases.get_RemoteGroupName");
+            return "Cases";
         }
 
         public int NumberOfSubDirectories(string directory)
         {
-            throw new NotImplementedException("Cases.NumberOfSubDirectories");
+            return SubDirectories(directory).Count;
         }
 
         public string SubDirectory(string directory, int index)
         {
-            throw new NotImplementedException("Cases.SubDirectory");
+            return SubDirectories(directory)[index];
         }
 
+        // All case files of the directory; GetCase answers null for those the user's groups may not open.
         public int NumberOfCases(string directory)
         {
-            throw new NotImplementedException("Cases.NumberOfCases");
+            return CaseFiles(directory).Count;
         }
 
         public CaseInformation GetCase(string directory, int index)
         {
-            throw new NotImplementedException("Cases.GetCase");
+            string path = CaseFiles(directory)[index];
+            if (!new CaseFile(path).MayOpen(Groups))
+                return null;
+
+            CaseInformation caseInfo = new CaseInformation();
+            caseInfo.Path = path;
+            caseInfo.UserName = UserName;
+            caseInfo.Groups = Groups;
+            caseInfo.Initialize();
+            return caseInfo;
         }
 
         public Permissions Permissions()
         {
             throw new NotImplementedException("Cases.Permissions");
         }
+
+        // <root>\Cases\<directory>, Windows style as the callers take case paths.
+        private static string WindowsPath(string directory)
+        {
+            string cases = DataRoot.Path + "\\Cases";
+            return directory.Length == 0 ? cases : cases + "\\" + directory;
+        }
+
+        private static string Child(string directory, string name)
+        {
+            return directory.Length == 0 ? name : directory + "\\" + name;
+        }
+
+        private List<string> SubDirectories(string directory)
+        {
+            List<string> subDirectories = new List<string>();
+            foreach (string name in Names(Directory.GetDirectories(DataRoot.LocalPath(WindowsPath(directory)))))
+                if (HoldsCaseOfGroups(Child(directory, name)))
+                    subDirectories.Add(Child(directory, name));
+            return subDirectories;
+        }
+
+        private List<string> CaseFiles(string directory)
+        {
+            List<string> caseFiles = new List<string>();
+            foreach (string name in Names(Directory.GetFiles(DataRoot.LocalPath(WindowsPath(directory)), "*.scf")))
+                caseFiles.Add(WindowsPath(directory) + "\\" + name);
+            return caseFiles;
+        }
+
+        private bool HoldsCaseOfGroups(string directory)
+        {
+            foreach (string caseFile in CaseFiles(directory))
+                if (new CaseFile(caseFile).MayOpen(Groups))
+                    return true;
+            foreach (string name in Names(Directory.GetDirectories(DataRoot.LocalPath(WindowsPath(directory)))))
+                if (HoldsCaseOfGroups(Child(directory, name)))
+                    return true;
+            return false;
+        }
+
+        // The file or folder names of paths, in name order.
+        private static List<string> Names(string[] paths)
+        {
+            List<string> names = new List<string>();
+            foreach (string path in paths)
+                names.Add(System.IO.Path.GetFileName(path));
+            names.Sort(StringComparer.OrdinalIgnoreCase);
+            return names;
+        }
     }
 
     /// <summary>The coclass spelling of Cases.</summary>
     public class CasesClass : Cases
     {
+    }
+
+    /// <summary>A case file (.scf), read when opened: [Case Information] Title, Guid, Password (empty: none),
+    /// SerialNumber, Groups (the user groups that may open the case, separated by ;) and CaseDir (the case's data
+    /// folder); [Rights] one group=right,right,... line per group (RemotePermissionEnum names, or * for all).</summary>
+    internal class CaseFile
+    {
+        private const string CaseSection = "Case Information";
+        private const string RightsSection = "Rights";
+        private readonly IniStore m_Store;
+
+        public CaseFile(string path)
+        {
+            m_Store = new IniStore(DataRoot.LocalPath(path));
+            Title = m_Store.Read(CaseSection, "Title");
+            Guid = m_Store.Read(CaseSection, "Guid");
+            Password = m_Store.Read(CaseSection, "Password");
+            SerialNumber = m_Store.Read(CaseSection, "SerialNumber");
+            CaseDirectory = m_Store.Read(CaseSection, "CaseDir");
+        }
+
+        public string Title { get; private set; }
+        public string Guid { get; private set; }
+        public string Password { get; private set; }
+        public string SerialNumber { get; private set; }
+        public string CaseDirectory { get; private set; }
+
+        public bool MayOpen(VELRONOR.IStringCollection userGroups)
+        {
+            List<string> caseGroups = new List<string>(Split(m_Store.Read(CaseSection, "Groups"), ';'));
+            foreach (string group in Names(userGroups))
+                if (caseGroups.Exists(caseGroup => string.Equals(caseGroup, group, StringComparison.OrdinalIgnoreCase)))
+                    return true;
+            return false;
+        }
+
+        public List<string> RightsOf(VELRONOR.IStringCollection userGroups)
+        {
+            List<string> rights = new List<string>();
+            foreach (string group in Names(userGroups))
+                rights.AddRange(Split(m_Store.Read(RightsSection, group), ','));
+            return rights;
+        }
+
+        private static IEnumerable<string> Names(VELRONOR.IStringCollection groups)
+        {
+            for (int index = 0; index < groups.Count; index++)
+                yield return groups[index];
+        }
+
+        private static IEnumerable<string> Split(string list, char separator)
+        {
+            foreach (string item in list.Split(separator))
+                if (item.Trim().Length > 0)
+                    yield return item.Trim();
+        }
     }
 }

@@ -1,20 +1,32 @@
 // Stand-in for the SLTMain COM library (the case server): the case-organizer items and the viewable core
 // forms of a case.
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
 
 namespace SLTMain
 {
-    /// <summary>The case-organizer items of the case (CaseInformation.CaseOrganizerCollection).</summary>
+    /// <summary>The case-organizer items of the case (CaseInformation.CaseOrganizerCollection): one file each in the
+    /// case's CaseOrganizer folder, in the order of their names.</summary>
     public class CaseOrganizerCollection
     {
+        private readonly string[] m_Files;
+
+        internal CaseOrganizerCollection(string folder)
+        {
+            m_Files = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            Array.Sort(m_Files, StringComparer.OrdinalIgnoreCase);
+        }
+
         public CaseOrganizerItem this[int index]
         {
-            get { throw new NotImplementedException("CaseOrganizerCollection.this[]"); }
+            get { return new CaseOrganizerItem(m_Files[index]); }
         }
 
         public int NumberOfItems(CaseInformation caseInfo)
         {
-            throw new NotImplementedException("CaseOrganizerCollection.NumberOfItems");
+            return m_Files.Length;
         }
 
         public CaseOrganizerItem get_NamedItem(string name)
@@ -23,12 +35,19 @@ namespace SLTMain
         }
     }
 
-    /// <summary>One case-organizer item: its name and its XML file.</summary>
+    /// <summary>One case-organizer item: its name (the name of its file without the extension) and its file.</summary>
     public class CaseOrganizerItem
     {
+        private readonly string m_File;
+
+        internal CaseOrganizerItem(string file)
+        {
+            m_File = file;
+        }
+
         public string Name
         {
-            get { throw new NotImplementedException("CaseOrganizerItem.Name"); }
+            get { return Path.GetFileNameWithoutExtension(m_File); }
         }
 
         public string FileName
@@ -37,31 +56,44 @@ namespace SLTMain
         }
     }
 
-    /// <summary>The core forms the user may view (CaseInformation.ViewableFormCollection).</summary>
+    /// <summary>The core forms the user may view (CaseInformation.ViewableFormCollection): the forms of the case's
+    /// core database, listed in Database\Forms.xml of the case as the root's Form name="..." table="..." elements.</summary>
     public class ViewableFormCollection
     {
+        private readonly List<ViewableForm> m_Forms = new List<ViewableForm>();
+
+        internal ViewableFormCollection(string formsFile)
+        {
+            if (!File.Exists(formsFile))
+                return;
+            XmlDocument forms = new XmlDocument();
+            forms.Load(formsFile);
+            foreach (XmlElement form in forms.DocumentElement.SelectNodes("Form"))
+                m_Forms.Add(new ViewableForm(form.GetAttribute("name"), form.GetAttribute("table")));
+        }
+
         public ViewableForm this[int index]
         {
-            get { throw new NotImplementedException("ViewableFormCollection.this[]"); }
+            get { return m_Forms[index]; }
         }
 
         public int NumberOfViewableForms(CaseInformation caseInfo)
         {
-            throw new NotImplementedException("ViewableFormCollection.NumberOfViewableForms");
+            return m_Forms.Count;
         }
     }
 
     /// <summary>One viewable core form: its name and the table behind it.</summary>
     public class ViewableForm
     {
-        public string Name
+        internal ViewableForm(string name, string table)
         {
-            get { throw new NotImplementedException("ViewableForm.Name"); }
+            Name = name;
+            Table = table;
         }
 
-        public string Table
-        {
-            get { throw new NotImplementedException("ViewableForm.Table"); }
-        }
+        public string Name { get; private set; }
+
+        public string Table { get; private set; }
     }
 }

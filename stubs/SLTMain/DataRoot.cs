@@ -26,6 +26,13 @@ namespace SLTMain
         {
             return System.IO.Path.Combine(Path, System.IO.Path.Combine(parts));
         }
+
+        // The callers build Windows-style paths (<root>\Cases\..., <root>\CaseData\<case>): the stand-in opens them
+        // with this machine's separator.
+        public static string LocalPath(string windowsPath)
+        {
+            return windowsPath.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+        }
     }
 
     /// <summary>A file of [section] key=value lines, read and written whole.</summary>

@@ -1,6 +1,7 @@
 // Stand-in for the SLTMain COM library (the case server): the external document repositories of a case
 // (UDL-configured databases) and their enums.
 using System;
+using System.IO;
 
 namespace SLTMain
 {
@@ -92,9 +93,17 @@ namespace SLTMain
         DocumentRepository get_NamedItem(string name);
     }
 
-    /// <summary>The document repositories of the case (CaseInformation.DocumentRepositoryCollection).</summary>
+    /// <summary>The document repositories of the case (CaseInformation.DocumentRepositoryCollection): one UDL file
+    /// (*.udl) each in the case's DocumentRepositories folder.</summary>
     public class DocumentRepositoryCollection : IDocumentRepositoryCollection
     {
+        private readonly string[] m_Files;
+
+        internal DocumentRepositoryCollection(string folder)
+        {
+            m_Files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.udl") : new string[0];
+        }
+
         public DocumentRepository this[int index]
         {
             get { throw new NotImplementedException("DocumentRepositoryCollection.this[]"); }
@@ -102,7 +111,7 @@ namespace SLTMain
 
         public int NumberOfDocumentRepositories(CaseInformation caseInfo)
         {
-            throw new NotImplementedException("DocumentRepositoryCollection.NumberOfDocumentRepositories");
+            return m_Files.Length;
         }
 
         public DocumentRepository get_NamedItem(string name)

@@ -1,6 +1,7 @@
 // Stand-in for the SLTMain COM library (the case server): the remote permissions of a user
 // (Permissions, IPermissions) and the rights they are asked about (RemotePermissionEnum).
 using System;
+using System.Collections.Generic;
 
 namespace SLTMain
 {
@@ -13,9 +14,17 @@ namespace SLTMain
     /// <summary>The rights of the current user (CaseInformation.Permissions, Cases.Permissions).</summary>
     public class Permissions : IPermissions
     {
+        private readonly HashSet<string> m_Rights;
+
+        // rights: RemotePermissionEnum names; "*" stands for all rights.
+        internal Permissions(IEnumerable<string> rights)
+        {
+            m_Rights = new HashSet<string>(rights, StringComparer.OrdinalIgnoreCase);
+        }
+
         public bool HasRight(RemotePermissionEnum right)
         {
-            throw new NotImplementedException("Permissions.HasRight");
+            return m_Rights.Contains("*") || m_Rights.Contains(right.ToString());
         }
     }
 

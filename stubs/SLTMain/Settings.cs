@@ -1,5 +1,5 @@
 // Stand-in for the SLTMain COM library (the case server): the persistent per-user settings stores
-// (Settings, SettingsClass, SettingsCase and their interface ISettings).
+// (Settings, SettingsClass, SettingsCase and their interface ISettings), INI files under the data root.
 using System;
 
 namespace SLTMain
@@ -64,8 +64,21 @@ namespace SLTMain
     {
     }
 
-    /// <summary>The settings store of a user within one case (CaseInformation.SettingsCase).</summary>
+    /// <summary>The settings store of a user within one case (CaseInformation.SettingsCase), kept in Settings.ini
+    /// of the user's folder under Profiles in the case's data folder.</summary>
     public class SettingsCase : Settings
     {
+        private readonly string m_CaseDirectory;
+
+        internal SettingsCase(string caseDirectory, string userName)
+        {
+            m_CaseDirectory = caseDirectory;
+            UserName = userName;
+        }
+
+        protected override string FilePath
+        {
+            get { return DataRoot.LocalPath(m_CaseDirectory + "\\Profiles\\" + UserName + "\\Settings.ini"); }
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the SLTMain COM library (the case server): the transcripts of a case, their links, and
 // the transcript repositories (external transcript databases).
 using System;
+using System.IO;
 
 namespace SLTMain
 {
@@ -10,17 +11,26 @@ namespace SLTMain
         Transcript get_NamedItem(string transcriptId);
     }
 
-    /// <summary>The transcripts loaded in the case (CaseInformation.TranscriptCollection).</summary>
+    /// <summary>The transcripts loaded in the case (CaseInformation.TranscriptCollection): the text files (*.txt) of
+    /// the case's TRAN folder, in the order of their names.</summary>
     public class TranscriptCollection : ITranscriptCollection
     {
+        private readonly string[] m_Files;
+
+        internal TranscriptCollection(string folder)
+        {
+            m_Files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.txt") : new string[0];
+            Array.Sort(m_Files, StringComparer.OrdinalIgnoreCase);
+        }
+
         public Transcript this[int index]
         {
-            get { throw new NotImplementedException("TranscriptCollection.this[]"); }
+            get { return new Transcript(m_Files[index], index); }
         }
 
         public int NumberOfTranscripts(CaseInformation caseInfo)
         {
-            throw new NotImplementedException("TranscriptCollection.NumberOfTranscripts");
+            return m_Files.Length;
         }
 
         public Transcript get_NamedItem(string transcriptId)
@@ -45,17 +55,28 @@ namespace SLTMain
         ITranscriptLinkCollection TranscriptLinkCollection { get; }
     }
 
-    /// <summary>One transcript: its text file, its page layout, its notes and its hit excerpter.</summary>
+    /// <summary>One transcript: its text file, its page layout, its notes and its hit excerpter. Its id is the name
+    /// of its file, its name that name without the extension.</summary>
     public class Transcript : ITranscript
     {
+        private readonly string m_File;
+        private readonly int m_SortOrder;
+
+        // sortOrder: the position of the transcript in the case's list, from 0.
+        internal Transcript(string file, int sortOrder)
+        {
+            m_File = file;
+            m_SortOrder = sortOrder;
+        }
+
         public string DocumentId
         {
-            get { throw new NotImplementedException("Transcript.DocumentId"); }
+            get { return System.IO.Path.GetFileName(m_File); }
         }
 
         public string Name
         {
-            get { throw new NotImplementedException("Transcript.Name"); }
+            get { return System.IO.Path.GetFileNameWithoutExtension(m_File); }
         }
 
         public string Path
@@ -65,7 +86,7 @@ namespace SLTMain
 
         public int SortOrder
         {
-            get { throw new NotImplementedException("Transcript.SortOrder"); }
+            get { return m_SortOrder; }
         }
 
         public int Pages
@@ -135,9 +156,17 @@ namespace SLTMain
         void GetLinkBounds(ref int beginLine, ref int beginOffset, ref int endLine, ref int endOffset);
     }
 
-    /// <summary>The transcript repositories of the case (CaseInformation.TranscriptRepositoryCollection).</summary>
+    /// <summary>The transcript repositories of the case (CaseInformation.TranscriptRepositoryCollection): one UDL file
+    /// (*.udl) each in the case's TranscriptRepositories folder.</summary>
     public class TranscriptRepositoryCollection
     {
+        private readonly string[] m_Files;
+
+        internal TranscriptRepositoryCollection(string folder)
+        {
+            m_Files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.udl") : new string[0];
+        }
+
         public TranscriptRepository this[int index]
         {
             get { throw new NotImplementedException("TranscriptRepositoryCollection.this[]"); }
@@ -145,7 +174,7 @@ namespace SLTMain
 
         public int NumberOfTranscriptRepositories(CaseInformation caseInfo)
         {
-            throw new NotImplementedException("TranscriptRepositoryCollection.NumberOfTranscriptRepositories");
+            return m_Files.Length;
         }
 
         public TranscriptRepository get_NamedItem(string repositoryId)
