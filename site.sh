@@ -35,6 +35,8 @@ stop
 rm -rf "$run"
 mkdir -p "$run"
 cp -r stubs/data "$run/data"
+# The case files name their data folder by the data root: CaseDir=@DATAROOT@\CaseData\<case>.
+find "$run/data/Cases" -name '*.scf' -exec sed -i "s#@DATAROOT@#$run/data#g" {} +
 cp -r 009_WebBlaze/site "$run/site"
 cp -r 006_App/site "$run/saservice"
 cp -r stubs/ErrorLogger "$run/errorlogger"
