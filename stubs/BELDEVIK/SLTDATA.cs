@@ -331,21 +331,112 @@ namespace BELDEVIK
         IReviewSetInfoCollection GetUsersReviewSetInfo(string bstrUserName);
     }
 
-    /// <summary>The review-set manager; every member needs the case database.</summary>
+    /// <summary>The review-set manager: the review sets of a case, kept in one XML file beside the case file.</summary>
     public class DefaultReviewSetManagerClass : IReviewSetManager
     {
+        private string m_File;
+
         public void Initialize(string bstrInstallPath, string bstrCasePath)
-            => throw new NotImplementedException("DefaultReviewSetManagerClass.Initialize");
+        {
+            m_File = System.IO.Path.ChangeExtension(bstrCasePath, ".reviewsets.xml");
+        }
+
         public DefaultReviewSet GetReviewSet(string bstrReviewSetID)
-            => throw new NotImplementedException("DefaultReviewSetManagerClass.GetReviewSet");
+        {
+            return Load().Find(r => r.ReviewSetID == bstrReviewSetID);
+        }
+
         public void PutReviewSet(DefaultReviewSet pReviewSet, bool bOverwrite)
-            => throw new NotImplementedException("DefaultReviewSetManagerClass.PutReviewSet");
+        {
+            List<DefaultReviewSet> sets = Load();
+            int index = sets.FindIndex(r => r.ReviewSetID == pReviewSet.ReviewSetID);
+            if (index >= 0 && !bOverwrite)
+                throw new COMException("The review set exists already.", unchecked((int)0x80DA0020));
+            if (index >= 0)
+                sets[index] = pReviewSet;
+            else
+                sets.Add(pReviewSet);
+            Save(sets);
+        }
+
         public void DeleteReviewSet(string bstrReviewSetID)
-            => throw new NotImplementedException("DefaultReviewSetManagerClass.DeleteReviewSet");
+        {
+            List<DefaultReviewSet> sets = Load();
+            sets.RemoveAll(r => r.ReviewSetID == bstrReviewSetID);
+            Save(sets);
+        }
+
         public IReviewSetInfoCollection GetAllReviewSetInfo()
-            => throw new NotImplementedException("DefaultReviewSetManagerClass.GetAllReviewSetInfo");
+        {
+            return new ReviewSetInfoCollection(Load());
+        }
+
         public IReviewSetInfoCollection GetUsersReviewSetInfo(string bstrUserName)
-            => throw new NotImplementedException("DefaultReviewSetManagerClass.GetUsersReviewSetInfo");
+        {
+            return new ReviewSetInfoCollection(Load().FindAll(r => string.Equals(r.UserName, bstrUserName, StringComparison.OrdinalIgnoreCase)));
+        }
+
+        private static readonly string[] s_Fields = { "ReviewSetID", "ReviewSetName", "ReviewSetType", "UserName", "TableName", "FormName", "WhereClause", "SortClause" };
+
+        private List<DefaultReviewSet> Load()
+        {
+            List<DefaultReviewSet> sets = new List<DefaultReviewSet>();
+            if (!System.IO.File.Exists(m_File))
+                return sets;
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            document.Load(m_File);
+            foreach (System.Xml.XmlElement element in document.DocumentElement.ChildNodes)
+            {
+                DefaultReviewSetClass set = new DefaultReviewSetClass();
+                set.ReviewSetID = element.GetAttribute("ReviewSetID");
+                set.ReviewSetName = element.GetAttribute("ReviewSetName");
+                set.ReviewSetType = (ReviewSetTypeEnum)Enum.Parse(typeof(ReviewSetTypeEnum), element.GetAttribute("ReviewSetType"));
+                set.UserName = element.GetAttribute("UserName");
+                set.TableName = element.GetAttribute("TableName");
+                set.FormName = element.GetAttribute("FormName");
+                set.WhereClause = element.GetAttribute("WhereClause");
+                set.SortClause = element.GetAttribute("SortClause");
+                sets.Add(set);
+            }
+            return sets;
+        }
+
+        private void Save(List<DefaultReviewSet> sets)
+        {
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            document.AppendChild(document.CreateElement("ReviewSets"));
+            foreach (DefaultReviewSet set in sets)
+            {
+                System.Xml.XmlElement element = document.CreateElement("ReviewSet");
+                string[] values = { set.ReviewSetID, set.ReviewSetName, set.ReviewSetType.ToString(), set.UserName, set.TableName, set.FormName, set.WhereClause, set.SortClause };
+                for (int i = 0; i < s_Fields.Length; i++)
+                    element.SetAttribute(s_Fields[i], values[i] ?? string.Empty);
+                document.DocumentElement.AppendChild(element);
+            }
+            document.Save(m_File);
+        }
+
+        private class ReviewSetInfo : DefaultReviewSetInfo
+        {
+            public string ReviewSetID { get; set; }
+            public string ReviewSetName { get; set; }
+            public ReviewSetTypeEnum ReviewSetType { get; set; }
+        }
+
+        private class ReviewSetInfoCollection : IReviewSetInfoCollection
+        {
+            private readonly List<DefaultReviewSet> m_Sets;
+
+            public ReviewSetInfoCollection(List<DefaultReviewSet> sets)
+            {
+                m_Sets = sets;
+            }
+
+            public int Count => m_Sets.Count;
+
+            public DefaultReviewSetInfo this[int lIndex]
+                => new ReviewSetInfo { ReviewSetID = m_Sets[lIndex].ReviewSetID, ReviewSetName = m_Sets[lIndex].ReviewSetName, ReviewSetType = m_Sets[lIndex].ReviewSetType };
+        }
     }
 
     /// <summary>Events of a record whose fields are being changed.</summary>
