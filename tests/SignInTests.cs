@@ -48,13 +48,15 @@ namespace WebBlaze.Tests
         public void A_changed_password_logs_in_and_the_old_one_is_refused()
         {
             Browser browser = new Browser(m_Site);
-            Assert.True(browser.LogIn("mlee", "lee-pass"));
+            Assert.True(browser.LogIn("tnguyen", "nguyen-pass"));
+            browser.OpenCase("Sample Case");
             browser.Get("Password.aspx");
-            browser.Post("Password.aspx", "oldPassword", "lee-pass", "newPassword", "lee-pass-2", "passwordAgain", "lee-pass-2", "ok", "OK");
+            browser.Post("Password.aspx", "oldPassword", "nguyen-pass", "newPassword", "nguyen-pass-2", "passwordAgain", "nguyen-pass-2", "ok", "OK");
             Assert.Contains("You have successfully changed your password.", browser.Page);
+            browser.Get("Logout.aspx");
 
-            Assert.False(new Browser(m_Site).LogIn("mlee", "lee-pass"));
-            Assert.True(new Browser(m_Site).LogIn("mlee", "lee-pass-2"));
+            Assert.False(new Browser(m_Site).LogIn("tnguyen", "nguyen-pass"));
+            Assert.True(new Browser(m_Site).LogIn("tnguyen", "nguyen-pass-2"));
         }
 
         [Fact]

@@ -120,6 +120,15 @@ namespace WebBlaze.Tests
             }
         }
 
+        // Opens a case from the case list, as the case-open dialog does; answers the page CaseOpen sends back.
+        public string OpenCase(string title)
+        {
+            Get("CaseOpen.aspx");
+            Match link = Regex.Match(Page, "href=\"(CaseOpen.aspx\\?CaseId=[^\"]*)\"[^>]*>" + Regex.Escape(title) + "<");
+            Assert.True(link.Success, "the case list holds no " + title);
+            return Get(HttpUtility.HtmlDecode(link.Groups[1].Value));
+        }
+
         // Logs in through the login page; true when the page answers loginResult True.
         public bool LogIn(string user, string password)
         {

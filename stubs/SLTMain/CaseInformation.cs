@@ -53,12 +53,12 @@ namespace SLTMain
 
         public int PasswordMinLength
         {
-            get { throw new NotImplementedException("CaseInformation.PasswordMinLength"); }
+            get { int length; return int.TryParse(SettingsGlobal(string.Empty).get_Key("PasswordMinLength"), out length) ? length : 0; }
         }
 
         public bool PasswordRequireComplex
         {
-            get { throw new NotImplementedException("CaseInformation.PasswordRequireComplex"); }
+            get { return SettingsGlobal(string.Empty).get_Key("PasswordRequireComplex") == "1"; }
         }
 
         public void Initialize()
