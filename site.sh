@@ -61,7 +61,7 @@ http {
         listen 127.0.0.1:$port;
         location /saservice/ { include /etc/nginx/fastcgi_params; fastcgi_param SCRIPT_FILENAME $run/saservice\$fastcgi_script_name; fastcgi_param PATH_INFO ""; fastcgi_pass 127.0.0.1:$((port + 1)); }
         location /errorlogger/ { include /etc/nginx/fastcgi_params; fastcgi_param SCRIPT_FILENAME $run/errorlogger\$fastcgi_script_name; fastcgi_param PATH_INFO ""; fastcgi_pass 127.0.0.1:$((port + 1)); }
-        location / { root $run/site; index Login.aspx; include /etc/nginx/fastcgi_params; fastcgi_param REMOTE_HOST \$remote_addr; fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name; fastcgi_param PATH_INFO ""; fastcgi_pass 127.0.0.1:$((port + 1)); }
+        location / { root $run/site; index Login.aspx; include /etc/nginx/fastcgi_params; fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name; fastcgi_param PATH_INFO ""; fastcgi_pass 127.0.0.1:$((port + 1)); }
     }
 }
 CONF
