@@ -1,6 +1,7 @@
 // Stand-in for the SLTMain COM library (the case server): the SLTDATA data objects of a database that the business
 // logic obtains from IDataObjectFactory.GetDataObject: schema reader and table definitions, query handler, hot-fact
-// manager, record-set factory, mark-set builder and mark sets, form descriptions, tally provider and permission reader.
+// manager, record-set factory, mark-set builder and mark sets, form descriptions, tally provider, permission reader and
+// family record finder.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -47,6 +48,8 @@ namespace SLTMain
                     return new TallyProvider(m_Database, m_TableName);
                 case ObjectTypeEnum.OT_PermissionReader:
                     return new PermissionReader(m_Database);
+                case ObjectTypeEnum.OT_FamilyRecordFinderFactory:
+                    return new FamilyRecordFinderFactory(m_Database);
                 default:
                     throw new NotImplementedException("DataObjectFactory.GetDataObject(" + eType + ")");
             }
@@ -518,5 +521,140 @@ namespace SLTMain
             FieldDef field = m_Table?.Field(bstrFieldName);
             return field == null ? FieldPermissionEnum.SFP_Unknown : field.Permission;
         }
+    }
+
+    /// <summary>Family record finders for the tables that have begdoc, parent-id and attachment meta columns.</summary>
+    internal class FamilyRecordFinderFactory : IFamilyRecordFinderFactory1
+    {
+        private readonly DataSource m_Database;
+
+        public FamilyRecordFinderFactory(DataSource database)
+        {
+            m_Database = database;
+        }
+
+        public bool TableSupportsFamilyRecords(string strTable)
+        {
+            TableData table = m_Database.LoadTable(strTable);
+            return table != null && FamilyRecordFinder.MetaColumns.All(m => table.MetaColumns.ContainsKey(m));
+        }
+
+        public IFamilyRecordFinder GetFamilyRecordFinder(string strTable) => new FamilyRecordFinder(m_Database, strTable);
+        public IFamilyRecordFinder1 GetFamilyRecordFinder_2(string strTable) => new FamilyRecordFinder(m_Database, strTable);
+    }
+
+    /// <summary>
+    /// Families of rows: a row's parent is the row whose begdoc its parent-id column holds, its children the rows whose
+    /// begdocs its attachment column lists. A row's family starts from the row, its parent or its ultimate parent
+    /// (AncestorBehavior) and takes the children of that row down MaximumSearchDepth generations (-1: all).
+    /// </summary>
+    internal class FamilyRecordFinder : IFamilyRecordFinder1
+    {
+        internal static readonly FormDescriptionMetaColumnEnum[] MetaColumns =
+        {
+            FormDescriptionMetaColumnEnum.FDMCE_BegDoc, FormDescriptionMetaColumnEnum.FDMCE_ParentID, FormDescriptionMetaColumnEnum.FDMCE_DocAttach
+        };
+
+        private readonly DataSource m_Database;
+
+        public FamilyRecordFinder(DataSource database, string table)
+        {
+            m_Database = database;
+            SourceTable = table;
+        }
+
+        public string SourceTable { get; }
+        public AncestorBehaviorEnum AncestorBehavior { get; set; } = AncestorBehaviorEnum.AB_StartFromSelf;
+        public int MaximumSearchDepth { get; set; } = -1;
+
+        public void FindFamilyRecordsForRecordSet(ITypedRecordSet pSourceRS, out ITypedRecordSet ppResultRS, out IMarkSet ppMarkedRows)
+        {
+            TypedRecordSet source = (TypedRecordSet)pSourceRS;
+            Find(source, source.FoundRows, out ppResultRS, out ppMarkedRows);
+        }
+
+        // The families of the source's rows that are in the mark set (MST_RecordsInMarkset) or not in it.
+        public void FindFamilyRecordsForMarkedRS(ITypedRecordSet pSourceRS, IDataObjectFactory pDataObjectFactory, string bstrTableName,
+            IMarkSet pMarkSet, MarksetSearchTypeEnum eSearchType, string bstrSortString, out ITypedRecordSet ppResultRS, out IMarkSet ppMarkedRows)
+        {
+            TypedRecordSet source = (TypedRecordSet)pSourceRS;
+            MarkSet marks = (MarkSet)pMarkSet;
+            bool inMarks = eSearchType == MarksetSearchTypeEnum.MST_RecordsInMarkset;
+            Find(source, source.FoundRows.Where(row => marks.IsMarked(row.Id) == inMarks), out ppResultRS, out ppMarkedRows);
+        }
+
+        // The rows of the families in the source's sort order, all of them marked.
+        private void Find(TypedRecordSet source, IEnumerable<TableRow> seeds, out ITypedRecordSet result, out IMarkSet marked)
+        {
+            TableData table = m_Database.LoadTable(SourceTable);
+            string begDoc = table.MetaColumns[FormDescriptionMetaColumnEnum.FDMCE_BegDoc];
+            string parentId = table.MetaColumns[FormDescriptionMetaColumnEnum.FDMCE_ParentID];
+            string attachIds = table.MetaColumns[FormDescriptionMetaColumnEnum.FDMCE_DocAttach];
+            Dictionary<string, TableRow> byDocId = new Dictionary<string, TableRow>(StringComparer.OrdinalIgnoreCase);
+            foreach (TableRow row in table.Rows)
+            {
+                string docId = Entries(row, begDoc).FirstOrDefault();
+                if (docId != null && !byDocId.ContainsKey(docId))
+                {
+                    byDocId[docId] = row;
+                }
+            }
+            Func<TableRow, TableRow> parent = row => Entries(row, parentId).Select(id => byDocId.TryGetValue(id, out TableRow p) ? p : null)
+                .FirstOrDefault(p => p != null);
+
+            HashSet<int> family = new HashSet<int>();
+            foreach (TableRow seed in seeds)
+            {
+                TableRow start = table.Row(seed.Id);
+                if (start == null)
+                {
+                    continue;
+                }
+                family.Add(start.Id);
+                for (int up = 0; AncestorBehavior != AncestorBehaviorEnum.AB_StartFromSelf && parent(start) != null && up < table.Rows.Count; up++)
+                {
+                    start = parent(start);
+                    family.Add(start.Id);
+                    if (AncestorBehavior == AncestorBehaviorEnum.AB_StartFromParent)
+                    {
+                        break;
+                    }
+                }
+                List<TableRow> generation = new List<TableRow> { start };
+                HashSet<int> reached = new HashSet<int> { start.Id };
+                for (int depth = 0; generation.Count > 0 && (MaximumSearchDepth < 0 || depth < MaximumSearchDepth); depth++)
+                {
+                    generation = generation.SelectMany(row => Entries(row, attachIds))
+                        .Select(id => byDocId.TryGetValue(id, out TableRow child) ? child : null)
+                        .Where(child => child != null && reached.Add(child.Id)).ToList();
+                }
+                family.UnionWith(reached);
+            }
+
+            TypedRecordSet rows = new TypedRecordSet(m_Database, table, null);
+            rows.KeepRows(row => family.Contains(row.Id), source.CurrentSort);
+            MarkSet marks = new MarkSet(table.Name);
+            marks.SetMarksForAllRows(rows, true);
+            result = rows;
+            marked = marks;
+        }
+
+        // The entries of a column (one for a single value, none for null) in their stored text form.
+        private static IEnumerable<string> Entries(TableRow row, string column)
+        {
+            row.Values.TryGetValue(column, out object value);
+            return value is List<string> entries ? entries : value == null ? new string[0] : new[] { Values.ToStorage(value) };
+        }
+
+        public void FindFamilyRecords(out ITypedRecordSet ppResultRS, out IMarkSet ppMarkedRows)
+            => throw new NotImplementedException("FamilyRecordFinder.FindFamilyRecords");
+        public void ValidateRelationships(ILog pLog, out IFamilyRecordValidation ppResults)
+            => throw new NotImplementedException("FamilyRecordFinder.ValidateRelationships");
+        public void AddCurrentRecord(ITypedRecordSet pRS) => throw new NotImplementedException("FamilyRecordFinder.AddCurrentRecord");
+        public void AddAllRowsInRecordSet(ITypedRecordSet pRS) => throw new NotImplementedException("FamilyRecordFinder.AddAllRowsInRecordSet");
+        public void FindParentRecordsForCurrentInput(ITypedRecordSet pSourceRS, out ITypedRecordSet ppResultRS)
+            => throw new NotImplementedException("FamilyRecordFinder.FindParentRecordsForCurrentInput");
+        public void FindDescendantRecordsForCurrentInput(ITypedRecordSet pSourceRS, out ITypedRecordSet ppResultRS, out IMarkSet ppMarkedRows)
+            => throw new NotImplementedException("FamilyRecordFinder.FindDescendantRecordsForCurrentInput");
     }
 }

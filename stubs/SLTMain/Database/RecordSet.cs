@@ -589,6 +589,13 @@ namespace SLTMain
 
         internal IEnumerable<TableRow> FoundRows => m_Found;
 
+        // Keeps the rows the predicate accepts, sorted by the orders (a family record finder's result).
+        internal void KeepRows(Predicate<TableRow> keep, ISortOrderCollection sort)
+        {
+            m_Found.RemoveAll(row => !keep(row));
+            Sort(sort);
+        }
+
         public ISortOrderCollection OriginalSort { get; }
         public ISortOrderCollection CurrentSort { get; private set; }
 
