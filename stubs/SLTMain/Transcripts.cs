@@ -33,14 +33,28 @@ namespace SLTMain
             return m_Files.Length;
         }
 
+        /// <summary>The transcript with this id (its file name, any case).</summary>
         public Transcript get_NamedItem(string transcriptId)
         {
-            throw new NotImplementedException("TranscriptCollection.get_NamedItem");
+            return Find(t => string.Equals(t.DocumentId, transcriptId, StringComparison.OrdinalIgnoreCase), transcriptId);
         }
 
+        /// <summary>The id of the transcript with this name (its file name without the extension, any case).</summary>
         public string GetTranscriptIDFromName(string name)
         {
-            throw new NotImplementedException("TranscriptCollection.GetTranscriptIDFromName");
+            return Find(t => string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase), name).DocumentId;
+        }
+
+        private Transcript Find(Predicate<Transcript> match, string what)
+        {
+            for (int i = 0; i < m_Files.Length; i++)
+            {
+                if (match(this[i]))
+                {
+                    return this[i];
+                }
+            }
+            throw new ArgumentException("The case has no transcript " + what + ".");
         }
 
         public string GetTranscriptIDFromPath(string path)
