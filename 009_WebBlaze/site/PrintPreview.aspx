@@ -18,7 +18,7 @@
   <label for="markedCollection">Marked rows:</label> <asp:TextBox id="markedCollection" runat="server" />
   <input type="submit" value="Preview">
 </p>
-<asp:DataGrid id="printPreviewGrid" runat="server" CellPadding="3" BorderWidth="1" />
+<asp:DataGrid id="printPreviewGrid" runat="server" CellPadding="3" BorderWidth="1" EnableViewState="false" />
 <div style="display:none">
   <asp:TextBox id="isPreviewOpen" runat="server" />
   <asp:TextBox id="datasourceType" runat="server" />
