@@ -500,6 +500,14 @@ namespace Midania.Xml
 				string value = Enum.GetName( typeof(FormFieldPropertyEnum), property );
 				xmlTextWriter.WriteAttributeString( value, "1" );
 			}
+
+			// the grid lists the required fields of the form as its mandatory columns
+			property = FormFieldPropertyEnum.FFPE_Required;
+			if( formField.get_Property( property ) )
+			{
+				string value = Enum.GetName( typeof(FormFieldPropertyEnum), property );
+				xmlTextWriter.WriteAttributeString( value, "1" );
+			}
 		}
 
 		//-------------------------------------------------------------

@@ -771,7 +771,9 @@ namespace Midania.Web.UI {
 
 			string tmpStr = "<pre style=\"display:inline;text-align:center;font:bold 12px verdana;\">" +
 				"<a href=\"javascript:openFieldDialog('" +dsType.Text+ "');\">Field</a>" +
-				"<img id=\"save\" src=\"images/but_disc.gif\" style=\"display:none;cursor:pointer;\"" +
+				// "&#46;" for the dot: Mono's DataGrid binds a column by its name through DataBinder.Eval, which
+				// splits the name at dots.
+				"<img id=\"save\" src=\"images/but_disc&#46;gif\" style=\"display:none;cursor:pointer;\"" +
 				" onclick=\"javascript:submitColumnSize();\"" + " title=\"Save Column Width\"" +
 				">" +
 				"</pre>";
