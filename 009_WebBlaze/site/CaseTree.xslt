@@ -65,7 +65,7 @@
   <xsl:template match="Database">
     <li id="{@id}">
       <xsl:call-template name="searchBox" />
-      <a href="Grid.aspx?id={@id}&amp;tableName={@tableName}" target="Main"><xsl:value-of select="." /></a>
+      <a href="Grid.aspx?id={@id}&amp;tableName={@tableName}&amp;dsType=CoreGrid&amp;isCoreClicked=1" target="Main"><xsl:value-of select="." /></a>
       <xsl:text> (</xsl:text><xsl:value-of select="@formName" /><xsl:text>)</xsl:text>
     </li>
   </xsl:template>
