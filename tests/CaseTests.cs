@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace WebBlaze.Tests
@@ -46,6 +48,33 @@ namespace WebBlaze.Tests
             Assert.Contains("Transcripts (2)", tree);
             Assert.Contains("Doe Deposition", tree);
             Assert.Contains("Smith Deposition", tree);
+        }
+
+        [Fact]
+        public void Tags_applied_to_marked_rows_are_read_back_by_the_tag_view()
+        {
+            Browser browser = new Browser(m_Site);
+            Assert.True(browser.LogIn("gridtag", "gridtag-pass"));
+            browser.OpenCase("Sample Case");
+            string grid = browser.Get("Grid.aspx?dsType=CoreGrid&isCoreClicked=1");
+            string tag = Regex.Match(browser.Get("TagView.aspx"), "value=\"(Issues-[^\"]*)\"> Privilege<").Groups[1].Value;
+
+            // the grid's client posts the positions of the rows marked
+            string marked = GridTests.Position(grid, "SC-000006") + ";" + GridTests.Position(grid, "SC-000009");
+            browser.Get("TagUpdation.aspx");
+            browser.Post("TagUpdation.aspx", "FromMenu", "True", "MarkMode", "Marked", "RowIds", marked, "Hierarchy", tag, "AddorRemove", "Add");
+            Assert.Contains("ReloadGridFromTagView('CoreGrid')", browser.Page);
+
+            string[] tagged = new[] { "SC-000005", "SC-000006", "SC-000007", "SC-000009", "SC-000010" }.Where(docId =>
+            {
+                browser.Get("TagSelection.aspx");
+                browser.Post("TagSelection.aspx", "DocId", docId);
+                return GridTests.Field(browser.Page, "IssueItems").Contains("<Item>Privilege</Item>");
+            }).ToArray();
+            Assert.Equal(new[] { "SC-000006", "SC-000009" }, tagged);
+
+            browser.Get("TagUpdation.aspx");
+            browser.Post("TagUpdation.aspx", "FromMenu", "True", "MarkMode", "Marked", "RowIds", marked, "Hierarchy", tag, "AddorRemove", "Remove");
         }
     }
 }
