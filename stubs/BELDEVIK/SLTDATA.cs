@@ -208,11 +208,12 @@ namespace BELDEVIK
         string TranslateQuickSearch(string bstrQuickSearch);
     }
 
-    /// <summary>The text-document quick-search translator; translating needs the search engine.</summary>
+    /// <summary>The text-document quick-search translator: the excerpter takes a quick-search phrase as it is typed,
+    /// so the translation is the phrase without its outer blanks (empty for none).</summary>
     public class TextDocQuickSearchTranslatorClass : ITextDocQuickSearchTranslator
     {
         public string TranslateQuickSearch(string bstrQuickSearch)
-            => throw new NotImplementedException("TextDocQuickSearchTranslatorClass.TranslateQuickSearch");
+            => (bstrQuickSearch ?? string.Empty).Trim();
     }
 
     /// <summary>Coclass interface of the hot-fact condition of a query.</summary>
