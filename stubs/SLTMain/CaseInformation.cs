@@ -122,17 +122,18 @@ namespace SLTMain
 
         public TranscriptCollection TranscriptCollection()
         {
-            return new TranscriptCollection(CaseFolder("TRAN"));
+            return new TranscriptCollection(m_CaseFile.CaseDirectory);
         }
 
         public TranscriptRepositoryCollection TranscriptRepositoryCollection()
         {
-            return new TranscriptRepositoryCollection(CaseFolder("TranscriptRepositories"));
+            return new TranscriptRepositoryCollection(m_CaseFile.CaseDirectory + "\\TranscriptRepositories");
         }
 
+        // The notes of the kind, kept in the case's Note database.
         public NoteCollection NoteCollection(NoteTypeEnum noteType)
         {
-            throw new NotImplementedException("CaseInformation.NoteCollection");
+            return new NoteCollection(this, new DataSource(m_CaseFile.CaseDirectory, "Note"), noteType);
         }
 
         public NoteCollection GetOcrNoteCollection(string documentId, VELRONOR.IDateParserConfig dateParserConfig)
@@ -142,7 +143,7 @@ namespace SLTMain
 
         public CaseOrganizerCollection CaseOrganizerCollection()
         {
-            return new CaseOrganizerCollection(CaseFolder("CaseOrganizer"));
+            return new CaseOrganizerCollection(m_CaseFile.CaseDirectory + "\\CaseOrganizer");
         }
 
         public ViewableFormCollection ViewableFormCollection()

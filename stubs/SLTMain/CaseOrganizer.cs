@@ -8,15 +8,18 @@ using System.Xml;
 namespace SLTMain
 {
     /// <summary>The case-organizer items of the case (CaseInformation.CaseOrganizerCollection): one file each in the
-    /// case's CaseOrganizer folder, in the order of their names.</summary>
+    /// case's CaseOrganizer folder (the HTML page of the tab), in the order of their names.</summary>
     public class CaseOrganizerCollection
     {
-        private readonly string[] m_Files;
+        private readonly List<string> m_Files = new List<string>();
 
+        // folder: the case's CaseOrganizer folder, Windows style.
         internal CaseOrganizerCollection(string folder)
         {
-            m_Files = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
-            Array.Sort(m_Files, StringComparer.OrdinalIgnoreCase);
+            if (Directory.Exists(DataRoot.LocalPath(folder)))
+                foreach (string file in Directory.GetFiles(DataRoot.LocalPath(folder)))
+                    m_Files.Add(folder + "\\" + Path.GetFileName(file));
+            m_Files.Sort(StringComparer.OrdinalIgnoreCase);
         }
 
         public CaseOrganizerItem this[int index]
@@ -26,12 +29,15 @@ namespace SLTMain
 
         public int NumberOfItems(CaseInformation caseInfo)
         {
-            return m_Files.Length;
+            return m_Files.Count;
         }
 
         public CaseOrganizerItem get_NamedItem(string name)
         {
-            throw new NotImplementedException("CaseOrganizerCollection.get_NamedItem");
+            for (int index = 0; index < m_Files.Count; index++)
+                if (string.Equals(this[index].Name, name, StringComparison.OrdinalIgnoreCase))
+                    return this[index];
+            throw new ArgumentException("The case organizer has no tab " + name + ".");
         }
     }
 
@@ -40,6 +46,7 @@ namespace SLTMain
     {
         private readonly string m_File;
 
+        // file: the item's file, Windows style.
         internal CaseOrganizerItem(string file)
         {
             m_File = file;
@@ -47,12 +54,13 @@ namespace SLTMain
 
         public string Name
         {
-            get { return Path.GetFileNameWithoutExtension(m_File); }
+            get { return Path.GetFileNameWithoutExtension(DataRoot.LocalPath(m_File)); }
         }
 
+        // The item's file, Windows style.
         public string FileName
         {
-            get { throw new NotImplementedException("CaseOrganizerItem.FileName"); }
+            get { return m_File; }
         }
     }
 

@@ -25,9 +25,10 @@ namespace SLTMain
             return false;
         }
 
+        // The server's folder: the data root.
         public string GetServerPath()
         {
-            throw new NotImplementedException("Features.GetServerPath");
+            return DataRoot.Path;
         }
     }
 

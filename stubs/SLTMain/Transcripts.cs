@@ -1,7 +1,10 @@
 // Stand-in for the SLTMain COM library (the case server): the transcripts of a case, their links, and
 // the transcript repositories (external transcript databases).
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Runtime.InteropServices;
 
 namespace SLTMain
 {
@@ -11,41 +14,58 @@ namespace SLTMain
         Transcript get_NamedItem(string transcriptId);
     }
 
-    /// <summary>The transcripts loaded in the case (CaseInformation.TranscriptCollection): the text files (*.txt) of
-    /// the case's TRAN folder, in the order of their names.</summary>
+    /// <summary>The transcripts loaded in the case (CaseInformation.TranscriptCollection): the lines of the case's
+    /// SUM.XFT, in the order of the file (see TranscriptTable). A transcript's id is "T|" and its short file name.</summary>
     public class TranscriptCollection : ITranscriptCollection
     {
-        private readonly string[] m_Files;
+        // The error the case server gives for a transcript it does not know (Note.GetDocumentName expects it).
+        internal const int NotFound = -2133196768;
 
-        internal TranscriptCollection(string folder)
+        private readonly string m_CaseDirectory;
+        private readonly List<string[]> m_Lines;
+
+        // caseDirectory: the case's data folder (CaseDir), Windows style.
+        internal TranscriptCollection(string caseDirectory)
         {
-            m_Files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.txt") : new string[0];
-            Array.Sort(m_Files, StringComparer.OrdinalIgnoreCase);
+            m_CaseDirectory = caseDirectory;
+            m_Lines = TranscriptTable.Read(caseDirectory);
         }
 
         public Transcript this[int index]
         {
-            get { return new Transcript(m_Files[index], index); }
+            get { return new Transcript(m_CaseDirectory, m_Lines[index], index); }
         }
 
         public int NumberOfTranscripts(CaseInformation caseInfo)
         {
-            return m_Files.Length;
+            return m_Lines.Count;
         }
 
+        // transcriptId: "T|" and the short file name, or the short file name alone.
         public Transcript get_NamedItem(string transcriptId)
         {
-            throw new NotImplementedException("TranscriptCollection.get_NamedItem");
+            string shortName = transcriptId.StartsWith("T|", StringComparison.OrdinalIgnoreCase) ? transcriptId.Substring(2) : transcriptId;
+            return Find(line => string.Equals(line[TranscriptTable.ShortName], shortName, StringComparison.OrdinalIgnoreCase), transcriptId);
         }
 
         public string GetTranscriptIDFromName(string name)
         {
-            throw new NotImplementedException("TranscriptCollection.GetTranscriptIDFromName");
+            return Find(line => string.Equals(line[TranscriptTable.Description], name, StringComparison.OrdinalIgnoreCase), name).DocumentId;
         }
 
+        // path: the transcript's file, by its name with or without folders.
         public string GetTranscriptIDFromPath(string path)
         {
-            throw new NotImplementedException("TranscriptCollection.GetTranscriptIDFromPath");
+            string fileName = path.Substring(path.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+            return Find(line => string.Equals(line[TranscriptTable.FileName], fileName, StringComparison.OrdinalIgnoreCase), path).DocumentId;
+        }
+
+        private Transcript Find(Predicate<string[]> match, string what)
+        {
+            int index = m_Lines.FindIndex(match);
+            if (index == -1)
+                throw new COMException("The case has no transcript " + what + ".", NotFound);
+            return this[index];
         }
     }
 
@@ -55,33 +75,36 @@ namespace SLTMain
         ITranscriptLinkCollection TranscriptLinkCollection { get; }
     }
 
-    /// <summary>One transcript: its text file, its page layout, its notes and its hit excerpter. Its id is the name
-    /// of its file, its name that name without the extension.</summary>
+    /// <summary>One transcript: its text file in the case's TRAN folder, its page layout as SUM.XFT gives it and its
+    /// notes.</summary>
     public class Transcript : ITranscript
     {
-        private readonly string m_File;
+        private readonly string m_CaseDirectory;
+        private readonly string[] m_Line;
         private readonly int m_SortOrder;
 
-        // sortOrder: the position of the transcript in the case's list, from 0.
-        internal Transcript(string file, int sortOrder)
+        // line: the transcript's line of SUM.XFT; sortOrder: its position in the case's list, from 0.
+        internal Transcript(string caseDirectory, string[] line, int sortOrder)
         {
-            m_File = file;
+            m_CaseDirectory = caseDirectory;
+            m_Line = line;
             m_SortOrder = sortOrder;
         }
 
         public string DocumentId
         {
-            get { return System.IO.Path.GetFileName(m_File); }
+            get { return "T|" + m_Line[TranscriptTable.ShortName]; }
         }
 
         public string Name
         {
-            get { return System.IO.Path.GetFileNameWithoutExtension(m_File); }
+            get { return m_Line[TranscriptTable.Description]; }
         }
 
+        // The text file, Windows style as the callers take it.
         public string Path
         {
-            get { throw new NotImplementedException("Transcript.Path"); }
+            get { return m_CaseDirectory + "\\TRAN\\" + m_Line[TranscriptTable.FileName]; }
         }
 
         public int SortOrder
@@ -89,45 +112,50 @@ namespace SLTMain
             get { return m_SortOrder; }
         }
 
+        // The number of the first page.
         public int Pages
         {
-            get { throw new NotImplementedException("Transcript.Pages"); }
+            get { return TranscriptTable.Number(m_Line, TranscriptTable.FirstPage); }
         }
 
         public int Preface
         {
-            get { throw new NotImplementedException("Transcript.Preface"); }
+            get { return TranscriptTable.Number(m_Line, TranscriptTable.PrefacePages); }
         }
 
         public int Preamble
         {
-            get { throw new NotImplementedException("Transcript.Preamble"); }
+            get { return TranscriptTable.Number(m_Line, TranscriptTable.PreambleLines); }
         }
 
         public int Header
         {
-            get { throw new NotImplementedException("Transcript.Header"); }
+            get { return TranscriptTable.Number(m_Line, TranscriptTable.HeaderLines); }
         }
 
         public int Margin
         {
-            get { throw new NotImplementedException("Transcript.Margin"); }
+            get { return TranscriptTable.Number(m_Line, TranscriptTable.Margin); }
         }
 
+        // 0: pages end at form feeds; -1: Amicus (form feed ahead of a page's first line); n: n lines a page.
         public int LinesPerPage
         {
-            get { throw new NotImplementedException("Transcript.LinesPerPage"); }
+            get { return TranscriptTable.Number(m_Line, TranscriptTable.LinesPerPage); }
         }
 
         public ITranscriptLinkCollection TranscriptLinkCollection
         {
-            get { throw new NotImplementedException("Transcript.TranscriptLinkCollection"); }
+            get { return new TranscriptLinkCollection(DataRoot.LocalPath(Path) + ".lnk"); }
         }
 
-        // dateParserConfig is a VELRONOR.IDateParserConfig, which no declaration holds yet.
+        // The notes on the transcript, which name it by its file name (as Note.aspx sets them).
         public NoteCollection get_NoteCollection(CaseInformation caseInfo, VELRONOR.IDateParserConfig dateParserConfig)
         {
-            throw new NotImplementedException("Transcript.get_NoteCollection");
+            NoteCollection notes = caseInfo.NoteCollection(NoteTypeEnum.TRANSCRIPT_NOTE);
+            notes.DocumentId = m_Line[TranscriptTable.FileName];
+            notes.DateParserConfig = dateParserConfig;
+            return notes;
         }
 
         public void ResetExcerpter(string query, ProximityModeEnum proximityMode, int proximity)
@@ -138,6 +166,45 @@ namespace SLTMain
         public string GetExcerpt(short radius, short showQAPairs, ref int page, ref int line, ref int absoluteLine)
         {
             throw new NotImplementedException("Transcript.GetExcerpt");
+        }
+    }
+
+    /// <summary>SUM.XFT in the case's data folder: the transcripts of the case, one line each,
+    /// file name|short file name|description|lines per page|margin|first page|preface pages|preamble lines|header lines|
+    /// (stubs/data/README.md). A number left out counts as 0, the first page as 1.</summary>
+    internal static class TranscriptTable
+    {
+        public const int FileName = 0;
+        public const int ShortName = 1;
+        public const int Description = 2;
+        public const int LinesPerPage = 3;
+        public const int Margin = 4;
+        public const int FirstPage = 5;
+        public const int PrefacePages = 6;
+        public const int PreambleLines = 7;
+        public const int HeaderLines = 8;
+
+        public static string PathOf(string caseDirectory)
+        {
+            return DataRoot.LocalPath(caseDirectory + "\\SUM.XFT");
+        }
+
+        public static List<string[]> Read(string caseDirectory)
+        {
+            List<string[]> lines = new List<string[]>();
+            if (File.Exists(PathOf(caseDirectory)))
+                foreach (string line in File.ReadAllLines(PathOf(caseDirectory)))
+                    if (line.Split('|').Length > 2)
+                        lines.Add(line.Split('|'));
+            return lines;
+        }
+
+        public static int Number(string[] line, int field)
+        {
+            int number;
+            if (line.Length > field && int.TryParse(line[field], NumberStyles.Integer, CultureInfo.InvariantCulture, out number))
+                return number;
+            return field == FirstPage ? 1 : 0;
         }
     }
 
@@ -156,59 +223,134 @@ namespace SLTMain
         void GetLinkBounds(ref int beginLine, ref int beginOffset, ref int endLine, ref int endOffset);
     }
 
+    /// <summary>The hyperlinks of a transcript: the lines of the file beside it named as it with ".lnk" added, one
+    /// link each, begin line,begin offset,end line,end offset|action|tooltip (lines absolute, from 0).</summary>
+    internal class TranscriptLinkCollection : ITranscriptLinkCollection
+    {
+        private readonly List<TranscriptLink> m_Links = new List<TranscriptLink>();
+
+        public TranscriptLinkCollection(string file)
+        {
+            if (File.Exists(file))
+                foreach (string line in File.ReadAllLines(file))
+                    if (line.Split('|').Length > 2)
+                        m_Links.Add(new TranscriptLink(line.Split('|')));
+        }
+
+        public ITranscriptLink this[int index]
+        {
+            get { return m_Links[index]; }
+        }
+
+        public int NumberOfTranscriptLinks(CaseInformation caseInfo)
+        {
+            return m_Links.Count;
+        }
+    }
+
+    /// <summary>One hyperlink of a transcript, from its line of the links file.</summary>
+    internal class TranscriptLink : ITranscriptLink
+    {
+        private readonly int[] m_Bounds;
+
+        public TranscriptLink(string[] fields)
+        {
+            m_Bounds = Array.ConvertAll(fields[0].Split(','), bound => int.Parse(bound, CultureInfo.InvariantCulture));
+            Action = fields[1];
+            Tooltip = fields[2];
+        }
+
+        public string Action { get; private set; }
+
+        public string Tooltip { get; private set; }
+
+        public void GetLinkBounds(ref int beginLine, ref int beginOffset, ref int endLine, ref int endOffset)
+        {
+            beginLine = m_Bounds[0];
+            beginOffset = m_Bounds[1];
+            endLine = m_Bounds[2];
+            endOffset = m_Bounds[3];
+        }
+    }
+
     /// <summary>The transcript repositories of the case (CaseInformation.TranscriptRepositoryCollection): one UDL file
-    /// (*.udl) each in the case's TranscriptRepositories folder.</summary>
+    /// (*.udl) each in the case's TranscriptRepositories folder, in the order of their names.</summary>
     public class TranscriptRepositoryCollection
     {
-        private readonly string[] m_Files;
+        private readonly string m_Folder;
+        private readonly List<string> m_Names = new List<string>();
 
+        // folder: the case's TranscriptRepositories folder, Windows style.
         internal TranscriptRepositoryCollection(string folder)
         {
-            m_Files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.udl") : new string[0];
+            m_Folder = folder;
+            if (Directory.Exists(DataRoot.LocalPath(folder)))
+                foreach (string file in Directory.GetFiles(DataRoot.LocalPath(folder), "*.udl"))
+                    m_Names.Add(System.IO.Path.GetFileName(file));
+            m_Names.Sort(StringComparer.OrdinalIgnoreCase);
         }
 
         public TranscriptRepository this[int index]
         {
-            get { throw new NotImplementedException("TranscriptRepositoryCollection.this[]"); }
+            get { return new TranscriptRepository(m_Folder + "\\" + m_Names[index]); }
         }
 
         public int NumberOfTranscriptRepositories(CaseInformation caseInfo)
         {
-            return m_Files.Length;
+            return m_Names.Count;
         }
 
+        // repositoryId: the repository's name or its UDL (as the case tree gives it).
         public TranscriptRepository get_NamedItem(string repositoryId)
         {
-            throw new NotImplementedException("TranscriptRepositoryCollection.get_NamedItem");
+            for (int index = 0; index < m_Names.Count; index++)
+                if (string.Equals(this[index].Name, repositoryId, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(this[index].UDL, repositoryId, StringComparison.OrdinalIgnoreCase))
+                    return this[index];
+            throw new COMException("The case has no transcript repository " + repositoryId + ".", TranscriptCollection.NotFound);
         }
     }
 
-    /// <summary>One transcript repository and the stored credentials of a user for it.</summary>
+    /// <summary>One transcript repository: its UDL file (name: the file's name without .udl) and the credentials the
+    /// file keeps (User ID and Password of its connection string).</summary>
     public class TranscriptRepository
     {
+        private readonly string m_Udl;
+
+        internal TranscriptRepository(string udl)
+        {
+            m_Udl = udl;
+            UserName = string.Empty;
+            Password = string.Empty;
+        }
+
         public string Name
         {
-            get { throw new NotImplementedException("TranscriptRepository.Name"); }
+            get { return System.IO.Path.GetFileNameWithoutExtension(DataRoot.LocalPath(m_Udl)); }
         }
 
+        // The UDL file, Windows style.
         public string UDL
         {
-            get { throw new NotImplementedException("TranscriptRepository.UDL"); }
+            get { return m_Udl; }
         }
 
-        public string UserName
-        {
-            get { throw new NotImplementedException("TranscriptRepository.UserName"); }
-        }
+        public string UserName { get; private set; }
 
-        public string Password
-        {
-            get { throw new NotImplementedException("TranscriptRepository.Password"); }
-        }
+        public string Password { get; private set; }
 
+        // The credentials are kept in the UDL for all users of the case.
         public void LoadUserNamePassword(string userName, string repositoryId)
         {
-            throw new NotImplementedException("TranscriptRepository.LoadUserNamePassword");
+            foreach (string line in File.ReadAllLines(DataRoot.LocalPath(m_Udl)))
+                foreach (string pair in line.Split(';'))
+                {
+                    string[] nameValue = pair.Split(new[] { '=' }, 2);
+                    if (nameValue.Length == 2 && nameValue[0].Trim().Equals("User ID", StringComparison.OrdinalIgnoreCase))
+                        UserName = nameValue[1].Trim();
+                    else if (nameValue.Length == 2 && nameValue[0].Trim().Equals("Password", StringComparison.OrdinalIgnoreCase))
+                        Password = nameValue[1].Trim();
+                }
         }
     }
 }
