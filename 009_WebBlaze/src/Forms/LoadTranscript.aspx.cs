@@ -20,10 +20,6 @@ namespace Midania.Web.UI
 
         protected System.Web.UI.HtmlControls.HtmlForm LoadTranscriptForm;
 
-        [DllImport("kernel32")]
-        private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
         protected System.Web.UI.HtmlControls.HtmlInputText txtDescription;
         protected System.Web.UI.HtmlControls.HtmlInputCheckBox chkLoadOptions;
         protected System.Web.UI.HtmlControls.HtmlInputCheckBox chkRemTimeStamp;
@@ -149,14 +145,12 @@ namespace Midania.Web.UI
 
     	private void WriteIniValue(string section, string key, string value, string swIniPath) 
         {
-            WritePrivateProfileString(section, key, value, swIniPath);
+            new Midania.BusinessLogic.IniFile(swIniPath).WritePrivateProfileString(section, key, value);
         }
 
         private string ReadIniValue(string section, string key, string swIniPath)
         {
-            StringBuilder temp = new StringBuilder(255);
-            GetPrivateProfileString(section, key, "", temp, 255, swIniPath);
-            return temp.ToString();
+            return new Midania.BusinessLogic.IniFile(swIniPath).GetPrivateProfileString(section, key);
         }
 
         private Midania.BusinessLogic.LoadTranInput GetLoadTranInput()

@@ -15,16 +15,6 @@ namespace Midania.Web.UI
     /// </summary>
     public class LoadTranscriptDialog : PageBase
     {
-        #region Windows Helper Functions
-
-        [DllImport("kernel32")]
-        private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
-
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
-
-        #endregion
-
         #region Controls
 
         /// <summary>
@@ -177,9 +167,7 @@ namespace Midania.Web.UI
         /// <returns>A string with the value found.</returns>
         private string ReadIniValue(string section, string key, string swIniPath)
         {
-            StringBuilder builder = new StringBuilder(255);
-            GetPrivateProfileString(section, key, "", builder, 255, swIniPath);
-            return builder.ToString();
+            return new Midania.BusinessLogic.IniFile(swIniPath).GetPrivateProfileString(section, key);
         }
 
         /// <summary>

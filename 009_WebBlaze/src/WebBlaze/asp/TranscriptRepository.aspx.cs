@@ -71,13 +71,18 @@ namespace Midania.Web.UI
 			}
 		}
 
-		protected void EmitSearchResults()
+		// The script page that opens the search results, with the repository's hits (TranscriptRepository.xslt).
+		protected void EmitSearchResults(System.Xml.XmlDocument results)
 		{
 			Response.Write("<html><head>");
 			Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
 			Response.Write("<script language=\"javascript\" src=\"js/toolbar.js\" type=\"text/javascript\"></script>");
 			Response.Write("<script language=\"javascript\" src=\"js/tabWindow.js\" type=\"text/javascript\"></script>");
-			Response.Write("</head><body onload=\"GotoSearchResults('" + HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(anyTxt.Text)) + "');\"></body></html>");
+			Response.Write("</head><body onload=\"GotoSearchResults('" + HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(anyTxt.Text)) + "');\">");
+			System.Xml.Xsl.XslCompiledTransform transform = new System.Xml.Xsl.XslCompiledTransform();
+			transform.Load(Server.MapPath("TranscriptRepository.xslt"));
+			transform.Transform(results, null, Response.Output);
+			Response.Write("</body></html>");
 			Response.End();
 		}
 
@@ -88,7 +93,10 @@ namespace Midania.Web.UI
 				string traId = Request.QueryString.Get("transcriptRepositoryId");
 				string[] arrayChecked = { traId };
 				this.Session["CheckedCaseTree"] = arrayChecked;
-				EmitSearchResults();
+				System.Xml.XmlDocument results = Midania.BusinessLogic.BusinessLogicBase.CreateDocument();
+				results.AppendChild(results.CreateElement("SearchResults"));
+				new Midania.BusinessLogic.TranscriptRepository(traId).Query(this.Session["caseinfo"] as CaseInformation, new QueryParameters(anyTxt.Text), results);
+				EmitSearchResults(results);
 			}
 			catch(ThreadAbortException error)
 			{
@@ -210,7 +218,7 @@ namespace Midania.Web.UI
 			if(IsPostBack)
 			{
 				Guid     uniqueGUID        = Guid.NewGuid();
-				string   saveFileName      = System.IO.Path.Combine(this.Server.MapPath(@"\UploadedFiles"), uniqueGUID + ".txt");
+				string   saveFileName      = System.IO.Path.Combine(this.Server.MapPath("~/UploadedFiles"), uniqueGUID + ".txt");
 				string   filePath          = HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(fileUploadTranFile.PostedFile.FileName));
 				string   serverPath        = HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(saveFileName));
 

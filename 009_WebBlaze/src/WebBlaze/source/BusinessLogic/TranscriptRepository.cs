@@ -37,14 +37,75 @@ namespace Midania.BusinessLogic
 			return transRepository;
 		}
 
+		// The repository is the folder the Data Source of its UDL names (relative to the UDL's folder); its
+		// Transcripts.xml lists its transcripts (TRANSCRIPT elements with their FILE and what a search answers).
 		private void SetupSwRemote(SLTMain.TranscriptRepository tranRepository)
 		{
+			string udl = tranRepository.UDL;
+			foreach (string line in System.IO.File.ReadAllLines(udl))
+			{
+				Match dataSource = Regex.Match(line, @"(^|;)\s*Data Source\s*=([^;]*)", RegexOptions.IgnoreCase);
+				if (dataSource.Success)
+				{
+					m_Collection = System.IO.Path.Combine(udl.Substring(0, udl.LastIndexOf('\\') + 1), dataSource.Groups[2].Value.Trim());
+				}
+			}
 		}
 
+		// Answers the search as the remote repository does: MIDANIA_REMOTE_TRANSCRIPT_SEARCH with a TRANSCRIPT per
+		// transcript with hits and an EXCERPT (PAGE, LINE, ID, the lines) per hit.
 		private bool GetXml(string queryString, SLTMain.SearchSettings srchSettings)
 		{
-			bool returnValue = true;
-			return returnValue;
+			CultureInfo culture = CultureFormatProvider.Instance().Culture;
+			XmlDocument catalog = new XmlDocument();
+			catalog.Load(System.IO.Path.Combine(m_Collection, "Transcripts.xml"));
+			m_XmlDocument = CreateDocument();
+			XmlElement answer = CreateElement(m_XmlDocument, "MIDANIA_REMOTE_TRANSCRIPT_SEARCH");
+			m_XmlDocument.AppendChild(answer);
+			string phrase = new BELDEVIK.TextDocQuickSearchTranslatorClass().TranslateQuickSearch(queryString);
+
+			foreach (XmlElement transcript in catalog.DocumentElement.SelectNodes("TRANSCRIPT"))
+			{
+				// a form feed starts a page on its line; the text searched leaves it out, as QuickSearch does
+				string[] lines = System.IO.File.ReadAllText(System.IO.Path.Combine(m_Collection, transcript.GetAttribute("FILE"))).Replace("\r", string.Empty).Split('\n');
+				IExcerpter finder = new ExcerpterClass();
+				finder.SearchString = phrase;
+				finder.SetTextString(string.Join("\n", lines).Replace("\f", string.Empty));
+				finder.SetSearchStartPosition(0, 0);
+
+				XmlElement found = m_XmlDocument.ImportNode(transcript, false) as XmlElement;
+				int lastLine = -1;
+				for (SearchHit hit = finder.GetNextHit(); hit != null; hit = finder.GetNextHit())
+				{
+					int first = hit.StartPosition.AbsoluteLineNum;
+					if (first <= lastLine)
+					{
+						continue;
+					}
+					lastLine = hit.EndPosition.AbsoluteLineNum;
+					int page = 1;
+					int pageStart = 0;
+					for (int i = 1; i <= first; i++)
+					{
+						if (lines[i].StartsWith("\f"))
+						{
+							page++;
+							pageStart = i;
+						}
+					}
+					XmlElement excerpt = CreateElement(m_XmlDocument, "EXCERPT");
+					AddAttribute(m_XmlDocument, excerpt, "ID", (found.ChildNodes.Count + 1).ToString(culture));
+					AddAttribute(m_XmlDocument, excerpt, "PAGE", page.ToString(culture));
+					AddAttribute(m_XmlDocument, excerpt, "LINE", (first - pageStart).ToString(culture));
+					excerpt.InnerText = string.Join("\r\n", lines, first, lastLine - first + 1);
+					found.AppendChild(excerpt);
+				}
+				if (found.HasChildNodes)
+				{
+					answer.AppendChild(found);
+				}
+			}
+			return true;
 		}
 
 		// Add transcript result to the result set
