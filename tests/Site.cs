@@ -97,7 +97,25 @@ namespace WebBlaze.Tests
             return Send(page, body.ToString());
         }
 
+        // Posts the form of the page got last as multipart/form-data: its view state and one file.
+        public string Upload(string page, string field, string fileName, string content)
+        {
+            string boundary = "----WebBlazeTest" + Guid.NewGuid().ToString("N");
+            StringBuilder body = new StringBuilder();
+            foreach (Match hidden in Regex.Matches(Page, "<input type=\"hidden\" name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
+                body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + hidden.Groups[1].Value + "\"\r\n\r\n")
+                    .Append(HttpUtility.HtmlDecode(hidden.Groups[2].Value)).Append("\r\n");
+            body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + field + "\"; filename=\"" + fileName + "\"\r\n")
+                .Append("Content-Type: text/plain\r\n\r\n").Append(content).Append("\r\n--" + boundary + "--\r\n");
+            return Send(page, body.ToString(), "multipart/form-data; boundary=" + boundary);
+        }
+
         private string Send(string page, string body)
+        {
+            return Send(page, body, "application/x-www-form-urlencoded");
+        }
+
+        private string Send(string page, string body, string contentType)
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(m_BaseUrl + page);
             request.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1)";
@@ -106,7 +124,7 @@ namespace WebBlaze.Tests
             if (body != null)
             {
                 request.Method = "POST";
-                request.ContentType = "application/x-www-form-urlencoded";
+                request.ContentType = contentType;
                 byte[] bytes = Encoding.UTF8.GetBytes(body);
                 using (Stream stream = request.GetRequestStream())
                     stream.Write(bytes, 0, bytes.Length);
