@@ -147,8 +147,17 @@ namespace BELDEVIK
         public IDateParserConfig DateParserConfig { get; } = new DateParserConfigClass();
         public void AddDiscardColumns(DefaultTableDef pTableDef) => m_DiscardColumns.Add(pTableDef);
 
+        // Column names in conditions the parser takes without a table (set by the text-document translator, which
+        // leaves conditions on columns out): a word before an operator word names a column.
+        internal bool AnyColumnName { get; set; }
+
+        // A blank where clause is no query: null.
         public IQuery ParseWhereClause(string bstrWhereClause)
         {
+            if (string.IsNullOrWhiteSpace(bstrWhereClause))
+            {
+                return null;
+            }
             DefaultQueryClass query = new DefaultQueryClass();
             query.TableName = SourceTableDef?.LogicalTableName;
             query.SearchTree.SearchRoot = new WhereParser(this, bstrWhereClause ?? string.Empty).Parse();
@@ -198,7 +207,10 @@ namespace BELDEVIK
         public IFullBooleanItemCollection GetFullBooleanItemsForQuery(IQuery pQuery)
         {
             FullBooleanItemCollection items = new FullBooleanItemCollection();
-            Flatten(pQuery.SearchTree.SearchRoot, FilterConnectorEnum.SEFC_None, items);
+            if (pQuery != null)
+            {
+                Flatten(pQuery.SearchTree.SearchRoot, FilterConnectorEnum.SEFC_None, items);
+            }
             return items;
         }
 
@@ -409,7 +421,9 @@ namespace BELDEVIK
             {
                 return false;
             }
-            return op.Kind == Kind.Symbol || name.Kind == Kind.Field || IsAnyText(name.Text) || m_Settings.ColumnName(name.Text) != null;
+            return op.Kind == Kind.Symbol || name.Kind == Kind.Field || IsAnyText(name.Text) || m_Settings.ColumnName(name.Text) != null ||
+                (m_Settings.AnyColumnName && name.Kind == Kind.Word && !IsKeywordText(name.Text) &&
+                 (!op.Text.Equals("in", StringComparison.OrdinalIgnoreCase) || pos + 2 < m_Tokens.Count && m_Tokens[pos + 2].Kind == Kind.Open));
         }
 
         private ISearchField ParseCondition()
@@ -499,6 +513,9 @@ namespace BELDEVIK
             }
             return new SearchConditionField { ColumnName = column, Operator = op, Value = value, DateFormat = m_DateFormat };
         }
+
+        private static bool IsKeywordText(string text) => text.Equals("and", StringComparison.OrdinalIgnoreCase) ||
+            text.Equals("or", StringComparison.OrdinalIgnoreCase) || text.Equals("not", StringComparison.OrdinalIgnoreCase);
 
         private static bool IsAnyText(string name) => string.Equals(name, "AnyText", StringComparison.OrdinalIgnoreCase);
 

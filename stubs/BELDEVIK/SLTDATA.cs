@@ -208,11 +208,51 @@ namespace BELDEVIK
         string TranslateQuickSearch(string bstrQuickSearch);
     }
 
-    /// <summary>The text-document quick-search translator; translating needs the search engine.</summary>
+    /// <summary>
+    /// The text-document quick-search translator: the words, "phrases", AND / OR / NOT and parentheses of a quick
+    /// search, in quick-search syntax, for the excerpter; conditions on columns (no text has columns) are left out;
+    /// empty when nothing is left.
+    /// </summary>
     public class TextDocQuickSearchTranslatorClass : ITextDocQuickSearchTranslator
     {
         public string TranslateQuickSearch(string bstrQuickSearch)
-            => throw new NotImplementedException("TextDocQuickSearchTranslatorClass.TranslateQuickSearch");
+        {
+            QuickSearchQueryParserClass parser = new QuickSearchQueryParserClass
+            {
+                UnknownColumnHandling = UnknownColumnHandlingEnum.SUC_Discard,
+                AnyColumnName = true
+            };
+            IQuery query = parser.ParseWhereClause(bstrQuickSearch);
+            return query == null ? string.Empty : Write(query.SearchTree.SearchRoot, true);
+        }
+
+        private static string Write(ISearchField node, bool top)
+        {
+            if (node is SearchConnectorField join)
+            {
+                bool negate = join.Connector == FilterConnectorEnum.SEFC_AndNot || join.Connector == FilterConnectorEnum.SEFC_OrNot;
+                string left = join.Left == null ? string.Empty : Write(join.Left, false);
+                string right = Write(join.Right, false);
+                if (right.Length == 0 || left.Length == 0 && !negate)
+                {
+                    return right.Length == 0 ? left : right;
+                }
+                string text = left.Length == 0 ? "NOT " + right
+                    : left + (join.Connector == FilterConnectorEnum.SEFC_Or || join.Connector == FilterConnectorEnum.SEFC_OrNot ? " OR " : " AND ") +
+                      (negate ? "NOT " : string.Empty) + right;
+                return top ? text : "(" + text + ")";
+            }
+            SearchConditionField condition = node as SearchConditionField;
+            if (condition == null || condition.ColumnName != null || string.IsNullOrEmpty(condition.Value) ||
+                condition.Operator == QueryOperatorEnum.QO_Exists || condition.Operator == QueryOperatorEnum.QO_Fails)
+            {
+                return string.Empty;
+            }
+            string value = condition.Value;
+            bool plain = System.Text.RegularExpressions.Regex.IsMatch(value, @"^[^\s()"",\[\]=<>!]+$") &&
+                !System.Text.RegularExpressions.Regex.IsMatch(value, "^(and|or|not)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            return plain ? value : "\"" + value.Replace("\"", "^\"") + "\"";
+        }
     }
 
     /// <summary>Coclass interface of the hot-fact condition of a query.</summary>
