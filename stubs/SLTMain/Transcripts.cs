@@ -33,9 +33,12 @@ namespace SLTMain
             return m_Files.Length;
         }
 
+        // transcriptId: a transcript's id, or a searched item's, "T|" and the id; null if there is no such transcript.
         public Transcript get_NamedItem(string transcriptId)
         {
-            throw new NotImplementedException("TranscriptCollection.get_NamedItem");
+            string id = transcriptId.StartsWith("T|", StringComparison.Ordinal) ? transcriptId.Substring(2) : transcriptId;
+            int index = Array.FindIndex(m_Files, f => string.Equals(System.IO.Path.GetFileName(f), id, StringComparison.OrdinalIgnoreCase));
+            return index < 0 ? null : new Transcript(m_Files[index], index);
         }
 
         public string GetTranscriptIDFromName(string name)
@@ -61,6 +64,7 @@ namespace SLTMain
     {
         private readonly string m_File;
         private readonly int m_SortOrder;
+        private SLTSearch.IExcerpter m_Excerpter;
 
         // sortOrder: the position of the transcript in the case's list, from 0.
         internal Transcript(string file, int sortOrder)
@@ -81,7 +85,7 @@ namespace SLTMain
 
         public string Path
         {
-            get { throw new NotImplementedException("Transcript.Path"); }
+            get { return m_File; }
         }
 
         public int SortOrder
@@ -109,9 +113,15 @@ namespace SLTMain
             get { throw new NotImplementedException("Transcript.Header"); }
         }
 
+        // The width of the line-number column: where the number of the first numbered line of text ends.
         public int Margin
         {
-            get { throw new NotImplementedException("Transcript.Margin"); }
+            get
+            {
+                System.Text.RegularExpressions.Match line = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(m_File),
+                    @"^[ \t]*\d+(?=[ \t]+\S)", System.Text.RegularExpressions.RegexOptions.Multiline);
+                return line.Success ? line.Length : 0;
+            }
         }
 
         public int LinesPerPage
@@ -130,14 +140,30 @@ namespace SLTMain
             throw new NotImplementedException("Transcript.get_NoteCollection");
         }
 
+        // Searches the transcript's text (pages: the form feeds) for the quick search.
         public void ResetExcerpter(string query, ProximityModeEnum proximityMode, int proximity)
         {
-            throw new NotImplementedException("Transcript.ResetExcerpter");
+            m_Excerpter = new SLTSearch.ExcerpterClass();
+            m_Excerpter.ProximityMode = proximityMode == ProximityModeEnum.proximityModeStandard
+                ? SLTSearch.ProximityModeEnum.enMultipleDocSameFieldProximity : SLTSearch.ProximityModeEnum.enMultipleDocProximity;
+            m_Excerpter.Proximity = proximity;
+            m_Excerpter.SearchString = new BELDEVIK.TextDocQuickSearchTranslatorClass().TranslateQuickSearch(query);
+            m_Excerpter.SetTextString(File.ReadAllText(m_File, System.Text.Encoding.UTF8));
         }
 
+        // The next excerpt (lines ended by \n, hits in <Hit> tags) and the page, line on the page and line in the
+        // text of its first line; null when there is none left.
         public string GetExcerpt(short radius, short showQAPairs, ref int page, ref int line, ref int absoluteLine)
         {
-            throw new NotImplementedException("Transcript.GetExcerpt");
+            SLTSearch.IExcerpt excerpt = m_Excerpter.GetExcerpt(radius, 0, true, "<Hit>", "</Hit>");
+            if (excerpt == null)
+            {
+                return null;
+            }
+            page = excerpt.HitStartLocation.LogicalPageNum;
+            line = excerpt.HitStartLocation.LogicalLineNum;
+            absoluteLine = excerpt.HitStartLocation.AbsoluteLineNum;
+            return excerpt.Text;
         }
     }
 
