@@ -100,9 +100,10 @@ namespace SLTMain
             return new DataSource(m_CaseFile.CaseDirectory, properties.Read("Name")) { UserName = UserName };
         }
 
+        // The data objects of the case's core database.
         public VELRONOR.IDataObjectFactory GetDataObjectFactory()
         {
-            throw new NotImplementedException("CaseInformation.GetDataObjectFactory");
+            return new DataSource(m_CaseFile.CaseDirectory, "core") { UserName = UserName }.GetDataObjectFactory(null);
         }
 
         public VELRONOR.IAlertManagerCollection GetAlertManagerCollection()
