@@ -195,11 +195,23 @@ namespace BELDEVIK
     {
     }
 
-    /// <summary>The OCR quick-search parser; parsing needs the search engine.</summary>
+    /// <summary>The OCR quick-search parser: the query of the rows whose OCR text holds the words of the quick search,
+    /// as the text-document translator writes them; a query with no condition when none is left.</summary>
     public class OCRQuickSearchParserClass : OCRQuickSearchParser
     {
         public IQuery ParseWhereClause(string bstrWhereClause)
-            => throw new NotImplementedException("OCRQuickSearchParserClass.ParseWhereClause");
+        {
+            string text = new TextDocQuickSearchTranslatorClass().TranslateQuickSearch(bstrWhereClause);
+            DefaultQueryClass query = new DefaultQueryClass();
+            query.SearchTree.SearchRoot = text.Length == 0 ? null : new OcrTextSearchField { SearchString = text };
+            return query;
+        }
+    }
+
+    /// <summary>The condition that a row's OCR text holds the words of a quick search (in the translator's syntax).</summary>
+    public class OcrTextSearchField : ISearchField
+    {
+        public string SearchString { get; set; }
     }
 
     /// <summary>Turns a quick-search phrase into a phrase for the text search engine.</summary>

@@ -1,8 +1,9 @@
 // Stand-in for the SLTMain COM library (the case server): how the database stand-in answers a query's search tree
-// (built by BELDEVIK's quick-search parser, plus hot-fact conditions) and sort orders over the rows of a table.
+// (built by BELDEVIK's quick-search parsers, plus hot-fact conditions) and sort orders over the rows of a table.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using BELDEVIK;
@@ -77,6 +78,13 @@ namespace SLTMain
                         default:
                             throw new NotImplementedException("Search.Matches(" + hotFact.SearchType + ")");
                     }
+                case OcrTextSearchField ocr:
+                    // The row's OCR file is relative to the case data folder, the folder of the database folder.
+                    string file = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(table.FilePath)), row.Ocr.Replace('\\', Path.DirectorySeparatorChar));
+                    SLTSearch.IExcerpter excerpter = new SLTSearch.ExcerpterClass();
+                    excerpter.SearchString = ocr.SearchString;
+                    excerpter.SetTextString(row.Ocr.Length > 0 && File.Exists(file) ? File.ReadAllText(file) : string.Empty);
+                    return excerpter.GetExcerpt(0, 0, false, string.Empty, string.Empty) != null;
                 default:
                     throw new NotImplementedException("Search.Matches(" + node.GetType().Name + ")");
             }
