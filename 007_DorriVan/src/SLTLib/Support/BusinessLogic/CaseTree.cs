@@ -828,7 +828,7 @@ namespace Midania.BusinessLogic
 
                                 string viewableFormName = view.Name;
 
-                                if (formName.ToLower() == viewableFormName)
+                                if (formName.ToLower() == viewableFormName.ToLower())
                                 {
                                     //-- Found a match, does not need to continue look for a match to
                                     //-- this particular review set.
