@@ -181,12 +181,27 @@ namespace BELDEVIK
         EDocTypeEnum EDocTypeBitmask { set; }
     }
 
-    /// <summary>The e-doc quick-search parser: holds the e-doc types to search; parsing needs the search engine.</summary>
+    /// <summary>The e-doc quick-search parser: the query of the rows that are e-docs of the types in the bitmask and whose
+    /// text holds the words of the quick search, as the text-document translator writes them; a query with no
+    /// condition when none is left.</summary>
     public class EDocQuickSearchParserClass : EDocQuickSearchParser
     {
         public EDocTypeEnum EDocTypeBitmask { get; set; }
+
         public IQuery ParseWhereClause(string bstrWhereClause)
-            => throw new NotImplementedException("EDocQuickSearchParserClass.ParseWhereClause");
+        {
+            string text = new TextDocQuickSearchTranslatorClass().TranslateQuickSearch(bstrWhereClause);
+            DefaultQueryClass query = new DefaultQueryClass();
+            query.SearchTree.SearchRoot = text.Length == 0 ? null : new EDocTextSearchField { SearchString = text, EDocTypes = EDocTypeBitmask };
+            return query;
+        }
+    }
+
+    /// <summary>The condition that a row is an e-doc of the given types whose text holds the words of a quick search.</summary>
+    public class EDocTextSearchField : ISearchField
+    {
+        public string SearchString { get; set; }
+        public EDocTypeEnum EDocTypes { get; set; }
     }
 
     /// <summary>Coclass interface of the OCR quick-search parser (the code creates it with new).</summary>

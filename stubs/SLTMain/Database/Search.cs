@@ -85,6 +85,9 @@ namespace SLTMain
                     excerpter.SearchString = ocr.SearchString;
                     excerpter.SetTextString(row.Ocr.Length > 0 && File.Exists(file) ? File.ReadAllText(file) : string.Empty);
                     return excerpter.GetExcerpt(0, 0, false, string.Empty, string.Empty) != null;
+                case EDocTextSearchField _:
+                    // The case files keep no e-docs (stubs/data/README.md): no row is one.
+                    return false;
                 default:
                     throw new NotImplementedException("Search.Matches(" + node.GetType().Name + ")");
             }
