@@ -158,6 +158,7 @@ namespace SLTSearch
             m_Next = m_Hits.FindIndex(h => h.Start.AbsoluteLineNum > lAbsoluteLine ||
                 h.Start.AbsoluteLineNum == lAbsoluteLine && h.Start.CharacterOffset >= lCharacterOffset);
             m_Next = m_Next < 0 ? m_Hits.Count : m_Next;
+            m_LastLine = -1;
         }
 
         public SearchHit GetNextHit()
