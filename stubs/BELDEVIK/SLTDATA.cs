@@ -181,12 +181,27 @@ namespace BELDEVIK
         EDocTypeEnum EDocTypeBitmask { set; }
     }
 
-    /// <summary>The e-doc quick-search parser: holds the e-doc types to search; parsing needs the search engine.</summary>
+    /// <summary>The e-doc quick-search parser: the query of the rows that are e-docs of the types in the bitmask and whose
+    /// text holds the words of the quick search, as the text-document translator writes them; a query with no
+    /// condition when none is left.</summary>
     public class EDocQuickSearchParserClass : EDocQuickSearchParser
     {
         public EDocTypeEnum EDocTypeBitmask { get; set; }
+
         public IQuery ParseWhereClause(string bstrWhereClause)
-            => throw new NotImplementedException("EDocQuickSearchParserClass.ParseWhereClause");
+        {
+            string text = new TextDocQuickSearchTranslatorClass().TranslateQuickSearch(bstrWhereClause);
+            DefaultQueryClass query = new DefaultQueryClass();
+            query.SearchTree.SearchRoot = text.Length == 0 ? null : new EDocTextSearchField { SearchString = text, EDocTypes = EDocTypeBitmask };
+            return query;
+        }
+    }
+
+    /// <summary>The condition that a row is an e-doc of the given types whose text holds the words of a quick search.</summary>
+    public class EDocTextSearchField : ISearchField
+    {
+        public string SearchString { get; set; }
+        public EDocTypeEnum EDocTypes { get; set; }
     }
 
     /// <summary>Coclass interface of the OCR quick-search parser (the code creates it with new).</summary>
@@ -195,11 +210,23 @@ namespace BELDEVIK
     {
     }
 
-    /// <summary>The OCR quick-search parser; parsing needs the search engine.</summary>
+    /// <summary>The OCR quick-search parser: the query of the rows whose OCR text holds the words of the quick search,
+    /// as the text-document translator writes them; a query with no condition when none is left.</summary>
     public class OCRQuickSearchParserClass : OCRQuickSearchParser
     {
         public IQuery ParseWhereClause(string bstrWhereClause)
-            => throw new NotImplementedException("OCRQuickSearchParserClass.ParseWhereClause");
+        {
+            string text = new TextDocQuickSearchTranslatorClass().TranslateQuickSearch(bstrWhereClause);
+            DefaultQueryClass query = new DefaultQueryClass();
+            query.SearchTree.SearchRoot = text.Length == 0 ? null : new OcrTextSearchField { SearchString = text };
+            return query;
+        }
+    }
+
+    /// <summary>The condition that a row's OCR text holds the words of a quick search (in the translator's syntax).</summary>
+    public class OcrTextSearchField : ISearchField
+    {
+        public string SearchString { get; set; }
     }
 
     /// <summary>Turns a quick-search phrase into a phrase for the text search engine.</summary>
@@ -208,12 +235,51 @@ namespace BELDEVIK
         string TranslateQuickSearch(string bstrQuickSearch);
     }
 
-    /// <summary>The text-document quick-search translator: the excerpter takes a quick-search phrase as it is typed,
-    /// so the translation is the phrase without its outer blanks (empty for none).</summary>
+    /// <summary>
+    /// The text-document quick-search translator: the words, "phrases", AND / OR / NOT and parentheses of a quick
+    /// search, in quick-search syntax, for the excerpter; conditions on columns (no text has columns) are left out;
+    /// empty when nothing is left.
+    /// </summary>
     public class TextDocQuickSearchTranslatorClass : ITextDocQuickSearchTranslator
     {
         public string TranslateQuickSearch(string bstrQuickSearch)
-            => (bstrQuickSearch ?? string.Empty).Trim();
+        {
+            QuickSearchQueryParserClass parser = new QuickSearchQueryParserClass
+            {
+                UnknownColumnHandling = UnknownColumnHandlingEnum.SUC_Discard,
+                AnyColumnName = true
+            };
+            IQuery query = parser.ParseWhereClause(bstrQuickSearch);
+            return query == null ? string.Empty : Write(query.SearchTree.SearchRoot, true);
+        }
+
+        private static string Write(ISearchField node, bool top)
+        {
+            if (node is SearchConnectorField join)
+            {
+                bool negate = join.Connector == FilterConnectorEnum.SEFC_AndNot || join.Connector == FilterConnectorEnum.SEFC_OrNot;
+                string left = join.Left == null ? string.Empty : Write(join.Left, false);
+                string right = Write(join.Right, false);
+                if (right.Length == 0 || left.Length == 0 && !negate)
+                {
+                    return right.Length == 0 ? left : right;
+                }
+                string text = left.Length == 0 ? "NOT " + right
+                    : left + (join.Connector == FilterConnectorEnum.SEFC_Or || join.Connector == FilterConnectorEnum.SEFC_OrNot ? " OR " : " AND ") +
+                      (negate ? "NOT " : string.Empty) + right;
+                return top ? text : "(" + text + ")";
+            }
+            SearchConditionField condition = node as SearchConditionField;
+            if (condition == null || condition.ColumnName != null || string.IsNullOrEmpty(condition.Value) ||
+                condition.Operator == QueryOperatorEnum.QO_Exists || condition.Operator == QueryOperatorEnum.QO_Fails)
+            {
+                return string.Empty;
+            }
+            string value = condition.Value;
+            bool plain = System.Text.RegularExpressions.Regex.IsMatch(value, @"^[^\s()"",\[\]=<>!]+$") &&
+                !System.Text.RegularExpressions.Regex.IsMatch(value, "^(and|or|not)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            return plain ? value : "\"" + value.Replace("\"", "^\"") + "\"";
+        }
     }
 
     /// <summary>Coclass interface of the hot-fact condition of a query.</summary>

@@ -82,6 +82,7 @@ namespace SLTMain
         private readonly string m_CaseDirectory;
         private readonly string[] m_Line;
         private readonly int m_SortOrder;
+        private SLTSearch.IExcerpter m_Excerpter;
 
         // line: the transcript's line of SUM.XFT; sortOrder: its position in the case's list, from 0.
         internal Transcript(string caseDirectory, string[] line, int sortOrder)
@@ -133,6 +134,7 @@ namespace SLTMain
             get { return TranscriptTable.Number(m_Line, TranscriptTable.HeaderLines); }
         }
 
+        // The width of the line-number column: where the number of the first numbered line of text ends.
         public int Margin
         {
             get { return TranscriptTable.Number(m_Line, TranscriptTable.Margin); }
@@ -158,14 +160,30 @@ namespace SLTMain
             return notes;
         }
 
+        // Searches the transcript's text for the quick search.
         public void ResetExcerpter(string query, ProximityModeEnum proximityMode, int proximity)
         {
-            throw new NotImplementedException("Transcript.ResetExcerpter");
+            m_Excerpter = new SLTSearch.ExcerpterClass();
+            m_Excerpter.ProximityMode = proximityMode == ProximityModeEnum.proximityModeStandard
+                ? SLTSearch.ProximityModeEnum.enMultipleDocSameFieldProximity : SLTSearch.ProximityModeEnum.enMultipleDocProximity;
+            m_Excerpter.Proximity = proximity;
+            m_Excerpter.SearchString = new BELDEVIK.TextDocQuickSearchTranslatorClass().TranslateQuickSearch(query);
+            m_Excerpter.SetTextString(File.ReadAllText(DataRoot.LocalPath(Path), System.Text.Encoding.UTF8));
         }
 
+        // The next excerpt (lines ended by \n, hits in <Hit> tags) and the page, line on the page and line in the
+        // text of its first line; null when there is none left.
         public string GetExcerpt(short radius, short showQAPairs, ref int page, ref int line, ref int absoluteLine)
         {
-            throw new NotImplementedException("Transcript.GetExcerpt");
+            SLTSearch.IExcerpt excerpt = m_Excerpter.GetExcerpt(radius, 0, true, "<Hit>", "</Hit>");
+            if (excerpt == null)
+            {
+                return null;
+            }
+            page = excerpt.HitStartLocation.LogicalPageNum;
+            line = excerpt.HitStartLocation.LogicalLineNum;
+            absoluteLine = excerpt.HitStartLocation.AbsoluteLineNum;
+            return excerpt.Text;
         }
     }
 

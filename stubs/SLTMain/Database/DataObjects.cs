@@ -1,7 +1,7 @@
 // Stand-in for the SLTMain COM library (the case server): the SLTDATA data objects of a database that the business
 // logic obtains from IDataObjectFactory.GetDataObject: schema reader and table definitions, query handler, hot-fact
-// manager, record-set factory, mark-set builder and mark sets, form descriptions, tally provider, permission reader and
-// family record finder.
+// manager, record-set factory, mark-set builder and mark sets, form descriptions, tally provider, permission reader,
+// family record finder and fuzzy vocabulary.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -50,6 +50,8 @@ namespace SLTMain
                     return new PermissionReader(m_Database);
                 case ObjectTypeEnum.OT_FamilyRecordFinderFactory:
                     return new FamilyRecordFinderFactory(m_Database);
+                case ObjectTypeEnum.OT_FuzzyVocabProviderFactory:
+                    return new FuzzyVocabProviderFactory(m_Database);
                 default:
                     throw new NotImplementedException("DataObjectFactory.GetDataObject(" + eType + ")");
             }
