@@ -130,7 +130,7 @@ namespace WebBlaze.Tests
             browser.Get("Links.aspx?Position=6&dsType=CoreGrid");
             Assert.Contains("showThisRow('core','SC-000001'", browser.Page);
             Assert.Contains("showThisRow('core','SC-000005'", browser.Page);
-            Assert.Contains("showThisTranFromLink(&#39;Smith Deposition.txt&#39;,2,14);", browser.Page);
+            Assert.Contains("showThisTranFromLink(&#39;T|SMITHD~1.TXT&#39;,2,14);", browser.Page);
             Assert.Contains(">Smith Deposition 2:14</td>", browser.Page);
         }
 

@@ -61,7 +61,7 @@ namespace WebBlaze.Tests
         public void A_quick_search_is_kept_in_the_history_and_lists_the_records_and_transcripts_with_their_hits()
         {
             Browser browser = OpenSampleCase("search1");
-            string context = Search(browser, "pallets OR valve", "core;T|Doe Deposition.txt;T|Smith Deposition.txt");
+            string context = Search(browser, "pallets OR valve", "core;T|DOEDEP~1.TXT;T|SMITHD~1.TXT");
             Assert.Contains("Key1=pallets OR valve", CaseSettings("search1"));
             Assert.Contains("pallets OR valve", browser.Get("SearchHistory.aspx"));
 
@@ -143,7 +143,7 @@ namespace WebBlaze.Tests
             Assert.Equal(new[] { "SC-000003", "SC-000005" }, DocIds(Search(browser, "defective shipment", "core")));
 
             Assert.Equal(new[] { "SC-000003", "SC-000007" }, DocIds(Search(browser, "valve NOT invoice", "core")));
-            string transcripts = Search(browser, "pallets NOT dock", "T|Doe Deposition.txt;T|Smith Deposition.txt");
+            string transcripts = Search(browser, "pallets NOT dock", "T|DOEDEP~1.TXT;T|SMITHD~1.TXT");
             Assert.Contains("Smith Deposition", transcripts);
             Assert.DoesNotContain("Doe Deposition", transcripts);
         }

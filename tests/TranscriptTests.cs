@@ -13,7 +13,6 @@ namespace WebBlaze.Tests
     [Collection("site")]
     public class TranscriptTests
     {
-        private const string NeedsExcerpter = "needs the search engine's ExcerpterClass (GetNextHit), made real in another branch";
         private readonly SiteFixture m_Site;
 
         public TranscriptTests(SiteFixture site)
@@ -62,7 +61,7 @@ namespace WebBlaze.Tests
             return HttpUtility.HtmlDecode(field.Groups[1].Value);
         }
 
-        [Fact(Skip = NeedsExcerpter)]
+        [Fact]
         public void A_transcript_shows_its_pages_and_lines_with_a_phrase_highlighted_and_the_search_finds_the_next_hit()
         {
             Browser browser = OpenCase("tranview", "Sample Case");
@@ -116,7 +115,7 @@ namespace WebBlaze.Tests
             Assert.Contains("|POEDEP~1.TXT|Poe Deposition Vol 1|", CaseData("Privileged Matter", "SUM.XFT"));
         }
 
-        [Fact(Skip = NeedsExcerpter)]
+        [Fact]
         public void The_transcript_repository_search_answers_with_the_hits_in_the_repository_transcripts()
         {
             Browser browser = OpenCase("tranrepo", "Sample Case");
