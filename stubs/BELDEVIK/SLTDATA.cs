@@ -229,11 +229,25 @@ namespace BELDEVIK
         public int MinNumUsersHotfacting { get; set; }
     }
 
-    /// <summary>An alert search: the row limit is held; the searches by alert type need the case database.</summary>
+    /// <summary>An alert search: the row limit and the searches by alert type.</summary>
     public class DefaultAlertSearchClass : IAlertSearch
     {
         public int MaxNumResults { get; set; }
-        public IAlertTypeSearchBag AlertTypeSearches => throw new NotImplementedException("DefaultAlertSearchClass.AlertTypeSearches");
+        public IAlertTypeSearchBag AlertTypeSearches { get; } = new AlertTypeSearchBag();
+
+        // The search of each alert type; null for a type without one.
+        private class AlertTypeSearchBag : IAlertTypeSearchBag
+        {
+            private readonly Dictionary<AlertTypeEnum, IAlertTypeSearch> m_Searches = new Dictionary<AlertTypeEnum, IAlertTypeSearch>();
+
+            public void Clear() => m_Searches.Clear();
+
+            public IAlertTypeSearch this[AlertTypeEnum eType]
+            {
+                get => m_Searches.TryGetValue(eType, out IAlertTypeSearch search) ? search : null;
+                set => m_Searches[eType] = value;
+            }
+        }
     }
 
     /// <summary>The search for one alert type: the type and the days around today.</summary>
