@@ -105,9 +105,17 @@ namespace SLTMain
             throw new NotImplementedException("CaseInformation.GetDataObjectFactory");
         }
 
+        // The alert managers "Case" (Alerts.xml of the case's data folder) and "Global" (Alerts.xml of the data root),
+        // as the user sees them; both offer the case's groups as targets.
         public VELRONOR.IAlertManagerCollection GetAlertManagerCollection()
         {
-            throw new NotImplementedException("CaseInformation.GetAlertManagerCollection");
+            List<string> userGroups = new List<string>();
+            for (int index = 0; index < Groups.Count; index++)
+                userGroups.Add(Groups[index]);
+            AlertManagerCollection collection = new AlertManagerCollection();
+            collection.Add(new AlertManagerContainer { ObjectName = "Case", AlertManager = new AlertManager(CaseFolder("Alerts.xml"), UserName, userGroups, m_CaseFile.Groups, VELRONOR.AlertContextEnum.SAC_CaseSpecific) });
+            collection.Add(new AlertManagerContainer { ObjectName = "Global", AlertManager = new AlertManager(DataRoot.Combine("Alerts.xml"), UserName, userGroups, m_CaseFile.Groups, VELRONOR.AlertContextEnum.SAC_Global) });
+            return collection;
         }
 
         public DocumentRepositoryCollection DocumentRepositoryCollection()
@@ -299,9 +307,15 @@ namespace SLTMain
         public string SerialNumber { get; private set; }
         public string CaseDirectory { get; private set; }
 
+        // The user groups that may open the case.
+        public IEnumerable<string> Groups
+        {
+            get { return Split(m_Store.Read(CaseSection, "Groups"), ';'); }
+        }
+
         public bool MayOpen(VELRONOR.IStringCollection userGroups)
         {
-            List<string> caseGroups = new List<string>(Split(m_Store.Read(CaseSection, "Groups"), ';'));
+            List<string> caseGroups = new List<string>(Groups);
             foreach (string group in Names(userGroups))
                 if (caseGroups.Exists(caseGroup => string.Equals(caseGroup, group, StringComparison.OrdinalIgnoreCase)))
                     return true;
