@@ -221,9 +221,31 @@ namespace SLTMain
             return caseInfo;
         }
 
+        // The user's rights outside a case: those his groups (from the users file when Groups is not set) hold in
+        // the cases they may open.
         public Permissions Permissions()
         {
-            throw new NotImplementedException("Cases.Permissions");
+            if (Groups == null)
+            {
+                Groups = new BELDEVIK.DefaultStringCollectionClass();
+                foreach (string group in new IniStore(DataRoot.Combine("Users.ini")).Read(UserName, "Groups").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                    Groups.Add(group.Trim());
+            }
+            List<string> rights = new List<string>();
+            AddRights(string.Empty, rights);
+            return new Permissions(rights);
+        }
+
+        private void AddRights(string directory, List<string> rights)
+        {
+            foreach (string path in CaseFiles(directory))
+            {
+                CaseFile caseFile = new CaseFile(path);
+                if (caseFile.MayOpen(Groups))
+                    rights.AddRange(caseFile.RightsOf(Groups));
+            }
+            foreach (string subDirectory in SubDirectories(directory))
+                AddRights(subDirectory, rights);
         }
 
         // <root>\Cases\<directory>, Windows style as the callers take case paths.
