@@ -82,7 +82,8 @@ namespace Midania.BusinessLogic
 			{
 				ValidateSession();
 
-				return m_SessionManager.AddNewSession(m_SessionID, userName, strClientHostName);
+				// a session (and its log entry) for a successful login only; LockOut records a failure
+				return eLoginResult == LoginResultEnum.Success && m_SessionManager.AddNewSession(m_SessionID, userName, strClientHostName);
 			}
 			else
 			{
