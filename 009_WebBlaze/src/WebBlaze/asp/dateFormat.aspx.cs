@@ -118,7 +118,7 @@ namespace Midania.Web.UI
 			}
 			else
 			{
-				formatInfo.m_DateFormat.m_FormatDefaultDate = m_theSettings.get_Key(dateFormating); 
+				formatInfo.m_DateFormat.m_FormatDefaultDate = selDateStr; 
 			}
 
 			return ( formatInfo.m_DateFormat.m_FormatDefaultDate );
