@@ -97,7 +97,24 @@ namespace WebBlaze.Tests
             return Send(page, body.ToString());
         }
 
+        // Mono now and then delivers the thread abort of an earlier Response.End to a later request on the same thread,
+        // which then fails with "Unable to reset abort because no abort was requested" (HTTP 500): that request is sent again.
         private string Send(string page, string body)
+        {
+            try
+            {
+                return SendOnce(page, body);
+            }
+            catch (WebException e) when (e.Response != null)
+            {
+                using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
+                    if (!reader.ReadToEnd().Contains("Unable to reset abort because no abort was requested"))
+                        throw;
+                return SendOnce(page, body);
+            }
+        }
+
+        private string SendOnce(string page, string body)
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(m_BaseUrl + page);
             request.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1)";
