@@ -47,11 +47,11 @@ namespace SLTMain
         private readonly IStringCollection m_DistributionGroups;
         private readonly AlertContextEnum m_Context;
 
-        public AlertManager(string file, string userName, IEnumerable<string> userGroups, IEnumerable<string> distributionGroups, AlertContextEnum context)
+        public AlertManager(string file, string userName, IStringCollection userGroups, IEnumerable<string> distributionGroups, AlertContextEnum context)
         {
             m_File = file;
             m_UserName = userName;
-            m_UserGroups = new List<string>(userGroups);
+            m_UserGroups = Names(userGroups);
             m_DistributionGroups = new BELDEVIK.DefaultStringCollectionClass();
             foreach (string group in distributionGroups)
                 m_DistributionGroups.Add(group);

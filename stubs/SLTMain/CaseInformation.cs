@@ -109,12 +109,9 @@ namespace SLTMain
         // as the user sees them; both offer the case's groups as targets.
         public VELRONOR.IAlertManagerCollection GetAlertManagerCollection()
         {
-            List<string> userGroups = new List<string>();
-            for (int index = 0; index < Groups.Count; index++)
-                userGroups.Add(Groups[index]);
             AlertManagerCollection collection = new AlertManagerCollection();
-            collection.Add(new AlertManagerContainer { ObjectName = "Case", AlertManager = new AlertManager(CaseFolder("Alerts.xml"), UserName, userGroups, m_CaseFile.Groups, VELRONOR.AlertContextEnum.SAC_CaseSpecific) });
-            collection.Add(new AlertManagerContainer { ObjectName = "Global", AlertManager = new AlertManager(DataRoot.Combine("Alerts.xml"), UserName, userGroups, m_CaseFile.Groups, VELRONOR.AlertContextEnum.SAC_Global) });
+            collection.Add(new AlertManagerContainer { ObjectName = "Case", AlertManager = new AlertManager(CaseFolder("Alerts.xml"), UserName, Groups, m_CaseFile.Groups, VELRONOR.AlertContextEnum.SAC_CaseSpecific) });
+            collection.Add(new AlertManagerContainer { ObjectName = "Global", AlertManager = new AlertManager(DataRoot.Combine("Alerts.xml"), UserName, Groups, m_CaseFile.Groups, VELRONOR.AlertContextEnum.SAC_Global) });
             return collection;
         }
 
@@ -226,11 +223,7 @@ namespace SLTMain
         public Permissions Permissions()
         {
             if (Groups == null)
-            {
-                Groups = new BELDEVIK.DefaultStringCollectionClass();
-                foreach (string group in new IniStore(DataRoot.Combine("Users.ini")).Read(UserName, "Groups").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-                    Groups.Add(group.Trim());
-            }
+                Groups = Authenticator.GroupsOf(UserName);
             List<string> rights = new List<string>();
             AddRights(string.Empty, rights);
             return new Permissions(rights);

@@ -64,10 +64,17 @@ namespace SLTMain
         {
             if (!IsPassword(userName, password))
                 return AuthenicatorResultType.ResponseFailure;
-            groups = new BELDEVIK.DefaultStringCollectionClass();
+            groups = GroupsOf(userName);
+            return groups.Count == 0 ? AuthenicatorResultType.AuthenticatorSuccessNoGroup : AuthenicatorResultType.AuthenticatorSuccessWithAD;
+        }
+
+        // The user's groups in the users file.
+        internal static VELRONOR.IStringCollection GroupsOf(string userName)
+        {
+            VELRONOR.IStringCollection groups = new BELDEVIK.DefaultStringCollectionClass();
             foreach (string group in Users.Read(userName, "Groups").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 groups.Add(group.Trim());
-            return groups.Count == 0 ? AuthenicatorResultType.AuthenticatorSuccessNoGroup : AuthenicatorResultType.AuthenticatorSuccessWithAD;
+            return groups;
         }
 
         public string GetUserType(ref string userName, string password)
