@@ -43,6 +43,7 @@ namespace WebBlaze.Tests
                 "title", title, "message", "Bring the exhibits.", "eventDate", date, "eventTime", "", "btnSave", "Save");
         }
 
+        // A date as a user who has chosen no date format types and reads it (MMM DD, YYYY).
         private static string InUsersFormat(DateTime date)
         {
             return date.ToString("MMM dd, yyyy", CultureInfo.InvariantCulture);
