@@ -106,9 +106,14 @@ namespace SLTMain
             return new DataSource(m_CaseFile.CaseDirectory, "core") { UserName = UserName }.GetDataObjectFactory(null);
         }
 
+        // The alert managers "Case" (Alerts.xml of the case's data folder) and "Global" (Alerts.xml of the data root),
+        // as the user sees them; both offer the case's groups as targets.
         public VELRONOR.IAlertManagerCollection GetAlertManagerCollection()
         {
-            throw new NotImplementedException("CaseInformation.GetAlertManagerCollection");
+            AlertManagerCollection collection = new AlertManagerCollection();
+            collection.Add(new AlertManagerContainer { ObjectName = "Case", AlertManager = new AlertManager(CaseFolder("Alerts.xml"), UserName, Groups, m_CaseFile.Groups, VELRONOR.AlertContextEnum.SAC_CaseSpecific) });
+            collection.Add(new AlertManagerContainer { ObjectName = "Global", AlertManager = new AlertManager(DataRoot.Combine("Alerts.xml"), UserName, Groups, m_CaseFile.Groups, VELRONOR.AlertContextEnum.SAC_Global) });
+            return collection;
         }
 
         public DocumentRepositoryCollection DocumentRepositoryCollection()
@@ -215,9 +220,27 @@ namespace SLTMain
             return caseInfo;
         }
 
+        // The user's rights outside a case: those his groups (from the users file when Groups is not set) hold in
+        // the cases they may open.
         public Permissions Permissions()
         {
-            throw new NotImplementedException("Cases.Permissions");
+            if (Groups == null)
+                Groups = Authenticator.GroupsOf(UserName);
+            List<string> rights = new List<string>();
+            AddRights(string.Empty, rights);
+            return new Permissions(rights);
+        }
+
+        private void AddRights(string directory, List<string> rights)
+        {
+            foreach (string path in CaseFiles(directory))
+            {
+                CaseFile caseFile = new CaseFile(path);
+                if (caseFile.MayOpen(Groups))
+                    rights.AddRange(caseFile.RightsOf(Groups));
+            }
+            foreach (string subDirectory in SubDirectories(directory))
+                AddRights(subDirectory, rights);
         }
 
         // <root>\Cases\<directory>, Windows style as the callers take case paths.
@@ -301,9 +324,15 @@ namespace SLTMain
         public string SerialNumber { get; private set; }
         public string CaseDirectory { get; private set; }
 
+        // The user groups that may open the case.
+        public IEnumerable<string> Groups
+        {
+            get { return Split(m_Store.Read(CaseSection, "Groups"), ';'); }
+        }
+
         public bool MayOpen(VELRONOR.IStringCollection userGroups)
         {
-            List<string> caseGroups = new List<string>(Split(m_Store.Read(CaseSection, "Groups"), ';'));
+            List<string> caseGroups = new List<string>(Groups);
             foreach (string group in Names(userGroups))
                 if (caseGroups.Exists(caseGroup => string.Equals(caseGroup, group, StringComparison.OrdinalIgnoreCase)))
                     return true;
