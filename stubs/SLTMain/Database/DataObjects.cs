@@ -1,6 +1,7 @@
 // Stand-in for the SLTMain COM library (the case server): the SLTDATA data objects of a database that the business
 // logic obtains from IDataObjectFactory.GetDataObject: schema reader and table definitions, query handler, hot-fact
-// manager, record-set factory, mark-set builder and mark sets, form descriptions, tally provider and permission reader.
+// manager, record-set factory, mark-set builder and mark sets, form descriptions, tally provider and permission reader
+// (the OCR, e-doc and image managers are in Documents.cs).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -47,6 +48,12 @@ namespace SLTMain
                     return new TallyProvider(m_Database, m_TableName);
                 case ObjectTypeEnum.OT_PermissionReader:
                     return new PermissionReader(m_Database);
+                case ObjectTypeEnum.OT_OCRManager:
+                    return new OcrManager(m_Database);
+                case ObjectTypeEnum.OT_EDocManager:
+                    return new EDocManager(m_Database);
+                case ObjectTypeEnum.OT_ImageManager:
+                    return new ImageManager(m_Database, m_TableName);
                 default:
                     throw new NotImplementedException("DataObjectFactory.GetDataObject(" + eType + ")");
             }

@@ -249,7 +249,7 @@ namespace SLTMain
                     vtValue = HasFile(row.Ocr);
                     return VirtualColumnAvailableEnum.VCA_Available;
                 case VirtualColumnEnum.SVC_HasImage:
-                    vtValue = HasFile(row.Image);
+                    vtValue = HasFile(row.Image.Split(';')[0]);
                     return VirtualColumnAvailableEnum.VCA_Available;
                 case VirtualColumnEnum.SVC_HotFactedByCurrentUser:
                     vtValue = IsHotFactedBy(row, m_Database.UserName);

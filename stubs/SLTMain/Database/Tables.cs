@@ -48,7 +48,7 @@ namespace SLTMain
     /// <summary>
     /// A row: its id, its values by column (absent: null; text as string, Int32 int, Real/Double double, Currency
     /// decimal, Date DateParts, Time TimeParts, DateTime DateTime, MultiEntry a list of strings), the users who
-    /// hot-facted it and the files of its OCR text and image (relative to the case data folder).
+    /// hot-facted it and the files of its OCR text, image and e-doc (relative to the case data folder).
     /// </summary>
     internal class TableRow
     {
@@ -57,6 +57,7 @@ namespace SLTMain
         public List<string> HotFacts = new List<string>();
         public string Ocr = string.Empty;
         public string Image = string.Empty;
+        public string EDoc = string.Empty;
 
         public static Dictionary<string, object> Copy(Dictionary<string, object> values)
         {
@@ -128,7 +129,8 @@ namespace SLTMain
                 {
                     Id = int.Parse(e.GetAttribute("id"), CultureInfo.InvariantCulture),
                     Ocr = e.GetAttribute("ocr"),
-                    Image = e.GetAttribute("image")
+                    Image = e.GetAttribute("image"),
+                    EDoc = e.GetAttribute("edoc")
                 };
                 row.HotFacts.AddRange(e.GetAttribute("hotFacts").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
                 foreach (XmlElement v in e.SelectNodes("Value"))
@@ -195,6 +197,7 @@ namespace SLTMain
                 SetText(e, "hotFacts", string.Join(";", row.HotFacts.ToArray()));
                 SetText(e, "ocr", row.Ocr);
                 SetText(e, "image", row.Image);
+                SetText(e, "edoc", row.EDoc);
                 foreach (FieldDef field in Fields)
                 {
                     if (row.Values.TryGetValue(field.Name, out object value) && value != null)
