@@ -151,7 +151,9 @@ namespace BELDEVIK
         {
             DefaultQueryClass query = new DefaultQueryClass();
             query.TableName = SourceTableDef?.LogicalTableName;
-            query.SearchTree.SearchRoot = new WhereParser(this, bstrWhereClause ?? string.Empty).Parse();
+            WhereParser parser = new WhereParser(this, bstrWhereClause ?? string.Empty);
+            query.SearchTree.SearchRoot = parser.Parse();
+            query.MaxNumRecords = parser.Limit;
             return query;
         }
 
@@ -409,7 +411,8 @@ namespace BELDEVIK
             {
                 return false;
             }
-            return op.Kind == Kind.Symbol || name.Kind == Kind.Field || IsAnyText(name.Text) || m_Settings.ColumnName(name.Text) != null;
+            return op.Kind == Kind.Symbol || name.Kind == Kind.Field || IsAnyText(name.Text) || m_Settings.ColumnName(name.Text) != null ||
+                string.Equals(name.Text, "#LIMIT", StringComparison.OrdinalIgnoreCase);
         }
 
         private ISearchField ParseCondition()
@@ -467,9 +470,18 @@ namespace BELDEVIK
             throw new ArgumentException("A value is missing in the search.");
         }
 
-        // A condition on the column (null or AnyText: any text column), after the unknown-column rules.
+        // The row limit the where clause sets with the pseudo-column #LIMIT (-1: none).
+        public int Limit { get; private set; } = -1;
+
+        // A condition on the column (null or AnyText: any text column), after the unknown-column rules; #LIMIT EQ n
+        // limits the rows instead.
         private ISearchField Condition(string column, QueryOperatorEnum op, string value)
         {
+            if (string.Equals(column, "#LIMIT", StringComparison.OrdinalIgnoreCase) && op == QueryOperatorEnum.QO_EqualTo)
+            {
+                Limit = int.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+                return null;
+            }
             if (column != null && !IsAnyText(column))
             {
                 string known = m_Settings.ColumnName(column);
