@@ -1,5 +1,6 @@
 // Stand-in for the ADODB library (Microsoft ActiveX Data Objects): an in-memory record set with the members
-// that the project's code calls on the record sets the ADO server hands back.
+// that the project's code calls on the record sets the ADO server hands back, and the two the server fills them with
+// (Fields.Append, AddNew).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -53,6 +54,9 @@ namespace ADODB
     public class Fields : IEnumerable
     {
         private readonly List<Field> m_Fields = new List<Field>();
+        private readonly Recordset m_Owner;
+
+        internal Fields(Recordset owner) { m_Owner = owner; }
 
         internal List<Field> List { get { return m_Fields; } }
 
@@ -73,15 +77,20 @@ namespace ADODB
         }
 
         public IEnumerator GetEnumerator() { return m_Fields.GetEnumerator(); }
+
+        /// <summary>Adds a column to a record set that has no rows yet.</summary>
+        public void Append(string Name, DataTypeEnum Type) { m_Fields.Add(new Field(m_Owner, m_Fields.Count, Name, Type)); }
     }
 
     /// <summary>Rows held in memory with a cursor over them.</summary>
     public class Recordset
     {
-        private readonly Fields m_Fields = new Fields();
+        private readonly Fields m_Fields;
         private List<object[]> m_Rows = new List<object[]>();
         private int m_Position;
         private string m_Sort = string.Empty;
+
+        public Recordset() { m_Fields = new Fields(this); }
 
         public Fields Fields { get { return m_Fields; } }
         public int RecordCount { get { return m_Rows.Count; } }
@@ -107,6 +116,17 @@ namespace ADODB
                 if (m_Position >= m_Rows.Count) return PositionEnum.adPosEOF;
                 return (PositionEnum)(m_Position + 1);
             }
+        }
+
+        /// <summary>Adds a row: the values of the columns named, in that order (null for the others); the cursor goes to it.</summary>
+        public void AddNew(object FieldList, object Values)
+        {
+            object[] row = new object[m_Fields.Count];
+            string[] names = (string[])FieldList;
+            for (int i = 0; i < names.Length; i++)
+                row[m_Fields.List.IndexOf(m_Fields.get_Item(names[i]))] = ((object[])Values)[i];
+            m_Rows.Add(row);
+            m_Position = m_Rows.Count - 1;
         }
 
         public void MoveFirst() { m_Position = 0; }

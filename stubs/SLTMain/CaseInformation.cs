@@ -27,6 +27,7 @@ namespace SLTMain
     public class CaseInformation : ICaseInformation
     {
         private CaseFile m_CaseFile;
+        private DocumentRepositoryCollection m_DocumentRepositories;
 
         // Set before Initialize() and read back by the callers. Path is the case file, <root>\Cases\...\<name>.scf;
         // Password is the case password the user typed.
@@ -110,9 +111,10 @@ namespace SLTMain
             throw new NotImplementedException("CaseInformation.GetAlertManagerCollection");
         }
 
+        // Kept with the open case: the user names and passwords put on its repositories last as long as the session.
         public DocumentRepositoryCollection DocumentRepositoryCollection()
         {
-            return new DocumentRepositoryCollection(CaseFolder("DocumentRepositories"));
+            return m_DocumentRepositories ?? (m_DocumentRepositories = new DocumentRepositoryCollection(m_CaseFile.CaseDirectory));
         }
 
         public IImageInformation ImageInformation()

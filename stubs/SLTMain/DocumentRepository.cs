@@ -1,6 +1,7 @@
 // Stand-in for the SLTMain COM library (the case server): the external document repositories of a case
 // (UDL-configured databases) and their enums.
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace SLTMain
@@ -16,74 +17,120 @@ namespace SLTMain
         string GetPassword(DocumentRepositoryUdlType udlType);
     }
 
-    /// <summary>One document repository of the case.</summary>
+    /// <summary>One document repository of the case: its UDL file, an INI file (stubs/data/README.md) with [Repository]
+    /// Name, Type and Companion, one section per UDL type (UDLRead, eImaging, ...) holding that UDL's properties
+    /// (UDLPropertyEnum names, and Records, the repository's records file) and [Users], the repository's users.
+    /// The user name and password of a UDL are the ones put in the open case's session, or saved per case user in
+    /// the case user's Settings.ini.</summary>
     public class DocumentRepository : IDocumentRepository
     {
-        public string Name
+        private readonly IniStore m_Udl;
+        private readonly string m_UdlPath;
+        private readonly string m_CaseDirectory;
+        private readonly Dictionary<string, string> m_Credentials = new Dictionary<string, string>();
+
+        // udlPath: the UDL file as the case names it (Windows style, under the case directory).
+        internal DocumentRepository(string udlPath, string caseDirectory)
         {
-            get { throw new NotImplementedException("DocumentRepository.Name"); }
-            set { throw new NotImplementedException("DocumentRepository.Name"); }
+            m_UdlPath = udlPath;
+            m_CaseDirectory = caseDirectory;
+            m_Udl = new IniStore(DataRoot.LocalPath(udlPath));
+            Name = m_Udl.Read("Repository", "Name");
         }
+
+        public string Name { get; set; }
 
         public DocumentRepositoryType Type
         {
-            get { throw new NotImplementedException("DocumentRepository.Type"); }
+            get { return (DocumentRepositoryType)Enum.Parse(typeof(DocumentRepositoryType), m_Udl.Read("Repository", "Type")); }
         }
 
+        // Every UDL of the repository is its UDL file; its sections tell the UDLs apart.
         public string GetUDL(DocumentRepositoryUdlType udlType)
         {
-            throw new NotImplementedException("DocumentRepository.GetUDL");
+            return m_UdlPath;
         }
 
         public string GetUdlProperty(DocumentRepositoryUdlType udlType, UDLPropertyEnum property)
         {
-            throw new NotImplementedException("DocumentRepository.GetUdlProperty");
+            return m_Udl.Read(udlType.ToString(), property.ToString());
         }
 
         public string GetUserName(DocumentRepositoryUdlType udlType)
         {
-            throw new NotImplementedException("DocumentRepository.GetUserName");
+            return Credential(udlType + "UserName");
         }
 
         public string GetPassword(DocumentRepositoryUdlType udlType)
         {
-            throw new NotImplementedException("DocumentRepository.GetPassword");
+            return Credential(udlType + "Password");
         }
 
         // caseUser: the user signed in to the case; the stored credentials are kept per case user.
         public void LoadUserNamePassword(DocumentRepositoryUdlType udlType, string caseUser)
         {
-            throw new NotImplementedException("DocumentRepository.LoadUserNamePassword");
+            PutUserName(udlType, Saved(caseUser).Read(Section, udlType + "UserName"));
+            PutPassword(udlType, Saved(caseUser).Read(Section, udlType + "Password"));
         }
 
         public void SaveUserNamePassword(DocumentRepositoryUdlType udlType, string caseUser, string userName, string password)
         {
-            throw new NotImplementedException("DocumentRepository.SaveUserNamePassword");
+            Saved(caseUser).Write(Section, udlType + "UserName", userName);
+            Saved(caseUser).Write(Section, udlType + "Password", password);
+            PutUserName(udlType, userName);
+            PutPassword(udlType, password);
         }
 
         public void ClearUserNamePassword(DocumentRepositoryUdlType udlType, string caseUser)
         {
-            throw new NotImplementedException("DocumentRepository.ClearUserNamePassword");
+            SaveUserNamePassword(udlType, caseUser, string.Empty, string.Empty);
         }
 
         public void PutUserName(DocumentRepositoryUdlType udlType, string userName)
         {
-            throw new NotImplementedException("DocumentRepository.PutUserName");
+            m_Credentials[udlType + "UserName"] = userName;
         }
 
         public void PutPassword(DocumentRepositoryUdlType udlType, string password)
         {
-            throw new NotImplementedException("DocumentRepository.PutPassword");
+            m_Credentials[udlType + "Password"] = password;
         }
 
         public bool IsEventsCompanion()
         {
-            throw new NotImplementedException("DocumentRepository.IsEventsCompanion");
+            return m_Udl.Read("Repository", "Companion") == "Events";
         }
 
         public bool IsPeopleCompanion()
         {
-            throw new NotImplementedException("DocumentRepository.IsPeopleCompanion");
+            return m_Udl.Read("Repository", "Companion") == "People";
+        }
+
+        internal bool IsNamed(string name)
+        {
+            return name == Name || Normalized(name) == Normalized(m_UdlPath);
+        }
+
+        private string Section
+        {
+            get { return "DocumentRepository " + Name; }
+        }
+
+        private string Credential(string key)
+        {
+            string value;
+            return m_Credentials.TryGetValue(key, out value) ? value : string.Empty;
+        }
+
+        private IniStore Saved(string caseUser)
+        {
+            return new IniStore(DataRoot.LocalPath(m_CaseDirectory + "\\Profiles\\" + caseUser + "\\Settings.ini"));
+        }
+
+        // The case tree names a repository by its UDL ('&' written ':'), and the grid by that with '/' written '\\'.
+        private static string Normalized(string path)
+        {
+            return (path ?? string.Empty).Replace(':', '&').Replace('\\', '/').Replace("//", "/").ToLowerInvariant();
         }
     }
 
@@ -94,29 +141,37 @@ namespace SLTMain
     }
 
     /// <summary>The document repositories of the case (CaseInformation.DocumentRepositoryCollection): one UDL file
-    /// (*.udl) each in the case's DocumentRepositories folder.</summary>
+    /// (*.udl) each in the case's DocumentRepositories folder, by file name.</summary>
     public class DocumentRepositoryCollection : IDocumentRepositoryCollection
     {
-        private readonly string[] m_Files;
+        private readonly List<DocumentRepository> m_Repositories = new List<DocumentRepository>();
 
-        internal DocumentRepositoryCollection(string folder)
+        internal DocumentRepositoryCollection(string caseDirectory)
         {
-            m_Files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.udl") : new string[0];
+            string folder = DataRoot.LocalPath(caseDirectory + "\\DocumentRepositories");
+            string[] files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.udl") : new string[0];
+            Array.Sort(files, StringComparer.OrdinalIgnoreCase);
+            foreach (string file in files)
+                m_Repositories.Add(new DocumentRepository(caseDirectory + "\\DocumentRepositories\\" + Path.GetFileName(file), caseDirectory));
         }
 
         public DocumentRepository this[int index]
         {
-            get { throw new NotImplementedException("DocumentRepositoryCollection.this[]"); }
+            get { return m_Repositories[index]; }
         }
 
         public int NumberOfDocumentRepositories(CaseInformation caseInfo)
         {
-            return m_Files.Length;
+            return m_Repositories.Count;
         }
 
+        // name: the repository's name or its UDL.
         public DocumentRepository get_NamedItem(string name)
         {
-            throw new NotImplementedException("DocumentRepositoryCollection.get_NamedItem");
+            DocumentRepository repository = m_Repositories.Find(r => r.IsNamed(name));
+            if (repository == null)
+                throw new ArgumentException("The case has no document repository " + name + ".");
+            return repository;
         }
     }
 
