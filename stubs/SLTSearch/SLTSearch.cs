@@ -184,13 +184,53 @@ namespace SLTSearch
             => throw new NotImplementedException("SaturnQuickSearchTranslatorClass.TranslateSearch");
     }
 
-    /// <summary>The quick-search translator for Access databases: holds its settings; translating needs the search engine.</summary>
+    /// <summary>The quick-search translator for Access databases. A term "column op value" (op = &lt;&gt; &lt; &lt;= &gt; &gt;=; the
+    /// value runs to the next and/or) compares that column; any other word or "quoted phrase" must occur in one of the
+    /// ColumnNames (separated by tabs). Terms are joined by AND unless "or" stands between them; ColumnAliases (alias,
+    /// column, alias, column, ... separated by tabs) rename columns. Values are Access literals: 'text' (LIKE with %),
+    /// #date#, or numbers.</summary>
     public class AccessQuickSearchTranslatorClass : IDBQuickSearchTranslator
     {
         public string ColumnAliases { get; set; }
         public string ColumnNames { get; set; }
+
         public string TranslateSearch(string bstrQuickSearch)
-            => throw new NotImplementedException("AccessQuickSearchTranslatorClass.TranslateSearch");
+        {
+            string[] aliases = (ColumnAliases ?? string.Empty).Split('\t');
+            System.Text.StringBuilder where = new System.Text.StringBuilder();
+            System.Text.RegularExpressions.MatchCollection terms = System.Text.RegularExpressions.Regex.Matches(bstrQuickSearch ?? string.Empty,
+                @"(?<column>[^\s""<>=]+)\s*(?<op><>|<=|>=|=|<|>)\s*(?<value>""[^""]*""|.+?)(?=\s+(?i:and|or)\s|$)|""(?<word>[^""]*)""|(?<word>\S+)");
+            string join = string.Empty;
+            foreach (System.Text.RegularExpressions.Match term in terms)
+            {
+                string word = term.Groups["word"].Value;
+                if (string.Equals(word, "or", StringComparison.OrdinalIgnoreCase) || string.Equals(word, "and", StringComparison.OrdinalIgnoreCase))
+                {
+                    join = " " + word.ToUpperInvariant() + " ";
+                    continue;
+                }
+                where.Append(where.Length == 0 ? string.Empty : join.Length == 0 ? " AND " : join);
+                join = string.Empty;
+                if (term.Groups["column"].Success)
+                {
+                    string column = term.Groups["column"].Value, value = term.Groups["value"].Value.Trim('"');
+                    int alias = Array.FindIndex(aliases, a => string.Equals(a, column, StringComparison.OrdinalIgnoreCase));
+                    column = alias >= 0 && alias % 2 == 0 && alias + 1 < aliases.Length ? aliases[alias + 1] : column;
+                    DateTime date;
+                    double number;
+                    string literal = DateTime.TryParse(value, System.Globalization.CultureInfo.GetCultureInfo("en-US"), System.Globalization.DateTimeStyles.None, out date)
+                        ? "#" + date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#"
+                        : double.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out number) ? value : "'" + value.Replace("'", "''") + "'";
+                    where.Append("[").Append(column).Append("] ").Append(term.Groups["op"].Value).Append(" ").Append(literal);
+                }
+                else
+                {
+                    string[] columns = (ColumnNames ?? string.Empty).Split(new[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                    where.Append("(").Append(string.Join(" OR ", Array.ConvertAll(columns, c => "[" + c.Trim() + "] LIKE '%" + word.Replace("'", "''") + "%'"))).Append(")");
+                }
+            }
+            return where.ToString();
+        }
     }
 
     /// <summary>Turns search text into the query language of a document repository.</summary>
