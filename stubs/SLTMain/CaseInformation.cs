@@ -137,9 +137,14 @@ namespace SLTMain
             throw new NotImplementedException("CaseInformation.NoteCollection");
         }
 
+        // The notes on the OCR text of a document.
         public NoteCollection GetOcrNoteCollection(string documentId, VELRONOR.IDateParserConfig dateParserConfig)
         {
-            throw new NotImplementedException("CaseInformation.GetOcrNoteCollection");
+            return new NoteCollection
+            {
+                NoteCollectionType = NoteTypeEnum.enumOcrNote, DocumentId = documentId, DateParserConfig = dateParserConfig,
+                CaseDirectory = m_CaseFile.CaseDirectory
+            };
         }
 
         public CaseOrganizerCollection CaseOrganizerCollection()

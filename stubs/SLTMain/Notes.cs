@@ -13,8 +13,14 @@ namespace SLTMain
         // A VELRONOR.IDateParserConfig, which no declaration holds yet.
         public VELRONOR.IDateParserConfig DateParserConfig { get; set; }
 
+        // The case's data folder (CaseDir).
+        internal string CaseDirectory { get; set; }
+
+        // The notes are kept in the case's note database (Database\Note): a case without one has no notes.
         public int NumberOfNotes()
         {
+            if (CaseDirectory != null && !System.IO.Directory.Exists(DataRoot.LocalPath(CaseDirectory + "\\Database\\Note")))
+                return 0;
             throw new NotImplementedException("NoteCollection.NumberOfNotes");
         }
 
