@@ -208,11 +208,11 @@ namespace BELDEVIK
         string TranslateQuickSearch(string bstrQuickSearch);
     }
 
-    /// <summary>The text-document quick-search translator; translating needs the search engine.</summary>
+    /// <summary>The text-document quick-search translator: the text for the excerpter.</summary>
     public class TextDocQuickSearchTranslatorClass : ITextDocQuickSearchTranslator
     {
-        public string TranslateQuickSearch(string bstrQuickSearch)
-            => throw new NotImplementedException("TextDocQuickSearchTranslatorClass.TranslateQuickSearch");
+        // The excerpter of the search-engine stand-in reads quick-search text as it is.
+        public string TranslateQuickSearch(string bstrQuickSearch) => (bstrQuickSearch ?? string.Empty).Trim();
     }
 
     /// <summary>Coclass interface of the hot-fact condition of a query.</summary>
