@@ -5,6 +5,8 @@
 # The port (default 8080, or WEBBLAZE_PORT) is the site's; the FastCGI server listens on port+1.
 # The run folder (default /tmp/webblaze-<port>, or WEBBLAZE_RUN) gets a fresh copy of the sample data root
 # (stubs/data), the web app (/), the licensing service (/saservice) and the error-logger stand-in (/errorlogger).
+# The document-to-HTML transformation stand-in listens on port+2 (working folder: the site's bin, as the web app's
+# near-native paths ..\NNHTM\<user>\... expect).
 set -euo pipefail
 cd "$(dirname "$0")"
 top=$(pwd)
@@ -16,6 +18,8 @@ stop() {
     [ -f "$run/nginx.conf" ] && nginx -c "$run/nginx.conf" -s stop 2>/dev/null || true
     [ -f "$run/mono.pid" ] && kill "$(cat "$run/mono.pid")" 2>/dev/null || true
     rm -f "$run/mono.pid"
+    [ -f "$run/transform.pid" ] && kill "$(cat "$run/transform.pid")" 2>/dev/null || true
+    rm -f "$run/transform.pid"
 }
 
 if [ "$cmd" = stop ]; then stop; exit 0; fi
@@ -70,6 +74,8 @@ MONO_IOMAP=all nohup fastcgi-mono-server4 "/applications=/:$run/site,/saservice:
     "/socket=tcp:127.0.0.1:$((port + 1))" > "$run/mono.log" 2>&1 &
 echo $! > "$run/mono.pid"
 nginx -c "$run/nginx.conf"
+(cd "$run/site/bin" && exec nohup mono "$top/stubs/Transform/bin/Transform.exe" $((port + 2))) > "$run/transform.log" 2>&1 &
+echo $! > "$run/transform.pid"
 
 for i in $(seq 1 120); do
     code=$(curl -s -o /dev/null -w '%{http_code}' -A 'Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1)' "http://127.0.0.1:$port/Login.aspx" || true)
