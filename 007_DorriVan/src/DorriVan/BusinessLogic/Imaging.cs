@@ -52,7 +52,8 @@ namespace Midania.BusinessLogic
 				if ( m_LeadOcx == null )
 				{
 					m_LeadOcx = new TalsaZa.LEADClass();
-					UnlockAllSupport();
+					// A control whose support stays locked is not kept: the next use checks again.
+					try { UnlockAllSupport(); } catch { m_LeadOcx = null; throw; }
 					this.SetPDFProperties();
 					m_LeadOcx.EnableMethodErrors = false;
 				}
