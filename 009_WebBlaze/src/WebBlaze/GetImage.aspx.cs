@@ -151,6 +151,32 @@ namespace Midania.Web.UI
 			return m_Imaging;
 		}
 
+		// The image viewer asks for page "page" (0-based) of the image ImageView chose, then for its markups (markups=1).
+		protected void Page_Load(object sender, System.EventArgs e)
+		{
+			try
+			{
+				VerifySessionState();
+				m_CaseInfo = Session["caseinfo"] as SLTMain.CaseInformation;
+				m_nCurPage = int.Parse(GetQueryString("page", "0"), CultureInfo.InvariantCulture);
+				GetImaging();
+				bool markups = GetQueryString("markups", "0") == "1";
+				if (!markups)
+					BurnInRedactionsIfNecessary();
+				Response.ContentType = "application/octet-stream";
+				Response.BinaryWrite((markups ? m_Imaging.ImageData.m_MarkupBuffer : m_Imaging.ImageData.m_ImageBuffer) ?? new byte[0]);
+			}
+			catch (System.Threading.ThreadAbortException)
+			{
+			}
+			catch (Exception ex)
+			{
+				Response.ContentType = "text/xml";
+				Response.Write(m_XmlHeader + GenerateErrorXml(ex));
+			}
+			Response.End();
+		}
+
 		private void m_Image_DLeadEvents_Event_AnnEnumerate(int aObject)
 		{
 			var ocx = GetImaging().LeadOcx;
