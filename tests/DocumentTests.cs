@@ -1,0 +1,190 @@
+using System.Collections.Specialized;
+using System.Configuration;
+using System.IO;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Web;
+using Midania.BusinessLogic;
+using SLTMain;
+using Xunit;
+
+namespace WebBlaze.Tests
+{
+    // Jobs 24-27: OCR, e-docs, images, document repositories; and the rules they rest on.
+    [Collection("site")]
+    public class DocumentTests
+    {
+        private readonly SiteFixture m_Site;
+
+        public DocumentTests(SiteFixture site)
+        {
+            m_Site = site;
+        }
+
+        private static string Field(string page, string name)
+        {
+            Match field = Regex.Match(Regex.Match(page, "<input [^>]*name=\"" + name + "\"[^>]*>").Value, "value=\"([^\"]*)\"");
+            return HttpUtility.HtmlDecode(field.Groups[1].Value);
+        }
+
+        private Browser OpenSampleCase(string user, string password)
+        {
+            Browser browser = new Browser(m_Site);
+            Assert.True(browser.LogIn(user, password));
+            browser.OpenCase("Sample Case");
+            return browser;
+        }
+
+        // The sample case opened by the user in this process, for the business logic (the case server stand-in reads
+        // the data root from the configuration, as in the site).
+        private CaseInformation CaseOf(string user)
+        {
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false, null);
+            settings["DataRoot"] = m_Site.DataRoot;
+            BELDEVIK.DefaultStringCollectionClass groups = new BELDEVIK.DefaultStringCollectionClass();
+            groups.Add("Litigation");
+            CaseInformation caseInfo = new CaseInformation { Path = m_Site.DataRoot + "\\Cases\\Sample Case.scf", UserName = user, Groups = groups };
+            caseInfo.Initialize();
+            return caseInfo;
+        }
+
+        [Fact]
+        public void The_ocr_view_shows_the_ocr_text_of_a_record_by_pages()
+        {
+            Browser browser = OpenSampleCase("dococr", "ocr-pass");
+            string page = browser.Get("Ocr.aspx?OcrID=SC-000001");
+            Assert.Contains("Acme Corp shall supply industrial valves to Baxter Ltd.", page);
+            Assert.Contains("<div class=\"pageNumber\">Page 2</div>", page);
+            Assert.Equal("OCR - SC-000001 (Summary 1 of 1)", Field(page, "ocrViewTitle"));
+
+            browser.Get("OcrSearch.aspx");
+            browser.Post("OcrSearch.aspx", "OcrSearchID", "SC-000001", "Position", "1", "dsType", "ocrBaseSR", "SearchPhrase", " ");
+            Assert.Contains("becomes the empty string", Field(browser.Page, "Success"));
+        }
+
+        [Fact]
+        public void The_edoc_view_shows_the_text_and_the_near_native_html_of_the_native_file_which_it_streams()
+        {
+            Browser browser = OpenSampleCase("docedoc", "edoc-pass");
+            string page = browser.Get("Edoc.aspx?dsType=CoreGrid&whatFormat=text&Position=14");
+            Assert.Contains("Baxter Ltd rejects the settlement proposal", page);
+            Assert.Equal("SC-000013", Field(page, "parentIdCollection"));
+            Assert.Equal("SC-000014\u00feSC-000015", Field(page, "siblingIdsCollection"));
+
+            string html = Field(browser.Get("Edoc.aspx?dsType=CoreGrid&whatFormat=native&Position=13"), "outputHTMLFilePath");
+            Assert.Contains("<pre>From: Robert Davis", browser.Get(html.Replace('\\', '/').Replace("../", string.Empty)));
+
+            string native = m_Site.DataRoot + "/CaseData/Sample Case/EDocs/SC-000014.txt";
+            Assert.Equal(File.ReadAllText(native), browser.Get("GetDocument.aspx?src=windoc&filePath=" + HttpUtility.UrlEncode(native)));
+
+            browser.Get("RemoveEdocHtml.aspx");
+            browser.Post("RemoveEdocHtml.aspx");
+            Assert.Empty(Directory.GetFiles(Path.Combine(m_Site.DataRoot, "..", "site", "NNHTM", "docedoc")));
+        }
+
+        // The running site stops at the imaging control's unlock check; the rest of the test is behind it: Imaging is
+        // handed a control through its LeadOcx setter, as the image pages would have it after a successful unlock.
+        [Fact]
+        public void The_image_viewer_stops_at_the_licence_check_behind_which_a_record_gives_its_page_count_and_page_images()
+        {
+            Browser browser = OpenSampleCase("docimage", "image-pass");
+            Assert.Equal("Unlock Support Failed.", Field(browser.Get("ImageView.aspx?dsType=CoreGrid&DatabaseID=core&documentId=SC-000001&docked=0"), "ErrorMsg"));
+            Assert.Contains("<Message>Unlock Support Failed.</Message>", browser.Get("GetImage.aspx?page=1"));
+
+            Imaging imaging = new Imaging(null, null, null) { LeadOcx = new TalsaZa.LEADClass() };
+            imaging.ImageInfo = new CoreDatabase(CaseOf("docimage")).GetImageInformationByID("SC-000001");
+            Assert.Equal(-1, imaging.ImageInfo.GetNumPages());
+            string file = imaging.ImageInfo.GetImageSourceURL(1);
+            Assert.Equal(0, imaging.LeadOcx.GetFileInfo(file, 0, 1));
+            Assert.Equal(2, imaging.LeadOcx.InfoTotalPages);
+
+            Assert.Equal(0, imaging.LeadOcx.Load(file, 0, imaging.ImageInfo.GetImagePhysicalPage(1), 1));
+            string page = Path.GetTempFileName();
+            File.WriteAllBytes(page, (byte[])imaging.LeadOcx.SaveArray(3, 1, 125));
+            Assert.Equal(0, imaging.LeadOcx.Load(page, 0, 0, 1));
+            Assert.Equal(1, imaging.LeadOcx.InfoTotalPages);
+            Assert.Equal(170, imaging.LeadOcx.BitmapWidth);
+            File.Delete(page);
+        }
+
+        [Fact]
+        public void A_repository_search_after_its_login_fills_the_grid_with_the_matching_records()
+        {
+            Browser browser = OpenSampleCase("docrepo", "repo-pass");
+            string id = HttpUtility.HtmlDecode(Regex.Match(browser.Get("CaseTree.aspx"), "<li id=\"([^\"]*)\">Exhibit Archive<").Groups[1].Value);
+            string login = "LoginDialog.aspx?udltype=DataUDL&documentRepositoryId=" + HttpUtility.UrlEncode(id);
+            browser.Get(login);
+            browser.Post(login, "UserName", "archivist", "Password", "archive-pass", "SavePassword", "on", "ok.x", "1", "ok.y", "1");
+            Assert.Contains("OnSuccessLoginDialog()", browser.Page);
+
+            string search = "DocumentRepository.aspx?pos=1&docRepositId=" + HttpUtility.UrlEncode(id);
+            Assert.Equal("Exhibit Archive", Field(browser.Get(search), "DocumentRepositoryTitle"));
+            browser.Post(search, "anyTxt", "valve", "Search", "Search");
+            Assert.Contains("anyText=valve&dsType=DocCollGrid", browser.Page);
+
+            // The grid's data source for that address, logged in with what the login saved.
+            CaseInformation caseInfo = CaseOf("docrepo");
+            caseInfo.DocumentRepositoryCollection().get_NamedItem(id).LoadUserNamePassword(DocumentRepositoryUdlType.UDLRead, "docrepo");
+            IDataSource grid = Midania.BusinessLogic.DocumentRepository.GetDocumentRepository(caseInfo, id, DocumentRepositoryUdlType.UDLRead);
+            Assert.True(grid.Query(new DocumentRepositoryQueryParameters { AnyText = "valve" }));
+            Assert.Equal(2, grid.Count());
+            Assert.Equal("PX-002", grid.GetFieldValue("ExhibitNo", new FieldValueFormatInfo(caseInfo)));
+        }
+
+        [Fact]
+        public void Markups_are_saved_for_the_image_shown_and_read_back()
+        {
+            Imaging imaging = new Imaging(null, null, null);
+            imaging.ImageInfo = new CoreDatabase(CaseOf("docmarkup")).GetImageInformationByID("SC-000004");
+            imaging.ImageData.m_DocumentID = "SC-000004";
+            Assert.Equal("ANN1|Rectangle|10,10,40,20|jsmith\n", imaging.ImageInfo.GetMarkupData(0));
+
+            imaging.SaveMarkups("ANN1|Highlight|5,5,20,8|docmarkup", "SC-000004", 1);
+            imaging.SaveMarkups("ANN1|Redact|1,1,2,2|docmarkup", "SC-000001", 1);
+            Assert.Equal("ANN1|Highlight|5,5,20,8|docmarkup", new CoreDatabase(CaseOf("docmarkup")).GetImageInformationByID("SC-000004").GetMarkupData(1));
+            Assert.False(new CoreDatabase(CaseOf("docmarkup")).GetImageInformationByID("SC-000001").GetMarkupExists(1));
+        }
+
+        [Fact]
+        public void The_image_label_carries_the_text_with_the_records_fields_and_the_location_the_user_saved()
+        {
+            Browser browser = OpenSampleCase("doclabel", "label-pass");
+            browser.Get("ImageSettings.aspx");
+            browser.Post("ImageSettings.aspx", "labelOrStamp", "rbnLabel", "labelText", "Confidential #<DocID>", "labelLocation", "3",
+                "labelAll", "on", "ok", "OK");
+
+            ImageLabelInformation label = new CoreDatabase(CaseOf("doclabel")).GetImageInformationByID("SC-000001").GetImageLabelInformation();
+            Assert.Equal("Confidential SC-000001", label.LabelText);
+            Assert.Equal(ImagingStampLocation.STAMP_TOP_RIGHT, label.eLabelLocation);
+            Assert.True(label.bLabelImage);
+        }
+
+        [Fact]
+        public void A_repository_login_is_refused_and_after_the_third_wrong_password_the_dialog_gives_up()
+        {
+            Browser browser = OpenSampleCase("docretry", "retry-pass");
+            string login = "LoginDialog.aspx?udltype=DataUDL&documentRepositoryId=" + HttpUtility.UrlEncode(
+                m_Site.DataRoot + "\\CaseData\\Sample Case\\DocumentRepositories\\Exhibit Archive.udl");
+            browser.Get(login);
+            for (int attempt = 1; attempt <= 3; attempt++)
+            {
+                browser.Post(login, "UserName", "archivist", "Password", "wrong", "ok.x", "1", "ok.y", "1");
+                Assert.DoesNotContain("OnSuccessLoginDialog()", browser.Page);
+                Assert.Equal(attempt == 3, browser.Page.Contains("OnCancelLoginDialog()"));
+            }
+        }
+
+        [Fact]
+        public void A_family_records_previous_and_next_edoc_skip_the_records_without_one()
+        {
+            CoreDatabase records = new CoreDatabase(CaseOf("docfamily"));
+            Assert.True(records.Query(new QueryParameters(string.Empty, "DocID", QueryParameters.DataSourceSortOrder.sortAscending)));
+            Assert.True(records.Move(13));
+            Assert.Equal("<Item>SC-000014</Item><Item>SC-000015</Item>", records.GetDocAttachValue());
+            Assert.Equal(11, records.FindPreviousRecordWithEDoc());
+            Assert.Equal(14, records.FindNextRecordWithEDoc());
+            Assert.Equal(13, records.Position());
+        }
+    }
+}
