@@ -6,6 +6,7 @@
 <title>AD Midania WebBlaze - Document Viewer</title>
 <script language="javascript" src="js/common.js" type="text/javascript"></script>
 <script language="javascript" src="js/documentViewer.js" type="text/javascript"></script>
+<% EmitShowToolbarDiv(ToolbarEdoc); %>
 </head>
 <body>
 <!--
