@@ -18,10 +18,9 @@ namespace SLTMain
     }
 
     /// <summary>One document repository of the case: its UDL file, an INI file (stubs/data/README.md) with [Repository]
-    /// Name, Type and Companion, one section per UDL type (UDLRead, eImaging, ...) holding that UDL's properties
-    /// (UDLPropertyEnum names, and Records, the repository's records file) and [Users], the repository's users.
-    /// The user name and password of a UDL are the ones put in the open case's session, or saved per case user in
-    /// the case user's Settings.ini.</summary>
+    /// Name, Type and Companion, and one section per UDL type (UDLRead, eImaging, ...) holding that UDL's properties
+    /// by UDLPropertyEnum name ([Connection] and [Users] are the ADO server's). The user name and password of a UDL are
+    /// the ones put in the open case's session, or saved per case user in the case user's Settings.ini.</summary>
     public class DocumentRepository : IDocumentRepository
     {
         private readonly IniStore m_Udl;
@@ -130,7 +129,7 @@ namespace SLTMain
         // The case tree names a repository by its UDL ('&' written ':'), and the grid by that with '/' written '\\'.
         private static string Normalized(string path)
         {
-            return (path ?? string.Empty).Replace(':', '&').Replace('\\', '/').Replace("//", "/").ToLowerInvariant();
+            return (path ?? string.Empty).Replace(':', '&').Replace('\\', '/').ToLowerInvariant();
         }
     }
 
