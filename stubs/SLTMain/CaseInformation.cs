@@ -27,6 +27,7 @@ namespace SLTMain
     public class CaseInformation : ICaseInformation
     {
         private CaseFile m_CaseFile;
+        private DocumentRepositoryCollection m_DocumentRepositories;
 
         // Set before Initialize() and read back by the callers. Path is the case file, <root>\Cases\...\<name>.scf;
         // Password is the case password the user typed.
@@ -116,9 +117,10 @@ namespace SLTMain
             return collection;
         }
 
+        // Kept with the open case: the user names and passwords put on its repositories last as long as the session.
         public DocumentRepositoryCollection DocumentRepositoryCollection()
         {
-            return new DocumentRepositoryCollection(CaseFolder("DocumentRepositories"));
+            return m_DocumentRepositories ?? (m_DocumentRepositories = new DocumentRepositoryCollection(m_CaseFile.CaseDirectory));
         }
 
         public IImageInformation ImageInformation()
@@ -142,9 +144,13 @@ namespace SLTMain
             return new NoteCollection(this, new DataSource(m_CaseFile.CaseDirectory, "Note"), noteType);
         }
 
+        // The notes on the OCR text of a document.
         public NoteCollection GetOcrNoteCollection(string documentId, VELRONOR.IDateParserConfig dateParserConfig)
         {
-            throw new NotImplementedException("CaseInformation.GetOcrNoteCollection");
+            NoteCollection notes = NoteCollection(NoteTypeEnum.enumOcrNote);
+            notes.DocumentId = documentId;
+            notes.DateParserConfig = dateParserConfig;
+            return notes;
         }
 
         public CaseOrganizerCollection CaseOrganizerCollection()
