@@ -53,14 +53,18 @@ namespace WebBlaze.Tests
         public void The_ocr_view_shows_the_ocr_text_of_a_record_by_pages()
         {
             Browser browser = OpenSampleCase("dococr", "ocr-pass");
-            string page = browser.Get("Ocr.aspx?OcrID=SC-000001");
+            string page = browser.Get("Ocr.aspx?OcrID=SC-000001&hilitePhrase=valve");
             Assert.Contains("Acme Corp shall supply industrial valves to Baxter Ltd.", page);
             Assert.Contains("<div class=\"pageNumber\">Page 2</div>", page);
+            Assert.Contains("style=\"background-color:yellow\">valve</span> shipment", page);
             Assert.Equal("OCR - SC-000001 (Summary 1 of 1)", Field(page, "ocrViewTitle"));
 
             browser.Get("OcrSearch.aspx");
-            browser.Post("OcrSearch.aspx", "OcrSearchID", "SC-000001", "Position", "1", "dsType", "ocrBaseSR", "SearchPhrase", " ");
-            Assert.Contains("becomes the empty string", Field(browser.Page, "Success"));
+            browser.Post("OcrSearch.aspx", "OcrSearchID", "SC-000001", "Position", "1", "dsType", "ocrBaseSR", "SearchPhrase", "valve", "EndAbsLineNum", "0", "EndCharPos", "0");
+            Assert.Equal("1", Field(browser.Page, "Success"));
+            Assert.Equal("5", Field(browser.Page, "StartAbsLineNum"));
+            browser.Post("OcrSearch.aspx", "OcrSearchID", "SC-000001", "Position", "1", "dsType", "ocrBaseSR", "SearchPhrase", "valve", "EndAbsLineNum", "5", "EndCharPos", "10");
+            Assert.Equal("0", Field(browser.Page, "Success"));
         }
 
         [Fact]
