@@ -127,13 +127,10 @@ namespace WebBlaze.Tests
             browser.Post(search, "anyTxt", "valve", "Search", "Search");
             Assert.Contains("anyText=valve&dsType=DocCollGrid", browser.Page);
 
-            // The grid's data source for that address, logged in with what the login saved.
-            CaseInformation caseInfo = CaseOf("docrepo");
-            caseInfo.DocumentRepositoryCollection().get_NamedItem(id).LoadUserNamePassword(DocumentRepositoryUdlType.UDLRead, "docrepo");
-            IDataSource grid = Midania.BusinessLogic.DocumentRepository.GetDocumentRepository(caseInfo, id, DocumentRepositoryUdlType.UDLRead);
-            Assert.True(grid.Query(new DocumentRepositoryQueryParameters { AnyText = "valve" }));
-            Assert.Equal(2, grid.Count());
-            Assert.Equal("PX-002", grid.GetFieldValue("ExhibitNo", new FieldValueFormatInfo(caseInfo)));
+            string grid = browser.Get(HttpUtility.HtmlDecode(Regex.Match(browser.Page, "Grid\\.aspx\\?[^'\"]*").Value));
+            Assert.Contains(">PX-002<", grid);
+            Assert.Contains(">PX-003<", grid);
+            Assert.DoesNotContain(">DX-001<", grid);
         }
 
         [Fact]
