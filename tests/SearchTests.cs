@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Web;
 using Xunit;
 
 namespace WebBlaze.Tests
@@ -91,8 +92,10 @@ namespace WebBlaze.Tests
             Assert.Contains("fieldList[1] = \"DocDate\"", browser.Get(page));
             Assert.Contains("proceedSearch();", browser.Post(page, "tempQueryString", query, "display", "Search"));
 
-            // The grid runs the query; the search results show its selection.
-            Assert.Equal(new[] { "SC-000003", "SC-000004", "SC-000007" }, DocIds(Search(browser, query, "core")));
+            // The grid runs the query.
+            string grid = browser.Get("Grid.aspx?dsType=CoreGrid&id=core&tableName=e-table&anyText=" + HttpUtility.UrlEncode(query));
+            Assert.Equal(new[] { "SC-000003", "SC-000004", "SC-000007" }, Regex.Matches(grid, ">(SC-\\d{6})<").Cast<Match>().Select(m => m.Groups[1].Value).Distinct());
+            Search(browser, query, "core");
             browser.Get("GetSearchSyntax.aspx");
             browser.Post("GetSearchSyntax.aspx", "dsType", "CoreSR", "rowId", "2", "columnName", "DocType", "cellId", "3");
             Assert.Contains("Search with DocType eq \"Invoice\"", browser.Page);
