@@ -190,8 +190,8 @@ namespace WebBlaze.Tests
             browser.Post("dateFormat.aspx?isGlobal=0", "dateFormatList", "YYYY/MM/DD", "dateFormatChanged", "true",
                 "srDateFormatChanged", "false", "timeFormatChanged", "false", "save", "Save");
             Assert.Contains("DefaultDateFormat=YYYY/MM/DD", File.ReadAllText(Path.Combine(m_Site.DataRoot, "Profiles", "alertformat", "Settings.ini")));
-            // the alert list's dates, formatted by the business logic as the grid's are (today's, in the welcome item)
-            Assert.Contains("<td>" + DateTime.Today.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "</td>", browser.Get("AlertsEvents.aspx"));
+            // SC-000001's DocDate, 1997-02-14, in the grid
+            Assert.Contains(">1997/02/14<", browser.Get("Grid.aspx?dsType=CoreGrid&id=core&tableName=e-table"));
 
             string minutes = Regex.Match(browser.Get("SetTimeout.aspx"), "id=\"CurrentTimeout\">(\\d+)<").Groups[1].Value;
             try
