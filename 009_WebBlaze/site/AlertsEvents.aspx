@@ -10,7 +10,7 @@
 <body>
 <form id="AlertsEventsForm" method="post" runat="server">
 <h1>Alerts and Events</h1>
-<p><a href="AddAlerts.aspx?Add=1" target="_blank">[add]</a> <a href="AlertOption.aspx" target="_blank">[options]</a></p>
+<p><a href="AddAlerts.aspx?Add=1" target="_blank" rel="opener">[add]</a> <a href="AlertOption.aspx" target="_blank" rel="opener">[options]</a></p>
 <!-- the alerts and events the user sees in this case: the page's XML through AlertsEvents.xslt -->
 <asp:Xml id="alertsEventsXML" runat="server" />
 

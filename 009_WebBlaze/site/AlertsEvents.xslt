@@ -45,7 +45,7 @@
       <td>
         <xsl:choose>
           <xsl:when test="@type">
-            <a href="AddAlerts.aspx?View={@id}&amp;Context={@type}" target="_blank"><xsl:value-of select="title" /></a>
+            <a href="AddAlerts.aspx?View={@id}&amp;Context={@type}" target="_blank" rel="opener"><xsl:value-of select="title" /></a>
           </xsl:when>
           <xsl:otherwise><xsl:value-of select="title" /></xsl:otherwise>
         </xsl:choose>

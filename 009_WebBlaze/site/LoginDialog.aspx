@@ -3,6 +3,7 @@
 <html>
 <head>
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8">
+<base target="_self">
 <title>AD Midania WebBlaze - Repository Login</title>
 <script language="javascript" src="js/common.js" type="text/javascript"></script>
 <script language="javascript" src="js/login.js" type="text/javascript"></script>

@@ -4,6 +4,8 @@
 <head>
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8">
 <title>AD Midania WebBlaze - Save Markups</title>
+<script language="javascript" src="js/common.js" type="text/javascript"></script>
+<script language="javascript" src="js/imageView.js" type="text/javascript"></script>
 </head>
 <body>
 <!--

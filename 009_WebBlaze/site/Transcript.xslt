@@ -47,7 +47,7 @@
   <xsl:template match="Line">
     <tr id="line{@absLine}">
       <td class="lineNumber">
-        <a href="Note.aspx?newNote=1&amp;documentType=transcript&amp;documentId={$documentId}&amp;pageNum={../@number}&amp;lineNum={@line}&amp;absLineNum={@absLine}" target="_blank"><xsl:value-of select="@line" /></a>
+        <a href="Note.aspx?newNote=1&amp;documentType=transcript&amp;documentId={$documentId}&amp;pageNum={../@number}&amp;lineNum={@line}&amp;absLineNum={@absLine}" target="_blank" rel="opener"><xsl:value-of select="@line" /></a>
       </td>
       <td class="text"><xsl:apply-templates select="Text" /></td>
       <td class="notes"><xsl:apply-templates select="Note" /></td>
@@ -64,7 +64,7 @@
 
   <xsl:template match="Note">
     <xsl:variable name="line" select="ancestor-or-self::Line[1]" />
-    <a class="note" id="note{@noteid}" href="Note.aspx?id={@noteid}&amp;documentType=transcript&amp;documentId={$documentId}&amp;pageNum={ancestor::Page/@number}&amp;lineNum={$line/@line}&amp;absLineNum={$line/@absLine}" target="_blank">Note</a>
+    <a class="note" id="note{@noteid}" href="Note.aspx?id={@noteid}&amp;documentType=transcript&amp;documentId={$documentId}&amp;pageNum={ancestor::Page/@number}&amp;lineNum={$line/@line}&amp;absLineNum={$line/@absLine}" target="_blank" rel="opener">Note</a>
     <xsl:text> </xsl:text>
   </xsl:template>
 </xsl:stylesheet>

@@ -13,6 +13,7 @@
 <p><asp:Label id="DescriptionLabel" runat="server" Text="What were you doing when this happened?" /><br>
   <asp:TextBox id="Description" runat="server" TextMode="MultiLine" Columns="60" Rows="4" /></p>
 <p><asp:Button id="SendBtn" runat="server" Text="Send" OnClick="SendBtn_Click" /></p>
+<p id="wayBack" style="display:none"><a href="CaseOpen.aspx" target="_top">Back to the cases</a></p>
 <!-- the error report, sent with the form: the page's XML through WebBlazeError.xslt -->
 <asp:Xml id="ErrorXml" runat="server" />
 <!-- "postBack" after sending, "hideButton" when there is nothing to send; CaseOpenLabel: whether to go back to the case -->
@@ -21,5 +22,12 @@
   <asp:Label id="CaseOpenLabel" runat="server" />
 </div>
 </form>
+<script language="javascript" type="text/javascript">
+// Nothing to send: no Send button; a user still signed in is offered the way back to the cases.
+if (document.getElementById('errorStatus').value == 'hideButton' && document.getElementById('SendBtn'))
+  document.getElementById('SendBtn').style.display = 'none';
+if (document.getElementById('CaseOpenLabel').innerHTML == 'True')
+  document.getElementById('wayBack').style.display = '';
+</script>
 </body>
 </html>

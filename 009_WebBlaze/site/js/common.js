@@ -85,3 +85,207 @@ if (!window.showModalDialog && window.opener)
     {
     }
 }
+
+// The viewers' case-organizer menu (TranscriptViewer, Ocr) and the administrators' check-all boxes (NetStatus,
+// LoginStatus).
+
+// The selection a right-click on a viewer kept: its text and the rows (line<absLine> / L<absLine>) it begins in.
+var selectedRow = null;
+
+// The row of a viewer's lines that node lies in.
+function lineRowOf(node)
+{
+    while (node && !(node.tagName == 'TR' && /^(line|L)\d+$/.test(node.id))) node = node.parentNode;
+    return node;
+}
+
+// A right-click on a selection of a viewer: keep the text in selectedtext and show caseOrgContextMenu at the mouse.
+function showCaseOrgMenu(e)
+{
+    e = e || window.event;
+    var text, start;
+    if (window.getSelection)
+    {
+        var selection = window.getSelection();
+        text = selection.toString();
+        start = selection.rangeCount ? selection.getRangeAt(0).startContainer : null;
+    }
+    else
+    {
+        var range = document.selection.createRange();
+        text = range.text;
+        range.collapse(true);
+        start = range.parentElement();
+    }
+    var menu = document.getElementById('caseOrgContextMenu');
+    if (!text || !menu || !menu.getElementsByTagName('td').length) return true;
+    document.getElementById('selectedtext').value = text;
+    selectedRow = lineRowOf(start);
+    menu.style.position = 'absolute';
+    menu.style.left = (e.clientX + document.body.scrollLeft + document.documentElement.scrollLeft) + 'px';
+    menu.style.top = (e.clientY + document.body.scrollTop + document.documentElement.scrollTop) + 'px';
+    menu.style.display = 'block';
+    document.onclick = function () { menu.style.display = 'none'; document.onclick = null; };
+    return false;
+}
+
+// onmouseover / onmouseout of a menu item: its highlight on and off. (No element CaseOrganizerMenu exists.)
+function switchMenu(name)
+{
+    var cell = window.event.srcElement || window.event.target;
+    var over = cell.style.backgroundColor == '';
+    cell.style.backgroundColor = over ? '#316AC5' : '';
+    cell.style.color = over ? '#FFFFFF' : '';
+}
+
+// The page and line of the selection's first line: [page, line, absolute line].
+function selectedLine()
+{
+    if (!selectedRow) return ['', '', ''];
+    var absLine = selectedRow.id.replace(/^\D+/, '');
+    var link = selectedRow.getElementsByTagName('a')[0];
+    if (selectedRow.id.charAt(0) == 'l' && link)
+        return [link.href.match(/pageNum=([^&]*)/)[1], link.href.match(/lineNum=([^&]*)/)[1], absLine];
+    var page = selectedRow;
+    while (page && !/^P\d+$/.test(page.id)) page = page.parentNode;
+    var line = (selectedRow.cells[0].innerText || selectedRow.cells[0].textContent).replace(/\D/g, '');
+    return [page ? page.id.substring(1) : '', line, absLine];
+}
+
+// "Copy Excerpt into New Note": a new note on the selection's first line of the transcript ('Tran') or OCR text.
+function copyToNewNote(src)
+{
+    var transcript = src == 'Tran';
+    var at = selectedLine();
+    window.open('Note.aspx?newNote=1&documentType=' + (transcript ? 'transcript' : 'ocr') + '&documentId=' +
+        encodeURIComponent(document.getElementById(transcript ? 'TranscriptSearchID' : 'OcrSearchID').value) +
+        '&pageNum=' + at[0] + '&lineNum=' + at[1] + '&absLineNum=' + at[2], '_blank',
+        'width=600,height=500,resizable=yes,scrollbars=yes');
+}
+
+// "Copy To Case Organizer": the selection goes to the tab as an excerpt of its document at the selection's first
+// line. The page answers only when the tab is locked.
+function copyToCaseOrg(tab, src, a, b, c, d)
+{
+    var at = selectedLine();
+    var link = document.getElementById('CaseOrgLinkName').value + '(' + at[0] + ':' + at[1] + ')';
+    postToFrame('CaseOrganizerItem.aspx', { CaseOrgName: tab, ExcerptSourceType: src, HeaderText: link,
+        ExcerptText: document.getElementById('selectedtext').value, LinkText: link });
+}
+
+// The check-all image of NetStatus / LoginStatus: every box of its table checked (check "0") or cleared, and the
+// collections rebuilt as collectSession / collectUsers build them.
+function checkAll(check, page)
+{
+    var img = document.getElementById('checkAllImg');
+    var boxes = img.parentNode.parentNode.parentNode.getElementsByTagName('input');
+    for (var i = 0; i < boxes.length; i++)
+        if (boxes[i].type == 'checkbox') boxes[i].checked = check == '0';
+    img.check = check == '0' ? '1' : '0';
+    img.setAttribute('check', img.check);
+    if (page == 'netStatus') collectSession('', '', page);
+    else collectUsers('', 'loginStatus');
+}
+
+// Find next in a viewer: post its search page (TranscriptSearch / OcrSearch) with fields and the end of the last hit,
+// then scroll to the hit's first line (rowPrefix + absolute line). Starts over after the last hit.
+var lastHit = { line: '0', pos: '0', found: '0' };
+function findNextHit(url, fields, rowPrefix)
+{
+    fields.EndAbsLineNum = lastHit.line;
+    fields.EndCharPos = lastHit.pos;
+    fields.Success = lastHit.found;
+    postToFrame(url, fields, function (answer)
+    {
+        var value = function (id) { return answer.document.getElementById(id).value; };
+        var success = value('Success');
+        lastHit = { line: '0', pos: '0', found: '0' };
+        if (success == '1')
+        {
+            lastHit = { line: value('EndAbsLineNum'), pos: value('EndCharPos'), found: '1' };
+            var row = document.getElementById(rowPrefix + value('StartAbsLineNum'));
+            if (row) row.scrollIntoView(true);
+        }
+        else if (success == 'NoHit') alert('"' + fields.SearchPhrase + '" was not found.');
+        else if (success == '0') alert('There are no more hits of "' + fields.SearchPhrase + '".');
+        else alert(success);
+    });
+}
+
+// A viewer in the workspace puts its find-next button into its toolbar span (span id) when the span is empty.
+function addToolbarButton(span, label, call)
+{
+    try
+    {
+        span = window.top.NavigationBar.document.getElementById(span);
+    }
+    catch (e)
+    {
+        span = null;
+    }
+    if (span && span.innerHTML.replace(/\s/g, '') == '')
+        span.innerHTML = '<input type="button" value="' + label + '" onclick="window.top.Main.' + call + ';">';
+}
+
+// Runs f when the page has loaded, beside the page's other on-load work.
+function addOnLoad(f)
+{
+    if (window.attachEvent) window.attachEvent('onload', f);
+    else window.addEventListener('load', f, false);
+}
+
+// On load of a viewer: scroll to the note, line or page asked for (the ids are the viewer's), and keep the
+// right-click for the case-organizer menu.
+function zoomViewer(notePrefix, linePrefix, pagePrefix)
+{
+    var menu = document.getElementById('caseOrgContextMenu');
+    if (menu) menu.style.display = 'none';
+    document.oncontextmenu = showCaseOrgMenu;
+    var zoom = [[notePrefix, 'zoomNote'], [linePrefix, 'zoomLine'], [pagePrefix, 'zoomPage']];
+    for (var i = 0; i < zoom.length; i++)
+    {
+        var value = document.getElementById(zoom[i][1]).value;
+        var target = value ? document.getElementById(zoom[i][0] + value) : null;
+        if (target)
+        {
+            target.scrollIntoView(true);
+            return;
+        }
+    }
+}
+
+// A floating viewer (DocumentViewer, ImageView): its size and place boxes, empty until saved, show where the window
+// is, so that "Save position" keeps it (prefix: documentViewer / imageViewer).
+function fillViewerPlace(prefix)
+{
+    var place = { Width: document.body.clientWidth, Height: document.body.clientHeight,
+        X: window.screenLeft !== undefined ? window.screenLeft : window.screenX,
+        Y: window.screenTop !== undefined ? window.screenTop : window.screenY };
+    for (var name in place)
+    {
+        var box = document.getElementById(prefix + name);
+        if (box && box.value == '') box.value = place[name];
+    }
+}
+
+// The boxes of a table that name their row (NetStatus, SendMessage, LoginStatus), checked, as the þ-terminated
+// list of their ids (attribute null) or of an attribute.
+function checkedBoxes(tableId, attribute)
+{
+    var boxes = document.getElementById(tableId).getElementsByTagName('input');
+    var list = '';
+    for (var i = 0; i < boxes.length; i++)
+        if (boxes[i].type == 'checkbox' && boxes[i].checked)
+            list += (attribute ? boxes[i].getAttribute(attribute) : boxes[i].id) + '\u00fe';
+    return list;
+}
+
+// What the tables' handlers name as the element's own (user, check) is an attribute: browsers other than IE make
+// it a property here, as IE does.
+function attributesAsProperties(attribute)
+{
+    var all = document.getElementsByTagName('*');
+    for (var i = 0; i < all.length; i++)
+        if (all[i].getAttribute(attribute) != null && all[i][attribute] === undefined)
+            all[i][attribute] = all[i].getAttribute(attribute);
+}

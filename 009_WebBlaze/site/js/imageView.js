@@ -1,0 +1,49 @@
+// The image viewer (ImageView.aspx). When the viewer cannot start (CancelProcessing 1) it says why (ErrorMsg);
+// otherwise a domain user's open viewers are counted (SaveUserCount.aspx, from the toolbar's fields). How a page image
+// is shown is not settled, so nothing shows one. SaveMarkupsForm and SaveSettingsForm answer a failure with
+// CloseImageWindow.
+
+// The toolbar frame of the workspace that opened this viewer.
+function viewerToolbar()
+{
+    try
+    {
+        return (window.opener ? window.opener.top : window.top).NavigationBar.document;
+    }
+    catch (e)
+    {
+        return null;
+    }
+}
+
+function countViewer(action)
+{
+    var toolbar = viewerToolbar();
+    if (!toolbar || !toolbar.getElementById('UserType')) return;
+    var value = function (id) { return encodeURIComponent(toolbar.getElementById(id).value); };
+    new Image().src = 'SaveUserCount.aspx?appDirPath=' + value('AppDirPath') + '&caseTitle=' + value('CaseTitle') +
+        '&userName=' + value('UserName') + '&userType=' + value('UserType') + '&action=' + action;
+}
+
+function CloseImageWindow(msg)
+{
+    alert(msg);
+    (window.parent != window ? window.parent : window).close();
+}
+
+addOnLoad(function ()
+{
+    if (!document.getElementById('CancelProcessing')) return;
+    if (document.getElementById('CancelProcessing').value == '1')
+    {
+        var message = document.createElement('p');
+        message.id = 'imageViewError';
+        message.style.color = '#CC0000';
+        message.appendChild(document.createTextNode(document.getElementById('ErrorMsg').value));
+        document.body.insertBefore(message, document.body.firstChild);
+        return;
+    }
+    fillViewerPlace('imageViewer');
+    countViewer('increment');
+    window.onunload = function () { countViewer('decrement'); };
+});
