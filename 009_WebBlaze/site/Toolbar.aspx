@@ -20,37 +20,36 @@
   <a href="Logout.aspx" target="_top">Logout</a>
 </span>
 
-<span id="QuerySpan" style="display:none">
-  <span id="searchboxSpan">
-    <asp:TextBox id="srchPhrase" runat="server" />
-    <button id="search" runat="server" type="button">Search</button>
-  </span>
+<span id="QuerySpan" style="display:none"></span>
+<span id="searchboxSpan" style="display:none">
+  <asp:TextBox id="srchPhrase" runat="server" onkeypress="return searchOnEnter(event);" />
+  <button id="search" runat="server" type="button" onclick="toolbarSearch();">Search</button>
 </span>
 
 <span id="transcriptSpan" style="display:none"></span>
 
 <span id="GridSpan" style="display:none">
-  <button id="moveFirstImg" type="button">|&lt;</button>
-  <button id="movePrevImg" type="button">&lt;</button>
-  <button id="moveNextImg" type="button">&gt;</button>
-  <button id="moveLastImg" type="button">&gt;|</button>
+  <button id="moveFirstImg" type="button" onclick="moveGrid('first');">|&lt;</button>
+  <button id="movePrevImg" type="button" onclick="moveGrid('prev');">&lt;</button>
+  <button id="moveNextImg" type="button" onclick="moveGrid('next');">&gt;</button>
+  <button id="moveLastImg" type="button" onclick="moveGrid('last');">&gt;|</button>
 </span>
 
 <span id="FormSpan" style="display:none">
-  <button id="moveFirstRecImg" type="button">|&lt;</button>
-  <button id="movePrevRecImg" type="button">&lt;</button>
-  <button id="moveNextRecImg" type="button">&gt;</button>
-  <button id="moveLastRecImg" type="button">&gt;|</button>
-  <button id="formAdd" type="button">Add</button>
+  <button id="moveFirstRecImg" type="button" onclick="moveForm('first');">|&lt;</button>
+  <button id="movePrevRecImg" type="button" onclick="moveForm('prev');">&lt;</button>
+  <button id="moveNextRecImg" type="button" onclick="moveForm('next');">&gt;</button>
+  <button id="moveLastRecImg" type="button" onclick="moveForm('last');">&gt;|</button>
+  <button id="formAdd" type="button" onclick="addFormRecord();">Add</button>
 </span>
 
 <span id="ocrSpan" style="display:none">
-  <button id="GotoOcrPage" type="button">Go to page</button>
+  <button id="GotoOcrPage" type="button" onclick="askOcrPage();">Go to page</button>
 </span>
 <span id="OcrSearchSpan" style="display:none"></span>
 
 <span id="edocSpan" style="display:none"></span>
-<span id="RetrieveAllSpan" style="display:none"></span>
+<span id="RetrieveAllSpan" style="display:none"><button id="retrieveAllBtn" type="button" onclick="retrieveAll();">Retrieve All</button></span>
 
 <!-- state of the workspace, filled by the page and read and written by the client script -->
 <div style="display:none">

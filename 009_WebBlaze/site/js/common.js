@@ -85,3 +85,144 @@ if (!window.showModalDialog && window.opener)
     {
     }
 }
+
+// Pages whose head defines ShowToolbarDiv (PageBase.EmitShowToolbarDiv) show their part of the toolbar once both
+// they and the toolbar frame have loaded.
+function showToolbarWhenLoaded()
+{
+    if (document.readyState != 'complete')
+    {
+        setTimeout(showToolbarWhenLoaded, 100);
+        return;
+    }
+    if (!window.ShowToolbarDiv || !window.top.NavigationBar) return;
+    var bar = window.top.NavigationBar.document;
+    if (bar.readyState != 'complete' || !bar.getElementById('RetrieveAllSpan'))
+    {
+        setTimeout(showToolbarWhenLoaded, 100);
+        return;
+    }
+    ShowToolbarDiv();
+}
+setTimeout(showToolbarWhenLoaded, 100);
+
+// The session is valid but no case is open: the case list.
+function startWebBlaze()
+{
+    window.top.location = 'CaseOpen.aspx';
+}
+
+// The user is signed out: the login page (through index.aspx).
+function RedirectToIndexPage()
+{
+    window.top.location = 'index.aspx';
+}
+
+function SessionTimeoutMsg()
+{
+    alert('Your AD Midania WebBlaze session has ended. Please log in again.');
+}
+
+function RedirectToLogoutPage()
+{
+    window.top.location = 'Logout.aspx';
+}
+
+function goHome()
+{
+    location = 'Home.aspx';
+}
+
+// The OK button of the password page carries the case's rules in its attributes.
+function validateComplex()
+{
+    var newPassword = document.getElementById('newPassword').value;
+    var minLength = parseInt(document.getElementById('ok').getAttribute('minLength'), 10);
+    if (newPassword != document.getElementById('passwordAgain').value)
+    {
+        alert('The new password and its re-typed copy differ.');
+        return false;
+    }
+    if (newPassword.length < minLength)
+    {
+        alert('The new password must have at least ' + minLength + ' characters.');
+        return false;
+    }
+    return true;
+}
+
+function versionAbout()
+{
+    window.open('VersionAbout.aspx', '', 'width=500,height=400,resizable=yes,scrollbars=yes');
+}
+
+// Keeps the box digits only.
+function isValidValue(id)
+{
+    var box = document.getElementById(id);
+    if (/\D/.test(box.value)) box.value = box.value.replace(/\D/g, '');
+}
+
+// True (and the box set back to max) when the box holds more than max.
+function isGreaterThanMax(id, max)
+{
+    isValidValue(id);
+    var box = document.getElementById(id);
+    if (box.value != '' && parseInt(box.value, 10) > max)
+    {
+        alert('The value may not be greater than ' + max + '.');
+        box.value = max;
+        return true;
+    }
+    return false;
+}
+
+// False unless the box holds a positive whole number.
+function validateValue(id)
+{
+    var box = document.getElementById(id);
+    if (!/^\d+$/.test(box.value) || parseInt(box.value, 10) < 1)
+    {
+        alert('Please enter a whole number greater than 0.');
+        box.focus();
+        return false;
+    }
+    return true;
+}
+
+// The answer of a query check: 'True' valid, none or 'False' not valid, else the server's message.
+function warningMessage(msg)
+{
+    if (msg == 'True') alert('The query is valid.');
+    else if (msg == null || msg == 'False') alert('The query is not valid.');
+    else alert(msg);
+}
+
+// Shows the menu divId (filled by the caller) at the mouse until the next click; no browser menu.
+function menuClick(e, divId)
+{
+    var menu = document.getElementById(divId);
+    if (!menu) return false;
+    menu.style.position = 'absolute';
+    menu.style.left = (e.clientX + (document.documentElement.scrollLeft || document.body.scrollLeft)) + 'px';
+    menu.style.top = (e.clientY + (document.documentElement.scrollTop || document.body.scrollTop)) + 'px';
+    menu.style.display = 'block';
+    setTimeout(function ()
+    {
+        document.onclick = function ()
+        {
+            menu.style.display = 'none';
+            document.onclick = null;
+        };
+    }, 0);
+    return false;
+}
+
+// The image viewer on one document: how 'window' (a window) or 'modal' (a dialog).
+function showThisRow(db, docId, dsType, how)
+{
+    var url = 'ImageView.aspx?DatabaseID=' + encodeURIComponent(db) + '&documentId=' + encodeURIComponent(docId) +
+        '&dsType=' + dsType + '&docked=0';
+    if (how == 'modal') openDialog(url, null, 800, 600);
+    else window.open(url, '', 'width=800,height=600,resizable=yes,scrollbars=yes');
+}
