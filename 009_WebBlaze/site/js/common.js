@@ -429,5 +429,4 @@ function attributesAsProperties(attribute)
     for (var i = 0; i < all.length; i++)
         if (all[i].getAttribute(attribute) != null && all[i][attribute] === undefined)
             all[i][attribute] = all[i].getAttribute(attribute);
-
 }
