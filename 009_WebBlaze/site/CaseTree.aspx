@@ -34,5 +34,6 @@
   <asp:TextBox id="hotFacts" runat="server" />
 </div>
 </form>
+<script language="javascript" type="text/javascript">showTranscriptCommands();</script>
 </body>
 </html>

@@ -65,7 +65,7 @@
   <xsl:template match="Database">
     <li id="{@id}">
       <xsl:call-template name="searchBox" />
-      <a href="Grid.aspx?id={@id}&amp;tableName={@tableName}&amp;dsType=CoreGrid&amp;isCoreClicked=1" target="Main"><xsl:value-of select="." /></a>
+      <a href="Grid.aspx?docRepositId={@id}&amp;tableName={@tableName}&amp;dsType=CoreGrid&amp;isCoreClicked=1" target="Main"><xsl:value-of select="." /></a>
       <xsl:text> (</xsl:text><xsl:value-of select="@formName" /><xsl:text>)</xsl:text>
     </li>
   </xsl:template>
@@ -74,6 +74,10 @@
     <li class="folder">
       <xsl:call-template name="searchBox"><xsl:with-param name="id" select="'Transcripts'" /></xsl:call-template>
       <xsl:text>Transcripts (</xsl:text><xsl:value-of select="count(Transcript)" /><xsl:text>)</xsl:text>
+      <xsl:text> </xsl:text>
+      <a name="loadTranscript" href="#" style="display:none" onclick="loadTranscript(); return false;">Load</a>
+      <xsl:text> </xsl:text>
+      <a href="#" onclick="sortTranscripts(); return false;">Sort</a>
       <xsl:if test="Transcript">
         <ul>
           <xsl:choose>
@@ -95,6 +99,10 @@
     <li class="transcript" id="{@id}">
       <xsl:call-template name="searchBox" />
       <a href="TranscriptViewer.aspx?TranID={@id}" target="Main"><xsl:value-of select="." /></a>
+      <xsl:text> </xsl:text>
+      <a name="renameTranscript" href="#" style="display:none" onclick="renameTranscript(this.parentNode); return false;">Rename</a>
+      <xsl:text> </xsl:text>
+      <a name="deleteTranscript" href="#" style="display:none" onclick="deleteTranscript(this.parentNode); return false;">Delete</a>
     </li>
   </xsl:template>
 
@@ -120,10 +128,43 @@
     </li>
   </xsl:template>
 
-  <xsl:template match="EDocs | Email | EmailAtt | DocumentRepository | TranscriptRepository | CaseOrganizerItem | ReviewSet">
+  <xsl:template match="EDocs | Email | EmailAtt">
     <li id="{@id}">
       <xsl:call-template name="searchBox" />
       <xsl:value-of select="." />
+    </li>
+  </xsl:template>
+
+  <xsl:template match="DocumentRepository">
+    <li id="{@id}">
+      <xsl:call-template name="searchBox" />
+      <a href="DocumentRepository.aspx?docRepositId={@id}" target="Main"><xsl:value-of select="." /></a>
+    </li>
+  </xsl:template>
+
+  <xsl:template match="TranscriptRepository">
+    <li id="{@id}">
+      <xsl:call-template name="searchBox" />
+      <a href="TranscriptRepository.aspx?transcriptRepositoryId={@id}" target="Main"><xsl:value-of select="." /></a>
+    </li>
+  </xsl:template>
+
+  <xsl:template match="CaseOrganizerItem">
+    <li id="{@id}">
+      <xsl:call-template name="searchBox" />
+      <a href="CaseOrganizer.aspx" target="Main"><xsl:value-of select="." /></a>
+    </li>
+  </xsl:template>
+
+  <!-- a review set: its records in the grid; an administrator of review sets may edit it -->
+  <xsl:template match="ReviewSet">
+    <li id="{@id}">
+      <xsl:call-template name="searchBox" />
+      <a href="Grid.aspx?docRepositId={@id}&amp;dsType=CoreGrid" target="Main"><xsl:value-of select="." /></a>
+      <xsl:if test="../@canAdminReviewSet = '1'">
+        <xsl:text> </xsl:text>
+        <a href="#" onclick="openReviewSet('id={@id}&amp;action=0&amp;src={@id}'); return false;">Edit</a>
+      </xsl:if>
     </li>
   </xsl:template>
 
@@ -132,8 +173,14 @@
       <xsl:choose>
         <xsl:when test="self::DocumentRepositories">Document Collections</xsl:when>
         <xsl:when test="self::TranscriptRepositories">Transcript Repositories</xsl:when>
-        <xsl:when test="self::CaseOrganizer">Case Organizer</xsl:when>
-        <xsl:when test="self::ReviewSets">Review Sets</xsl:when>
+        <xsl:when test="self::CaseOrganizer"><a href="CaseOrganizer.aspx" target="Main">Case Organizer</a></xsl:when>
+        <xsl:when test="self::ReviewSets">
+          <xsl:text>Review Sets</xsl:text>
+          <xsl:if test="@canAdminReviewSet = '1'">
+            <xsl:text> </xsl:text>
+            <a href="#" onclick="openReviewSet('action=1'); return false;">New</a>
+          </xsl:if>
+        </xsl:when>
         <xsl:otherwise><xsl:value-of select="name()" /></xsl:otherwise>
       </xsl:choose>
       <xsl:if test="*">
@@ -168,7 +215,7 @@
   </xsl:template>
 
   <xsl:template match="Tagging">
-    <li class="folder">Tags
+    <li class="folder"><a href="TagView.aspx">Tags</a>
       <xsl:apply-imports />
     </li>
   </xsl:template>

@@ -9,6 +9,7 @@
 </head>
 <body>
 <form id="TagViewForm" method="post" runat="server">
+<p><a href="CaseTree.aspx">Case Tree</a></p>
 <!-- the issues, categories and folders of the case: the page's XML through TagView.xslt -->
 <asp:Xml id="TagViewTreeXML" runat="server" />
 
@@ -24,5 +25,6 @@
   <asp:TextBox id="FormTextArea" runat="server" />
 </div>
 </form>
+<script language="javascript" type="text/javascript">wireTagBoxes();</script>
 </body>
 </html>

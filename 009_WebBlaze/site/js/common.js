@@ -14,7 +14,7 @@ function postToFrame(url, fields, onAnswer)
         document.body.appendChild(frame);
     }
     var posted = false;
-    frame.onload = function ()
+    var load = function ()
     {
         var doc = frame.contentWindow.document;
         if (posted)
@@ -46,7 +46,12 @@ function postToFrame(url, fields, onAnswer)
         }
         form.submit();
     };
-    frame.src = url;
+    // After the load event under way: an answer loaded in this frame may post again from its onload.
+    setTimeout(function ()
+    {
+        frame.onload = load;
+        frame.src = url;
+    }, 0);
 }
 
 // Opens url as a modal dialog with args as its dialogArguments; onClose(returnValue) runs when it has closed.
