@@ -16,6 +16,8 @@
 <asp:Panel id="formViewDiv" runat="server">
 <asp:Xml id="formXML" runat="server" />
 </asp:Panel>
+<!-- Save (PageUp / PageDown save and move): the changed fields, checked by FormEditValidation first -->
+<p><input type="button" id="saveForm" value="Save" onclick="saveForm('');"></p>
 
 <!--
   state of the form, filled by the page and read and written by the client script, which posts the changed

@@ -40,6 +40,7 @@
         <xsl:choose>
           <xsl:when test="@dataType = 'SEFT_MultiEntry' or @dataType = 'SEFT_VariableLengthText'">
             <textarea id="{$id}" name="{$id}" rows="3" cols="60">
+              <xsl:if test="@dataType = 'SEFT_MultiEntry'"><xsl:attribute name="multiEntry">1</xsl:attribute></xsl:if>
               <xsl:if test="@FFPE_ReadOnly = '1' or @IsSystem = '1'"><xsl:attribute name="readonly">readonly</xsl:attribute></xsl:if>
               <xsl:choose>
                 <xsl:when test="$value/Item">

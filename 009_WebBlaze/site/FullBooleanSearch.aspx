@@ -20,6 +20,8 @@
 <p><asp:Button id="display" runat="server" Text="Search" OnClick="display_Click" />
   <asp:Button id="load" runat="server" Text="Load" OnClick="load_Click" />
   <asp:Button id="save" runat="server" Text="Save" OnClick="save_Click" /></p>
+<p id="dateRangeRow"><label for="dateRangeField">Date range on:</label> <select id="dateRangeField"></select>
+  <input type="button" value="Date range..." onclick="openDateRange();"></p>
 <p><label for="tempQuickQueryParse">Conditions:</label> <asp:TextBox id="tempQuickQueryParse" runat="server" TextMode="MultiLine" Columns="80" Rows="4" /></p>
 <div style="display:none">
   <asp:TextBox id="dsType" runat="server" />

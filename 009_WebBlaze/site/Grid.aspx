@@ -12,6 +12,14 @@
 <form id="GridForm" method="post" runat="server">
 <!-- the column view: the title, then one row per record of the page (the first cell: the row's position) -->
 <div><asp:TextBox id="GridTitle" runat="server" ReadOnly="true" Columns="80" /></div>
+<!-- what the grid opens: edit mode (kept in the session), the core form and table, the marked rows' summaries and print preview, a Boolean query -->
+<div id="gridCommands">
+  <a href="javascript:toggleEditMode();" id="editModeLink">Edit / View</a> |
+  <a href="javascript:gridOpen('TableSelector.aspx', 'TableSelector', 400, 300);">Forms and Tables</a> |
+  <a href="javascript:gridOpen('MarkedSummary.aspx?dsType=' + gridValue('dsType') + '&amp;whatToDo=familySummary', 'MarkedSummary', 450, 420);">Marked Summaries</a> |
+  <a href="javascript:gridOpen('PrintPreview.aspx?dsType=' + gridValue('dsType'), 'PrintPreview', 800, 600);">Print Preview</a> |
+  <a href="javascript:gridOpen('FullBooleanSearch.aspx?dsType=' + gridValue('dsType') + '&amp;id=' + encodeURIComponent(gridValue('DBCollectionId')) + '&amp;tableName=' + encodeURIComponent(gridValue('TableName')), 'FullBoolean', 700, 450);">Full Boolean</a>
+</div>
 <asp:DataGrid id="coreDataGrid" runat="server" AutoGenerateColumns="true" CellPadding="2" BorderWidth="1" />
 
 <!-- state of the grid, filled by the page and read and written by the client script -->
@@ -97,5 +105,8 @@
   <input type="hidden" id="openCaseDialog" runat="server" />
 </div>
 </form>
+<!-- the menus of rows, columns and cells (filled by the client script), and the frame that keeps the grid's mode -->
+<div id="contextMenu" style="display:none;position:absolute;background-color:#ffffff;border:1px solid #808080;padding:2px;z-index:10;"></div>
+<iframe id="gridModeFrame" name="gridModeFrame" style="display:none"></iframe>
 </body>
 </html>

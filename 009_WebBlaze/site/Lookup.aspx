@@ -12,6 +12,11 @@
 <h3><% EmitTitle(); %></h3>
 <!-- the entries of the lookup table: the page's XML through Lookup.xslt -->
 <asp:Xml id="lookupXML" runat="server" />
+<!-- a click selects an entry, a double click picks it -->
+<p><input type="button" id="pickButton" value="Pick" onclick="pickEntry();">
+  <input type="button" value="New" onclick="newEntry();">
+  <input type="button" value="Edit" onclick="editEntry();">
+  <input type="button" value="Delete" onclick="deleteEntry();"></p>
 
 <!--
   state of the lookup, read and written by the client script: a post with editSuccess "-1" deletes the

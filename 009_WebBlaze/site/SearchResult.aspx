@@ -15,7 +15,10 @@
   hits in context.
 -->
 <form id="SearchResultForm" method="post" runat="server">
-<p><asp:Button id="cancel" runat="server" Text="Cancel search" OnClick="Cancel_Click" /></p>
+<p><asp:Button id="cancel" runat="server" Text="Cancel search" OnClick="Cancel_Click" />
+  <a href="javascript:openSearchTool('SearchHistory.aspx');">Search History</a> |
+  <a href="javascript:openSearchTool('SearchSettings.aspx');">Search Settings</a> |
+  <a href="javascript:openSearchTool('FuzzyVocabulary.aspx?Ocr=true&amp;Tran=true&amp;Query=' + searchQuery());">Fuzzy Vocabulary</a></p>
 <table width="100%" cellspacing="0" cellpadding="0" border="0">
 <tr valign="top">
   <td width="30%"><iframe name="SearchResultOutline" src="SearchResultOutline.aspx" width="100%" height="600" frameborder="0"></iframe></td>

@@ -85,3 +85,60 @@ if (!window.showModalDialog && window.opener)
     {
     }
 }
+
+// A number box (onkeyup): digits only, at most max; says so and puts max back when more. False when it corrected the box.
+function isGreaterThanMax(id, max)
+{
+    var box = document.getElementById(id);
+    var digits = box.value.replace(/\D/g, '');
+    if (digits != box.value)
+    {
+        box.value = digits;
+        return false;
+    }
+    if (digits.length && parseInt(digits, 10) > max)
+    {
+        alert('The largest value allowed is ' + max + '.');
+        box.value = max;
+        return false;
+    }
+    return true;
+}
+
+// Before a number box is saved: a positive whole number.
+function validateValue(id)
+{
+    var box = document.getElementById(id);
+    if (!/^\d+$/.test(box.value) || parseInt(box.value, 10) < 1)
+    {
+        alert('Enter a positive whole number.');
+        box.focus();
+        return false;
+    }
+    return true;
+}
+
+// The answer of a query check: 'True' valid, none or 'False' not valid, else the error itself.
+function warningMessage(message)
+{
+    if (message == 'True') alert('The query is valid.');
+    else if (message == null || message == 'False') alert('The query is not valid.');
+    else alert(message);
+}
+
+// Shows the menu div divId at the mouse (when it has items) and hides it on the next click elsewhere; no browser menu.
+function menuClick(event, divId)
+{
+    event = event || window.event;
+    var menu = document.getElementById(divId), body = document.documentElement.scrollTop ? document.documentElement : document.body;
+    menu.style.left = (event.clientX + body.scrollLeft) + 'px';
+    menu.style.top = (event.clientY + body.scrollTop) + 'px';
+    menu.style.display = menu.innerHTML ? 'block' : 'none';
+    event.cancelBubble = true;
+    if (event.stopPropagation) event.stopPropagation();
+    document.onclick = function ()
+    {
+        menu.style.display = 'none';
+    };
+    return false;
+}
