@@ -203,23 +203,20 @@ function warningMessage(msg)
     else alert(msg);
 }
 
-// Shows the menu divId (filled by the caller) at the mouse until the next click; no browser menu.
-function menuClick(e, divId)
+// Shows the menu div divId at the mouse (when it has items) and hides it on the next click elsewhere; no browser menu.
+function menuClick(event, divId)
 {
-    var menu = document.getElementById(divId);
-    if (!menu) return false;
-    menu.style.position = 'absolute';
-    menu.style.left = (e.clientX + (document.documentElement.scrollLeft || document.body.scrollLeft)) + 'px';
-    menu.style.top = (e.clientY + (document.documentElement.scrollTop || document.body.scrollTop)) + 'px';
-    menu.style.display = 'block';
-    setTimeout(function ()
+    event = event || window.event;
+    var menu = document.getElementById(divId), body = document.documentElement.scrollTop ? document.documentElement : document.body;
+    menu.style.left = (event.clientX + body.scrollLeft) + 'px';
+    menu.style.top = (event.clientY + body.scrollTop) + 'px';
+    menu.style.display = menu.innerHTML ? 'block' : 'none';
+    event.cancelBubble = true;
+    if (event.stopPropagation) event.stopPropagation();
+    document.onclick = function ()
     {
-        document.onclick = function ()
-        {
-            menu.style.display = 'none';
-            document.onclick = null;
-        };
-    }, 0);
+        menu.style.display = 'none';
+    };
     return false;
 }
 
