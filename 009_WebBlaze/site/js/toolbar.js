@@ -41,11 +41,13 @@ function collapseCase(id)
     row.style.display = row.style.display == 'none' ? '' : 'none';
 }
 
+// The icon's attribute type (plus or minus) says which it shows.
 function changeImg(unused, type, id)
 {
     var image = document.getElementById(id);
-    image.src = type == 'plus' ? 'images/treeMinus1.gif' : 'images/treePlus1.gif';
-    image.type = type == 'plus' ? 'minus' : 'plus';
+    var plus = image.getAttribute('type') == 'plus';
+    image.src = plus ? 'images/treeMinus1.gif' : 'images/treePlus1.gif';
+    image.setAttribute('type', plus ? 'minus' : 'plus');
 }
 
 // The toolbar's controls act on the page in the frame Main, reading its hidden fields.
