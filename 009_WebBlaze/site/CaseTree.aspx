@@ -34,6 +34,6 @@
   <asp:TextBox id="hotFacts" runat="server" />
 </div>
 </form>
-<script language="javascript" type="text/javascript">showTranscriptCommands();</script>
+<script language="javascript" type="text/javascript">showTranscriptCommands(); keepCaseTreeSize();</script>
 </body>
 </html>

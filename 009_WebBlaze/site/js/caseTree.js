@@ -24,6 +24,26 @@ function showTranscriptCommands()
     }
 }
 
+// The workspace gives the tree the width the user left it at (caseTreeWidth); a new size (the frame's border
+// dragged) is kept in the user's case settings through SaveCaseTreeDetails.
+function keepCaseTreeSize()
+{
+    var frame = window.frameElement;
+    if (!frame) return;
+    if (treeField('caseTreeWidth') != '') frame.parentNode.cols = treeField('caseTreeWidth') + ',*';
+    window.onresize = function ()
+    {
+        clearTimeout(window.resizeTimer);
+        window.resizeTimer = setTimeout(function ()
+        {
+            if (frame.offsetWidth == treeField('caseTreeWidth')) return;
+            document.getElementById('caseTreeWidth').value = frame.offsetWidth;
+            postToFrame('SaveCaseTreeDetails.aspx', { caseTreeWidth: frame.offsetWidth, caseTreeHeight: frame.offsetHeight,
+                caseTreeView: treeField('caseTreeView') });
+        }, 500);
+    };
+}
+
 // The transcript name of a command's tree entry.
 function transcriptName(entry)
 {
