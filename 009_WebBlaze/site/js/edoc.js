@@ -1,9 +1,12 @@
 // The e-doc view (Edoc.aspx): the near-native HTML of the native file, the e-doc buttons of the toolbar (previous
 // and next e-doc, the family, the native view), and the converted HTML removed again when the view closes.
 
+// A field of the view, or where the page leaves it empty, the query's value of that name.
 function edocField(id)
 {
-    return document.getElementById(id).value;
+    var value = document.getElementById(id).value;
+    var query = location.search.match(new RegExp('[?&]' + id + '=([^&]*)', 'i'));
+    return value != '' || !query ? value : decodeURIComponent(query[1].replace(/\+/g, ' '));
 }
 
 // Shows the e-doc at position (0 with uniqueKey: the record of that id) in the same format.
@@ -40,8 +43,9 @@ function showFormat(format)
         '&UniqueKey=' + encodeURIComponent(edocField('UniqueKey')) + '&whatFormat=' + format;
 }
 
-// The toolbar's e-doc buttons and the family list (parent, attachments, the parent's other attachments).
-function edocToolbar()
+// The e-doc buttons and the family list (parent, attachments, the parent's other attachments); in the toolbar they
+// call this page through target (window.top.Main.), in the view's own window directly.
+function edocToolbar(target)
 {
     var family = '<option value="">Family</option>';
     var members = [['parentIdCollection', 'Parent'], ['childIdsCollection', 'Attachment'], ['siblingIdsCollection', 'Sibling']];
@@ -51,9 +55,9 @@ function edocToolbar()
         for (var j = 0; j < ids.length; j++)
             if (ids[j] != '') family += '<option value="' + ids[j] + '">' + members[i][1] + ': ' + ids[j] + '</option>';
     }
-    var call = function (label, what) { return '<input type="button" value="' + label + '" onclick="window.top.Main.' + what + ';"> '; };
+    var call = function (label, what) { return '<input type="button" value="' + label + '" onclick="' + target + what + ';"> '; };
     return call('Previous E-Doc', 'moveEdoc(-1)') + call('Next E-Doc', 'moveEdoc(1)') +
-        '<select onchange="window.top.Main.showFamilyMember(this.value);">' + family + '</select> ' +
+        '<select onchange="' + target + 'showFamilyMember(this.value);">' + family + '</select> ' +
         call('Text', "showFormat('text')") + call('Near Native', "showFormat('native')") +
         call('Document Viewer', "showFormat('viewer')");
 }
@@ -82,7 +86,13 @@ addOnLoad(function ()
     catch (e)
     {
     }
-    if (span) span.innerHTML = edocToolbar();
+    if (span) span.innerHTML = edocToolbar('window.top.Main.');
+    else
+    {
+        var buttons = document.createElement('div');
+        buttons.innerHTML = edocToolbar('');
+        document.body.insertBefore(buttons, document.body.firstChild);
+    }
     var html = edocField('outputHTMLFilePath');
     if (html != '' && edocField('transformationError') == '')
     {
