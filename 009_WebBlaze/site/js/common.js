@@ -230,7 +230,8 @@ function showThisRow(db, docId, dsType, how)
 }
 
 // The viewers' case-organizer menu (TranscriptViewer, Ocr) and the administrators' check-all boxes (NetStatus,
-// LoginStatus).
+// LoginStatus), with the helpers the scripts of jobs 20-32 share: the viewers' find-next, toolbar button and zoom,
+// the floating viewers' place, the administrators' checked boxes.
 
 // The selection a right-click on a viewer kept: its text and the rows (line<absLine> / L<absLine>) it begins in.
 var selectedRow = null;
