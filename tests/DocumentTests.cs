@@ -116,7 +116,7 @@ namespace WebBlaze.Tests
         public void A_repository_search_after_its_login_fills_the_grid_with_the_matching_records()
         {
             Browser browser = OpenSampleCase("docrepo", "repo-pass");
-            string id = HttpUtility.HtmlDecode(Regex.Match(browser.Get("CaseTree.aspx"), "<li id=\"([^\"]*)\">Exhibit Archive<").Groups[1].Value);
+            string id = HttpUtility.HtmlDecode(Regex.Match(browser.Get("CaseTree.aspx"), "<li id=\"([^\"]*)\">\\s*<a [^>]*>Exhibit Archive<").Groups[1].Value);
             string login = "LoginDialog.aspx?udltype=DataUDL&documentRepositoryId=" + HttpUtility.UrlEncode(id);
             browser.Get(login);
             browser.Post(login, "UserName", "archivist", "Password", "archive-pass", "SavePassword", "on", "ok.x", "1", "ok.y", "1");

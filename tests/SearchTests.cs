@@ -127,7 +127,7 @@ namespace WebBlaze.Tests
             browser.Get("ReviewSet.aspx?action=1");
             Assert.Contains("addThisReviewSet('Invoices');", browser.Post("ReviewSet.aspx?action=1", "RSName", "Invoices", "user", "search4",
                 "dbSource", "CoreGrid", "sort", "0", "whereClause", "DocType = Invoice", "newWhereClause", "DocType = Invoice", "OK", "OK"));
-            Match set = Regex.Match(browser.Get("CaseTree.aspx"), "<li id=\"([-0-9a-f]{36})\">\\s*Invoices");
+            Match set = Regex.Match(browser.Get("CaseTree.aspx"), "<li id=\"([-0-9a-f]{36})\">\\s*<a [^>]*>Invoices");
             Assert.True(set.Success);
             string page = "ReviewSet.aspx?id=" + set.Groups[1].Value + "&action=0&src=tree";
 

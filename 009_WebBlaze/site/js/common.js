@@ -92,7 +92,7 @@ if (!window.showModalDialog && window.opener)
 }
 
 // Pages whose head defines ShowToolbarDiv (PageBase.EmitShowToolbarDiv) show their part of the toolbar once both
-// they and the toolbar frame have loaded.
+// they and the toolbar frame have loaded, and again when they get the focus back (the case tree after the grid).
 function showToolbarWhenLoaded()
 {
     if (document.readyState != 'complete')
@@ -108,6 +108,7 @@ function showToolbarWhenLoaded()
         return;
     }
     ShowToolbarDiv();
+    window.onfocus = function () { ShowToolbarDiv(); };
 }
 setTimeout(showToolbarWhenLoaded, 100);
 
