@@ -75,7 +75,7 @@
       <xsl:call-template name="searchBox"><xsl:with-param name="id" select="'Transcripts'" /></xsl:call-template>
       <xsl:text>Transcripts (</xsl:text><xsl:value-of select="count(Transcript)" /><xsl:text>)</xsl:text>
       <xsl:text> </xsl:text>
-      <a name="loadTranscript" href="#" style="display:none" onclick="loadTranscript(); return false;">Load</a>
+      <a name="loadCommand" href="#" style="display:none" onclick="loadTranscript(); return false;">Load</a>
       <xsl:text> </xsl:text>
       <a href="#" onclick="sortTranscripts(); return false;">Sort</a>
       <xsl:if test="Transcript">
@@ -100,9 +100,9 @@
       <xsl:call-template name="searchBox" />
       <a href="TranscriptViewer.aspx?TranID={@id}" target="Main"><xsl:value-of select="." /></a>
       <xsl:text> </xsl:text>
-      <a name="renameTranscript" href="#" style="display:none" onclick="renameTranscript(this.parentNode); return false;">Rename</a>
+      <a name="renameCommand" href="#" style="display:none" onclick="renameTranscript(this.parentNode); return false;">Rename</a>
       <xsl:text> </xsl:text>
-      <a name="deleteTranscript" href="#" style="display:none" onclick="deleteTranscript(this.parentNode); return false;">Delete</a>
+      <a name="deleteCommand" href="#" style="display:none" onclick="deleteTranscript(this.parentNode); return false;">Delete</a>
     </li>
   </xsl:template>
 

@@ -19,7 +19,7 @@ function showTranscriptCommands()
     for (var k = 0; k < kinds.length; k++)
     {
         if (treeField('can' + kinds[k] + 'Transcript') != 'True') continue;
-        var links = document.getElementsByName(kinds[k].toLowerCase() + 'Transcript');
+        var links = document.getElementsByName(kinds[k].toLowerCase() + 'Command');
         for (var i = 0; i < links.length; i++) links[i].style.display = '';
     }
 }
