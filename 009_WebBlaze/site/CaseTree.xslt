@@ -18,6 +18,7 @@
     </CaseElements>
   Parameter sortOrder: "ascending" or "descending" sorts the transcripts by name; otherwise they keep the case's
   order. Items the toolbar search can search (search="1") get a box "searchItem" whose value is the item's id.
+  The transcripts' commands (Load, Rename, Delete) are hidden; the page's script shows those the user's rights allow.
 -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:import href="TagView.xslt" />
