@@ -118,6 +118,14 @@ namespace WebBlaze.Tests
         [Fact]
         public void The_transcript_repository_search_answers_with_the_hits_in_the_repository_transcripts()
         {
+            // A transcript without a page-number line at its top, as an uploaded one.
+            string folder = Path.Combine(m_Site.DataRoot, "Repositories", "Acme Depositions");
+            File.WriteAllText(Path.Combine(folder, "Kim Deposition.txt"), " 1  Q.  Where were you?\r\n 2  A.  Counting the pallets.\r\n");
+            XmlDocument catalog = new XmlDocument();
+            catalog.Load(Path.Combine(folder, "Transcripts.xml"));
+            catalog.DocumentElement.InnerXml += "<TRANSCRIPT ID=\"2\" FILE=\"Kim Deposition.txt\" DEPONENT=\"Dana Kim\" VOLUME=\"1\" DATE=\"05/06/2024\" COLLECTIONID=\"1\" RECORDID=\"2\" EXHIBITS=\"0\" />";
+            catalog.Save(Path.Combine(folder, "Transcripts.xml"));
+
             Browser browser = OpenCase("tranrepo", "Sample Case");
             string repository = Regex.Match(browser.Get("CaseTree.aspx"), "<li id=\"([^\"]*Acme Depositions.udl)\"").Groups[1].Value;
             string page = "TranscriptRepository.aspx?transcriptRepositoryId=" + HttpUtility.UrlEncode(HttpUtility.HtmlDecode(repository));
@@ -128,6 +136,8 @@ namespace WebBlaze.Tests
             Assert.Contains("Alan Lee, Vol1 04/02/2024", browser.Page);
             Assert.Contains("Page 2, line 11", browser.Page);
             Assert.Contains("Fourteen <span class=\"hit\">pallets</span>, not sixteen.", browser.Page);
+            Assert.Contains("Dana Kim, Vol1 05/06/2024", browser.Page);
+            Assert.Contains("Page 1, line 2", browser.Page);
         }
 
         [Fact]

@@ -96,7 +96,9 @@ namespace Midania.BusinessLogic
 					XmlElement excerpt = CreateElement(m_XmlDocument, "EXCERPT");
 					AddAttribute(m_XmlDocument, excerpt, "ID", (found.ChildNodes.Count + 1).ToString(culture));
 					AddAttribute(m_XmlDocument, excerpt, "PAGE", page.ToString(culture));
-					AddAttribute(m_XmlDocument, excerpt, "LINE", (first - pageStart).ToString(culture));
+					// the line number in the line's margin, as the viewer reads it; counted on the page for a line without one
+					Match margin = Regex.Match(lines[first], @"^\s*(\d+)\s");
+					AddAttribute(m_XmlDocument, excerpt, "LINE", margin.Success ? margin.Groups[1].Value : (first - pageStart).ToString(culture));
 					excerpt.InnerText = string.Join("\r\n", lines, first, lastLine - first + 1);
 					found.AppendChild(excerpt);
 				}
