@@ -102,7 +102,7 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
-        public void A_saved_search_setting_is_in_force_on_the_next_search_and_the_fuzzy_vocabulary_lists_like_words()
+        public void A_saved_search_setting_is_in_force_on_the_same_search_run_again_and_the_fuzzy_vocabulary_lists_like_words()
         {
             Browser browser = OpenSampleCase("search3");
             browser.Get("SearchSettings.aspx");
@@ -129,6 +129,8 @@ namespace WebBlaze.Tests
                 "dbSource", "CoreGrid", "sort", "0", "whereClause", "DocType = Invoice", "newWhereClause", "DocType = Invoice", "OK", "OK"));
             Match set = Regex.Match(browser.Get("CaseTree.aspx"), "<li id=\"([-0-9a-f]{36})\">\\s*Invoices");
             Assert.True(set.Success);
+            Search(browser, "valve", "core");
+            Assert.Contains("value=\"1\" name=\"NumOfPg\"", Outline(browser));
             string page = "ReviewSet.aspx?id=" + set.Groups[1].Value + "&action=0&src=tree";
 
             Assert.Contains("value=\"DocType = Invoice\"", browser.Get(page));

@@ -28,6 +28,7 @@ namespace SLTMain
     {
         private CaseFile m_CaseFile;
         private DocumentRepositoryCollection m_DocumentRepositories;
+        private SearchSettings m_SearchSettings;
 
         // Set before Initialize() and read back by the callers. Path is the case file, <root>\Cases\...\<name>.scf;
         // Password is the case password the user typed.
@@ -89,10 +90,11 @@ namespace SLTMain
             return new SettingsCase(m_CaseFile.CaseDirectory, userName);
         }
 
-        // The search settings of the user in this case, kept with the user's case settings.
+        // The search settings of the user in this case, kept with the user's case settings; one object for the open
+        // case, so that what is set and saved on it is in force for every caller.
         public SearchSettings SearchSettings()
         {
-            return new SearchSettings(SettingsCase(UserName));
+            return m_SearchSettings ?? (m_SearchSettings = new SearchSettings(SettingsCase(UserName)));
         }
 
         // properties: "Name" names the database of the case ("core", or "Note" for the notes).
