@@ -56,10 +56,15 @@ namespace WebBlaze.Tests
             return Regex.Matches(page, "<td>(SC-\\d+)</td>").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(id => id).ToArray();
         }
 
+        private static string[] EDocIds(string page)
+        {
+            return Regex.Matches(page, "<b>(SC-\\d+)</b>").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(id => id).ToArray();
+        }
+
         private const string Hit = "<b class=\"hit\" style=\"background-color: yellow\">";
 
         [Fact]
-        public void A_quick_search_is_kept_in_the_history_and_lists_the_records_and_transcripts_with_their_hits()
+        public void A_quick_search_is_kept_in_the_history_and_lists_the_records_transcripts_notes_and_e_docs_with_their_hits()
         {
             Browser browser = OpenSampleCase("search1");
             string context = Search(browser, "pallets OR valve", "core;T|DOEDEP~1.TXT;T|SMITHD~1.TXT");
@@ -71,10 +76,29 @@ namespace WebBlaze.Tests
             Assert.Contains("10      Q.   How many " + Hit + "pallets</b> arrived?", context);
             Assert.Contains("10      Q.   Did anyone tell you that two " + Hit + "pallets</b> were", context);
 
+            // A record's link opens it in the form, an excerpt's the transcript at its page.
+            Assert.Contains("name=\"field_DocID\" value=\"SC-000003\"", browser.Get(HttpUtility.HtmlDecode(Regex.Match(context, "href=\"(Form.aspx[^\"]*)\"").Groups[1].Value)));
+            Assert.Contains("<span class=\"hit\">pallets</span>", browser.Get(HttpUtility.HtmlDecode(Regex.Match(context, "href=\"(TranscriptViewer.aspx[^\"]*)\"").Groups[1].Value)));
+
             string outline = Outline(browser);
             Assert.Contains("target=\"SearchResultContext\">Doe Deposition</a>", outline);
             Assert.Contains("target=\"SearchResultContext\">Smith Deposition</a>", outline);
             Assert.Contains("target=\"SearchResultContext\">Jul 1998</a>", outline);
+
+            // The transcript's notes whose text holds the query come with it.
+            foreach (string[] note in new[] { new[] { "10", "62", "Pallets short by two." }, new[] { "12", "64", "Call the carrier." } })
+            {
+                string onLine = "Note.aspx?newNote=1&documentType=transcript&documentId=T|DOEDEP~1.TXT&pageNum=3&lineNum=" + note[0] + "&absLineNum=" + note[1];
+                browser.Get(onLine);
+                browser.Post(onLine, "Save.x", "1", "Save.y", "1", "changed", "1", "NoteTxt", note[2], "NoteType", "0", "Date", "", "HotfactState", "0", "LookupItems", "");
+            }
+            string notes = Search(browser, "pallets", "T|DOEDEP~1.TXT;TranscriptNotes");
+            Assert.Contains("Note on page 3, line 10 by search1", notes);
+            Assert.DoesNotContain("line 12 by search1", notes);
+
+            // E-docs of the types asked whose text holds the query; SC-000014 is an attachment.
+            Assert.Equal(new[] { "SC-000011", "SC-000013", "SC-000014" }, EDocIds(Search(browser, "settlement", "eDoc;Attachment")));
+            Assert.Equal(new[] { "SC-000014" }, EDocIds(Search(browser, "settlement", "Attachment")));
         }
 
         [Fact]
@@ -105,6 +129,8 @@ namespace WebBlaze.Tests
         public void A_saved_search_setting_is_in_force_on_the_same_search_run_again_and_the_fuzzy_vocabulary_lists_like_words()
         {
             Browser browser = OpenSampleCase("search3");
+            Search(browser, "valve", "core");
+            Assert.Contains("value=\"1\" name=\"NumOfPg\"", Outline(browser));
             browser.Get("SearchSettings.aspx");
             Assert.Contains("updateHotfactInCaseTree('0')", browser.Post("SearchSettings.aspx", "excerptsPerPage", "1", "percentSimilar", "80",
                 "andProximity", "10", "displayRadius", "3", "sortField", "DocDate", "SO", "A", "hotFacts", "None", "ProximityMode", "Simple",
@@ -129,8 +155,6 @@ namespace WebBlaze.Tests
                 "dbSource", "CoreGrid", "sort", "0", "whereClause", "DocType = Invoice", "newWhereClause", "DocType = Invoice", "OK", "OK"));
             Match set = Regex.Match(browser.Get("CaseTree.aspx"), "<li id=\"([-0-9a-f]{36})\">\\s*Invoices");
             Assert.True(set.Success);
-            Search(browser, "valve", "core");
-            Assert.Contains("value=\"1\" name=\"NumOfPg\"", Outline(browser));
             string page = "ReviewSet.aspx?id=" + set.Groups[1].Value + "&action=0&src=tree";
 
             Assert.Contains("value=\"DocType = Invoice\"", browser.Get(page));

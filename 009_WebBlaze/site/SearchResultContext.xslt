@@ -7,7 +7,7 @@
         <Recordset recordSetID table title><Fields><Field name display pos showColumn/>...</Fields></Recordset>
         <Rows><Sort value id hitCount excerptCount>
           <Row recordSetID absolutePosition excerptItem hotFactedRowByCurrentUser><Value pos>text, <Item>s, <Hit>s</Value>...</Row>
-          <Ocr id title absolutePosition><Excerpt .../></Ocr>
+          <Ocr id title absolutePosition><Excerpt .../></Ocr>, <EDoc id title absolutePosition eDocsMedia><Excerpt .../></EDoc>
         </Sort></Rows>
       </Databases>
       <Transcripts> <OcrBase>: <Sort value id><Transcript id title> / <Ocr id title absolutePosition>
@@ -16,7 +16,7 @@
       </Sort>
     </SearchResult>
   Records link to the form of the search results' record set (CoreSR), excerpts to the transcript or OCR view at
-  their first line; the hits are marked.
+  their first line, or to the e-doc's text view (eDocsSR); the hits are marked.
 -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="html" encoding="utf-8" indent="yes" />
@@ -49,14 +49,14 @@
         <xsl:for-each select="Row">
           <xsl:variable name="row" select="." />
           <tr valign="top">
-            <td><a href="Form.aspx?dsType=CoreSR&amp;Position={@absolutePosition}">Record <xsl:value-of select="@absolutePosition" /></a>
+            <td><a href="Form.aspx?DBCollectionId=core&amp;dsType=CoreSR&amp;Position={@absolutePosition}">Record <xsl:value-of select="@absolutePosition" /></a>
               <xsl:if test="@hotFactedRowByCurrentUser = '1'"> (hot fact)</xsl:if></td>
             <xsl:for-each select="$fields">
               <td><xsl:apply-templates select="$row/Value[@pos = current()/@pos]" /></td>
             </xsl:for-each>
           </tr>
         </xsl:for-each>
-        <xsl:for-each select="Ocr">
+        <xsl:for-each select="Ocr | EDoc">
           <tr><td colspan="{count($fields) + 1}"><xsl:apply-templates select="." /></td></tr>
         </xsl:for-each>
       </xsl:for-each>
@@ -88,7 +88,7 @@
     </xsl:for-each>
   </xsl:template>
 
-  <xsl:template match="Transcript | Ocr">
+  <xsl:template match="Transcript | Ocr | EDoc">
     <div class="document">
       <b><xsl:value-of select="@title" /></b>
       <xsl:apply-templates select="Excerpt | Note" />
@@ -100,7 +100,10 @@
     <div class="excerpt">
       <xsl:choose>
         <xsl:when test="parent::Transcript">
-          <a href="Transcript.aspx?TranID={../@id}&amp;page={@page}&amp;absoluteLine={@absLine}&amp;hilitePhrase={$phrase}">Page <xsl:value-of select="@page" />, line <xsl:value-of select="@line" /></a>
+          <a href="TranscriptViewer.aspx?TranID={../@id}&amp;page={@page}&amp;absoluteLine={@absLine}&amp;hilitePhrase={$phrase}">Page <xsl:value-of select="@page" />, line <xsl:value-of select="@line" /></a>
+        </xsl:when>
+        <xsl:when test="parent::EDoc">
+          <a href="Edoc.aspx?UniqueKey={../@id}&amp;whatFormat=text&amp;dsType=eDocsSR&amp;Position={../@absolutePosition}">Page <xsl:value-of select="@page" />, line <xsl:value-of select="@line" /></a>
         </xsl:when>
         <xsl:otherwise>
           <a href="Ocr.aspx?OcrID={../@id}&amp;absolutePosition={../@absolutePosition}&amp;absoluteLine={@absLine}&amp;hilitePhrase={$phrase}&amp;isOCRSearch=true">Page <xsl:value-of select="@page" />, line <xsl:value-of select="@line" /></a>

@@ -15,6 +15,7 @@ namespace SLTMain
 
         private readonly CaseInformation m_CaseInfo;
         private readonly DataSource m_Database;
+        private string m_Query;
 
         internal NoteCollection(CaseInformation caseInfo, DataSource database, NoteTypeEnum noteType)
         {
@@ -58,9 +59,10 @@ namespace SLTMain
             return new Note(this, 0);
         }
 
+        // Keeps the notes whose text holds the words of the quick search (conditions on columns are left out).
         public void Query(string query, object options)
         {
-            throw new NotImplementedException("NoteCollection.Query");
+            m_Query = new BELDEVIK.TextDocQuickSearchTranslatorClass().TranslateQuickSearch(query);
         }
 
         // The row ids of the collection's notes, in the order of their document, absolute line and id.
@@ -72,6 +74,7 @@ namespace SLTMain
             return table.Rows
                 .Where(row => Value(row, "NoteType") as int? == (int)NoteCollectionType)
                 .Where(row => DocumentId.Length == 0 || string.Equals(Value(row, "DocumentId") as string, DocumentId, StringComparison.OrdinalIgnoreCase))
+                .Where(row => m_Query == null || Search.TextHolds(m_Query, Value(row, "Text") as string ?? string.Empty))
                 .OrderBy(row => Value(row, "DocumentId") as string ?? string.Empty, StringComparer.OrdinalIgnoreCase)
                 .ThenBy(row => Value(row, "AbsoluteLine") as int? ?? 0)
                 .ThenBy(row => row.Id)

@@ -79,18 +79,34 @@ namespace SLTMain
                             throw new NotImplementedException("Search.Matches(" + hotFact.SearchType + ")");
                     }
                 case OcrTextSearchField ocr:
-                    // The row's OCR file is relative to the case data folder, the folder of the database folder.
-                    string file = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(table.FilePath)), row.Ocr.Replace('\\', Path.DirectorySeparatorChar));
-                    SLTSearch.IExcerpter excerpter = new SLTSearch.ExcerpterClass();
-                    excerpter.SearchString = ocr.SearchString;
-                    excerpter.SetTextString(row.Ocr.Length > 0 && File.Exists(file) ? File.ReadAllText(file) : string.Empty);
-                    return excerpter.GetExcerpt(0, 0, false, string.Empty, string.Empty) != null;
-                case EDocTextSearchField _:
-                    // The case files keep no e-docs (stubs/data/README.md): no row is one.
-                    return false;
+                    return TextHolds(ocr.SearchString, DocumentText(table, row.Ocr));
+                case EDocTextSearchField edoc:
+                    // An attachment when the row has a parent id, else an e-file (as EDocManager tells them); a native
+                    // file that is no text (it holds NUL characters) holds no words.
+                    bool attachment = table.MetaColumns.TryGetValue(FormDescriptionMetaColumnEnum.FDMCE_ParentID, out string parent) &&
+                        row.Values.TryGetValue(parent, out object parentId) && Values.ToStorage(parentId).Length > 0;
+                    string text = DocumentText(table, row.EDoc);
+                    return (edoc.EDocTypes & (attachment ? EDocTypeEnum.ETYPE_Attachment : EDocTypeEnum.ETYPE_Efile)) != 0 &&
+                        text.IndexOf('\0') < 0 && TextHolds(edoc.SearchString, text);
                 default:
                     throw new NotImplementedException("Search.Matches(" + node.GetType().Name + ")");
             }
+        }
+
+        // The text of a row's file (relative to the case data folder, the folder of the database folder); empty if none.
+        private static string DocumentText(TableData table, string relativePath)
+        {
+            string file = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(table.FilePath)), relativePath.Replace('\\', Path.DirectorySeparatorChar));
+            return relativePath.Length > 0 && File.Exists(file) ? File.ReadAllText(file) : string.Empty;
+        }
+
+        // Whether a text holds the words of a quick search (in the text-document translator's syntax).
+        internal static bool TextHolds(string searchString, string text)
+        {
+            SLTSearch.IExcerpter excerpter = new SLTSearch.ExcerpterClass();
+            excerpter.SearchString = searchString;
+            excerpter.SetTextString(text);
+            return excerpter.GetExcerpt(0, 0, false, string.Empty, string.Empty) != null;
         }
 
         private static bool Matches(SearchConditionField condition, TableData table, TableRow row)
