@@ -2,10 +2,12 @@
 // methods the project's code uses. Built into Interop.TalsaZa. There is no licence key: UnlockSupport never unlocks
 // and IsSupportLocked answers true, so the callers' unlock check keeps failing. The control renders nothing: it reads
 // the page files it is asked for (little-endian TIFF), reports their pages, bits and sizes, hands a loaded page back
-// as a one-page TIFF, and keeps the markups it is given as they are.
+// as a one-page TIFF, keeps the markups it is given as they are, and keeps the annotation objects it creates (with
+// their text, font, colour and rectangle) until the next page is loaded.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace TalsaZa
@@ -18,9 +20,14 @@ namespace TalsaZa
         private const short FileTif = 3;
         private const short ScaleModeInch = 5;
 
+        // The handle of the annotation container; the objects created get the handles after it.
+        private const int Container = 1;
+
         private byte[] m_File;
         private int m_Ifd;
         private object m_Markups;
+        private readonly Dictionary<int, Annotation> m_Annotations = new Dictionary<int, Annotation>();
+        private int m_LastHandle = Container;
 
         public bool EnableMethodErrors { get; set; }
         public int PDFDisplayDepth { get; set; }
@@ -35,7 +42,8 @@ namespace TalsaZa
         public short AnnUserMode { get; set; }
         public int DrawFontColor { get; set; }
 
-        public StdType.IFontDisp Font => throw new NotImplementedException("LEADClass.Font");
+        // The font of the control's text drawing.
+        public StdType.IFontDisp Font { get; } = new StdType.StdFont { Name = "Arial", Size = 12 };
 
         // What GetFileInfo read: the format, bits per pixel and page count of the file.
         public short InfoFormat { get; private set; }
@@ -47,8 +55,8 @@ namespace TalsaZa
         public float BitmapHeight => Size(257, 283);
         public short BitmapYRes => (short)Resolution(283);
 
-        // The markups loaded: one container (1) or none (0).
-        public int AnnContainer => m_Markups == null ? 0 : 1;
+        // The markups loaded or the objects created: one container, or none (0).
+        public int AnnContainer => m_Markups == null && m_Annotations.Count == 0 ? 0 : Container;
         public int AnnAutomation => AnnContainer;
 
         public void UnlockSupport(short iType, string pszKey)
@@ -84,6 +92,7 @@ namespace TalsaZa
                 m_File = File.ReadAllBytes(pszName);
                 m_Ifd = Ifds(m_File)[Math.Max(lPage, 1) - 1];
                 m_Markups = null;
+                m_Annotations.Clear();
             }
             return result;
         }
@@ -163,42 +172,79 @@ namespace TalsaZa
             return 0;
         }
 
-        // The markups are kept as given: there are no annotation objects to select, show, lock or burn in.
+        // The markups loaded are kept as given (they hold no objects); the objects created are burnt in nowhere: the
+        // control renders nothing.
         public short AnnRealize(bool fRedactOnly) => 0;
         public short AnnEnumerate(int hObject, short iFlags, string pszUserList) => 0;
-        public short AnnSetSelected(int hObject, bool bValue, bool bSelected) => 0;
-        public short AnnGetSelectCount() => 0;
-        public object AnnGetSelectList() => new int[0];
 
-        public float DrawTextWidth(string pszText) => throw new NotImplementedException("LEADClass.DrawTextWidth");
-        public float DrawTextHeight(string pszText) => throw new NotImplementedException("LEADClass.DrawTextHeight");
-        public int AnnCreate(short iType, bool bAutoInsert, bool bVisible) => throw new NotImplementedException("LEADClass.AnnCreate");
+        // The container stands for all the objects created.
+        public short AnnSetSelected(int hObject, bool bValue, bool bSelected)
+        {
+            foreach (KeyValuePair<int, Annotation> annotation in m_Annotations)
+            {
+                if (hObject == Container || hObject == annotation.Key)
+                {
+                    annotation.Value.Selected = bValue;
+                }
+            }
+            return 0;
+        }
+
+        public short AnnGetSelectCount() => (short)SelectList().Count;
+        public object AnnGetSelectList() => SelectList().ToArray();
+
+        // One line of text in the draw font, in pixels: as high as the font's size, each character half as wide.
+        public float DrawTextWidth(string pszText) => pszText.Length * FontPixels() / 2;
+        public float DrawTextHeight(string pszText) => FontPixels();
+
+        public int AnnCreate(short iType, bool bAutoInsert, bool bVisible) => AnnCreateItem(Container, iType, bVisible);
+
         public int AnnCreateItem(int hContainer, short iType, bool bVisible)
-            => throw new NotImplementedException("LEADClass.AnnCreateItem");
-        public short AnnDestroy(int hObject, short iFlags) => throw new NotImplementedException("LEADClass.AnnDestroy");
-        public short AnnGetType(int hObject) => throw new NotImplementedException("LEADClass.AnnGetType");
-        public int AnnGetTag(int hObject) => throw new NotImplementedException("LEADClass.AnnGetTag");
-        public short AnnSetTag(int hObject, int iTag) => throw new NotImplementedException("LEADClass.AnnSetTag");
+        {
+            m_Annotations[++m_LastHandle] = new Annotation { Type = iType, Visible = bVisible };
+            return m_LastHandle;
+        }
+
+        public short AnnDestroy(int hObject, short iFlags)
+        {
+            m_Annotations.Remove(hObject);
+            return 0;
+        }
+
+        // The container's type is 0.
+        public short AnnGetType(int hObject) => m_Annotations.TryGetValue(hObject, out Annotation annotation) ? annotation.Type : (short)0;
+        public int AnnGetTag(int hObject) => m_Annotations[hObject].Tag;
+        public float AnnGetFontSize(int hObject) => m_Annotations[hObject].FontSize;
+
+        public short AnnSetTag(int hObject, int iTag) => Set(hObject, annotation => annotation.Tag = iTag);
+        public short AnnSetVisible(int hObject, bool bVisible, short iFlags, string pszUserList)
+            => Set(hObject, annotation => annotation.Visible = bVisible);
+        public short AnnSetText(int hObject, string pszText, bool bSelected) => Set(hObject, annotation => annotation.Text = pszText);
+        public short AnnSetFontSize(int hObject, float fFontSize, bool bSelected) => Set(hObject, annotation => annotation.FontSize = fFontSize);
+        public short AnnSetFontName(int hObject, string pszFontName, bool bSelected)
+            => Set(hObject, annotation => annotation.FontName = pszFontName);
+        public short AnnSetFontBold(int hObject, bool bFontBold, bool bSelected) => Set(hObject, annotation => annotation.FontBold = bFontBold);
+        public short AnnSetForeColor(int hObject, uint ForeColor, bool bSelected) => Set(hObject, annotation => annotation.ForeColor = ForeColor);
+        public void set_AnnRectLeft(int hObject, float p1) => m_Annotations[hObject].Left = p1;
+        public void set_AnnRectTop(int hObject, float p1) => m_Annotations[hObject].Top = p1;
+        public void set_AnnRectWidth(int hObject, float p1) => m_Annotations[hObject].Width = p1;
+        public void set_AnnRectHeight(int hObject, float p1) => m_Annotations[hObject].Height = p1;
+
         public string AnnGetName(int hObject, ref bool bShowName) => throw new NotImplementedException("LEADClass.AnnGetName");
         public bool AnnGetLocked(int hObject) => throw new NotImplementedException("LEADClass.AnnGetLocked");
         public short AnnLock(int hObject, string pszKey, bool fSelected) => throw new NotImplementedException("LEADClass.AnnLock");
         public short AnnUnlock(int hObject, string pszKey) => throw new NotImplementedException("LEADClass.AnnUnlock");
-        public short AnnSetVisible(int hObject, bool bVisible, short iFlags, string pszUserList)
-            => throw new NotImplementedException("LEADClass.AnnSetVisible");
-        public short AnnSetText(int hObject, string pszText, bool bSelected) => throw new NotImplementedException("LEADClass.AnnSetText");
-        public float AnnGetFontSize(int hObject) => throw new NotImplementedException("LEADClass.AnnGetFontSize");
-        public short AnnSetFontSize(int hObject, float fFontSize, bool bSelected)
-            => throw new NotImplementedException("LEADClass.AnnSetFontSize");
-        public short AnnSetFontName(int hObject, string pszFontName, bool bSelected)
-            => throw new NotImplementedException("LEADClass.AnnSetFontName");
-        public short AnnSetFontBold(int hObject, bool bFontBold, bool bSelected)
-            => throw new NotImplementedException("LEADClass.AnnSetFontBold");
-        public short AnnSetForeColor(int hObject, uint ForeColor, bool bSelected)
-            => throw new NotImplementedException("LEADClass.AnnSetForeColor");
-        public void set_AnnRectLeft(int hObject, float p1) => throw new NotImplementedException("LEADClass.set_AnnRectLeft");
-        public void set_AnnRectTop(int hObject, float p1) => throw new NotImplementedException("LEADClass.set_AnnRectTop");
-        public void set_AnnRectWidth(int hObject, float p1) => throw new NotImplementedException("LEADClass.set_AnnRectWidth");
-        public void set_AnnRectHeight(int hObject, float p1) => throw new NotImplementedException("LEADClass.set_AnnRectHeight");
+
+        private short Set(int hObject, Action<Annotation> set)
+        {
+            set(m_Annotations[hObject]);
+            return 0;
+        }
+
+        private List<int> SelectList() => m_Annotations.Where(annotation => annotation.Value.Selected).Select(annotation => annotation.Key).ToList();
+
+        // The draw font's size (points) in screen pixels.
+        private float FontPixels() => (float)Font.Size * 96 / 72;
 
         // The offsets of the image file directories (one per page) of a little-endian TIFF; none for another file.
         private static List<int> Ifds(byte[] file)
@@ -261,5 +307,20 @@ namespace TalsaZa
         private static int TypeSize(int type) => type == 3 || type == 8 ? 2 : type == 4 || type == 9 || type == 11 ? 4 : type == 5 || type == 10 || type == 12 ? 8 : 1;
         private static int U16(byte[] b, int at) => b[at] | b[at + 1] << 8;
         private static int U32(byte[] b, int at) => b[at] | b[at + 1] << 8 | b[at + 2] << 16 | b[at + 3] << 24;
+
+        // An annotation object the control created.
+        private class Annotation
+        {
+            public short Type;
+            public int Tag;
+            public string Text = string.Empty;
+            public string FontName = string.Empty;
+            public float FontSize;
+            public bool FontBold;
+            public uint ForeColor;
+            public float Left, Top, Width, Height;
+            public bool Visible;
+            public bool Selected;
+        }
     }
 }
