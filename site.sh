@@ -25,7 +25,7 @@ stop() {
 if [ "$cmd" = stop ]; then stop; exit 0; fi
 
 missing=()
-for pkg in mono-complete mono-fastcgi-server4 nginx; do
+for pkg in mono-complete mono-fastcgi-server4 nginx gcc; do
     dpkg -s "$pkg" >/dev/null 2>&1 || missing+=("$pkg")
 done
 if [ ${#missing[@]} -gt 0 ]; then
@@ -34,6 +34,9 @@ if [ ${#missing[@]} -gt 0 ]; then
 fi
 
 dotnet build Enterprise.sln -nologo -v q
+# The native annotation library's stand-in, beside the web app's assemblies (ASP.NET loads shadow copies of those, so
+# the FastCGI server finds it through LD_LIBRARY_PATH).
+gcc -shared -fPIC -o 009_WebBlaze/site/bin/libltann13n.so stubs/ltann13n/ltann13n.c
 
 stop
 rm -rf "$run"
@@ -70,7 +73,7 @@ http {
 }
 CONF
 
-MONO_IOMAP=all nohup fastcgi-mono-server4 "/applications=/:$run/site,/saservice:$run/saservice,/errorlogger:$run/errorlogger" \
+MONO_IOMAP=all LD_LIBRARY_PATH="$run/site/bin" nohup fastcgi-mono-server4 "/applications=/:$run/site,/saservice:$run/saservice,/errorlogger:$run/errorlogger" \
     "/socket=tcp:127.0.0.1:$((port + 1))" > "$run/mono.log" 2>&1 &
 echo $! > "$run/mono.pid"
 nginx -c "$run/nginx.conf"
