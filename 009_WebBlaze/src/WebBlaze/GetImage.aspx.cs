@@ -164,7 +164,9 @@ namespace Midania.Web.UI
 				if (!markups)
 					BurnInRedactionsIfNecessary();
 				Response.ContentType = "application/octet-stream";
-				Response.BinaryWrite((markups ? m_Imaging.ImageData.m_MarkupBuffer : m_Imaging.ImageData.m_ImageBuffer) ?? new byte[0]);
+				byte[] buffer = markups ? m_Imaging.ImageData.m_MarkupBuffer : m_Imaging.ImageData.m_ImageBuffer;
+				if (buffer != null && buffer.Length > 0)
+					Response.BinaryWrite(buffer);
 			}
 			catch (System.Threading.ThreadAbortException)
 			{
