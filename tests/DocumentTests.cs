@@ -1,9 +1,15 @@
+using System;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Text.RegularExpressions;
+using System.Security.Principal;
 using System.Web;
+using System.Web.Hosting;
+using System.Web.SessionState;
 using Midania.BusinessLogic;
 using SLTMain;
 using Xunit;
@@ -87,29 +93,106 @@ namespace WebBlaze.Tests
             Assert.Empty(Directory.GetFiles(Path.Combine(m_Site.DataRoot, "..", "site", "NNHTM", "docedoc")));
         }
 
-        // The running site stops at the imaging control's unlock check; the rest of the test is behind it: Imaging is
-        // handed a control through its LeadOcx setter, as the image pages would have it after a successful unlock.
+        // The running site stops at the imaging control's unlock check; the rest of the test is behind it: GetImage runs
+        // here, in the user's session as the image pages would have it after a successful unlock (Imaging handed a control
+        // through its LeadOcx setter), from the started site's web app with its native libraries.
         [Fact]
-        public void The_image_viewer_stops_at_the_licence_check_behind_which_a_record_gives_its_page_count_and_page_images()
+        public void The_image_viewer_stops_at_the_licence_check_behind_which_a_record_gives_its_page_images_and_markups_with_the_saved_label()
         {
             Browser browser = OpenSampleCase("docimage", "image-pass");
             Assert.Equal("Unlock Support Failed.", Field(browser.Get("ImageView.aspx?dsType=CoreGrid&DatabaseID=core&documentId=SC-000001&docked=0"), "ErrorMsg"));
             Assert.Contains("<Message>Unlock Support Failed.</Message>", browser.Get("GetImage.aspx?page=1"));
+            browser.Get("ImageSettings.aspx");
+            browser.Post("ImageSettings.aspx", "labelOrStamp", "rbnLabel", "labelText", "Confidential #<DocID>", "labelLocation", "3",
+                "labelAll", "on", "ok", "OK");
 
-            Imaging imaging = new Imaging(null, null, null) { LeadOcx = new TalsaZa.LEADClass() };
-            imaging.ImageInfo = new CoreDatabase(CaseOf("docimage")).GetImageInformationByID("SC-000001");
-            Assert.Equal(-1, imaging.ImageInfo.GetNumPages());
-            string file = imaging.ImageInfo.GetImageSourceURL(1);
-            Assert.Equal(0, imaging.LeadOcx.GetFileInfo(file, 0, 1));
-            Assert.Equal(2, imaging.LeadOcx.InfoTotalPages);
-
-            Assert.Equal(0, imaging.LeadOcx.Load(file, 0, imaging.ImageInfo.GetImagePhysicalPage(1), 1));
+            TalsaZa.LEADClass control = new TalsaZa.LEADClass();
+            HttpSessionStateContainer session = ImageSession("docimage", "SC-000001", control);
             string page = Path.GetTempFileName();
-            File.WriteAllBytes(page, (byte[])imaging.LeadOcx.SaveArray(3, 1, 125));
-            Assert.Equal(0, imaging.LeadOcx.Load(page, 0, 0, 1));
-            Assert.Equal(1, imaging.LeadOcx.InfoTotalPages);
-            Assert.Equal(170, imaging.LeadOcx.BitmapWidth);
+            File.WriteAllBytes(page, GetImage(session, "page=1"));
+            // The label stays on the page (the control's one object): a text tagged as the automatic label, 12 points at
+            // the page's 20 dots per inch.
+            control.AnnSetSelected(control.AnnContainer, true, false);
+            int label = ((int[])control.AnnGetSelectList()).Single();
+            Assert.Equal(15, control.AnnGetType(label));
+            Assert.Equal(5003, control.AnnGetTag(label));
+            Assert.Equal(12f / 72 * 20, control.AnnGetFontSize(label), 3);
+            Assert.Equal(0, control.Load(page, 0, 0, 1));
+            Assert.Equal(1, control.InfoTotalPages);
+            Assert.Equal(170, control.BitmapWidth);
             File.Delete(page);
+            Assert.Empty(GetImage(session, "page=1&markups=1"));
+
+            // A page with markups: they come back as saved, without the label (the control burns it into the page).
+            session = ImageSession("docimage", "SC-000004", control);
+            File.WriteAllBytes(page, GetImage(session, "page=0"));
+            Assert.Equal("ANN1|Rectangle|10,10,40,20|jsmith\n", Encoding.UTF8.GetString(GetImage(session, "page=0&markups=1")));
+            control.AnnSetSelected(control.AnnContainer, true, false);
+            Assert.Equal(0, control.AnnGetSelectCount());
+            Assert.Equal(0, control.Load(page, 0, 0, 1));
+            Assert.Equal(85, control.BitmapWidth);
+            File.Delete(page);
+        }
+
+        // A session of the user (named by the user) with the case open and the record's images in the viewer's Imaging;
+        // the licensing service knows it as the user's session from this machine.
+        private HttpSessionStateContainer ImageSession(string user, string documentId, TalsaZa.LEADClass control)
+        {
+            CaseInformation caseInfo = CaseOf(user);
+            ConfigurationManager.AppSettings["WebBlaze.SAService.SessionManager"] = m_Site.BaseUrl + "saservice/SessionManager.asmx";
+            Imaging imaging = new Imaging(null, null, null) { LeadOcx = control };
+            imaging.ImageInfo = new CoreDatabase(caseInfo).GetImageInformationByID(documentId);
+            imaging.ImageData.m_DocumentID = documentId;
+            SessionStateItemCollection items = new SessionStateItemCollection();
+            items["caseinfo"] = caseInfo;
+            items["Imaging"] = imaging;
+            HttpSessionStateContainer session = new HttpSessionStateContainer(user, items, new HttpStaticObjectsCollection(), 20, true,
+                HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
+            m_Site.CallLicensingService("AddNewSession", "session_id=" + session.SessionID + "&user_name=" + user + "&client_machine=127.0.0.1");
+            return session;
+        }
+
+        // GetImage.aspx?query, answered in this process by the started site's page code in the given session.
+        private byte[] GetImage(HttpSessionStateContainer session, string query)
+        {
+            string site = Path.GetFullPath(Path.Combine(m_Site.DataRoot, "..", "site"));
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            ImageRequest request = new ImageRequest(site, query);
+            HttpContext context = new HttpContext(request);
+            context.User = new GenericPrincipal(new GenericIdentity(session.SessionID), new string[0]);
+            SessionStateUtility.AddHttpSessionStateToContext(context, session);
+            HttpContext.Current = context;
+            Type getImage = Assembly.LoadFrom(Path.Combine(site, "bin", "WebBlaze.dll")).GetType("Midania.Web.UI.GetImage");
+            ((IHttpHandler)Activator.CreateInstance(getImage)).ProcessRequest(context);
+            context.Response.Flush();
+            HttpContext.Current = null;
+            return request.Body.ToArray();
+        }
+
+        private class ImageRequest : SimpleWorkerRequest
+        {
+            public readonly MemoryStream Body = new MemoryStream();
+            private readonly string m_Site;
+
+            public ImageRequest(string site, string query) : base("/", site, "GetImage.aspx", query, TextWriter.Null)
+            {
+                m_Site = site;
+            }
+
+            public override string MapPath(string virtualPath)
+            {
+                return Path.Combine(m_Site, virtualPath.TrimStart('/'));
+            }
+
+            public override string GetKnownRequestHeader(int index)
+            {
+                return index == HeaderUserAgent ? "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1)" : base.GetKnownRequestHeader(index);
+            }
+
+            public override void SendResponseFromMemory(byte[] data, int length)
+            {
+                Body.Write(data, 0, length);
+            }
         }
 
         [Fact]
