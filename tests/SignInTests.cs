@@ -75,6 +75,10 @@ namespace WebBlaze.Tests
         [Fact]
         public void The_licensing_service_keeps_one_session_per_user_and_locks_out_after_failures()
         {
+            Browser first = new Browser(m_Site);
+            Assert.True(first.LogIn("rdavis", "davis-pass"));
+            first.Get("index.aspx");
+            // a second login from the same machine replaces the session; one from elsewhere is refused
             Assert.True(new Browser(m_Site).LogIn("rdavis", "davis-pass"));
             Assert.Contains(">false<", m_Site.CallLicensingService("AddNewSession", "session_id=other&user_name=rdavis&client_machine=elsewhere"));
 

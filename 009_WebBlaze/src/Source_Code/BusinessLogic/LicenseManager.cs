@@ -76,7 +76,7 @@ namespace Midania.BusinessLogic
 
 		public bool Login( string userName, LoginResultEnum eLoginResult, HttpRequest request )
 		{
-			string strClientHostName = request.ServerVariables["REMOTE_HOST"];
+			string strClientHostName = request.ServerVariables["REMOTE_ADDR"];
 
 			if (m_LicenseManager == null)
 			{
@@ -103,7 +103,7 @@ namespace Midania.BusinessLogic
 
 		public bool LockOut( string userName, HttpRequest request )
 		{
-			string strClientHostName = request.ServerVariables["REMOTE_HOST"];
+			string strClientHostName = request.ServerVariables["REMOTE_ADDR"];
 
 			if (m_LicenseManager == null)
 			{
