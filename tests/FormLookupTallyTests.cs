@@ -145,6 +145,16 @@ namespace WebBlaze.Tests
             browser.Post("FormEditValidation.aspx", "fieldNames", "DocIDþTitle", "fieldValues", "SC-NEW-6þCopy", "isAddMode", "true");
             Assert.DoesNotContain("Cannot have duplicate value", browser.Page);
 
+            // editing SC-000002: another record's DocID is refused, its own passes
+            string record = GridTests.Field(browser.Get(Form + "&Position=2"), "formUUID");
+            Assert.Equal("SC-000002", GridTests.Field(browser.Page, "FormDocId"));
+            foreach (string docId in new[] { "SC-000001", "SC-000002" })
+            {
+                browser.Get("FormEditValidation.aspx");
+                browser.Post("FormEditValidation.aspx", "fieldNames", "DocIDþTitle", "fieldValues", docId + "þCopy", "isAddMode", "false", "formUUID", record);
+                Assert.Equal(docId == "SC-000001", browser.Page.Contains("Cannot have duplicate value for docid."));
+            }
+
             int count = Table("e-table").Elements("Row").Count();
             browser.Get(Form + "&RecordRequest=add");
             browser.Post(Form + "&RecordRequest=add", "fieldNames", "DocIDþTitle", "fieldValues", "SC-000003þCopy",

@@ -21,8 +21,12 @@ namespace SLTMain
         // The rows locked for editing, by table file and row id, with the record set that holds each lock.
         private static readonly Dictionary<string, TypedRecordSet> s_Locks = new Dictionary<string, TypedRecordSet>();
 
+        // The system column #uuid that a table without one has: the row's id.
+        private static readonly FieldDef s_Uuid = new FieldDef { Name = "#uuid", Type = FieldTypeEnum.SEFT_Int32, IsSystem = true, IsReadOnly = true };
+
         private readonly DataSource m_Database;
         private readonly TableData m_Table;
+        private readonly List<FieldDef> m_Fields;
         private readonly List<TableRow> m_Found;
         private readonly HashSet<VirtualColumnEnum> m_VirtualColumns = new HashSet<VirtualColumnEnum>();
         private readonly bool m_ReadOnly;
@@ -46,7 +50,8 @@ namespace SLTMain
                 m_VirtualColumns.Add(query.VirtualColumns[i]);
             }
             m_ReadOnly = query != null && Convert.ToBoolean(query.get_Property(QueryPropertyEnum.QP_ReadOnly), CultureInfo.InvariantCulture);
-            Fields = new RecordSetFieldCollection(table.Fields.Select(f => (IRecordSetField)new RecordSetField(f, m_ReadOnly)).ToList());
+            m_Fields = table.Field(s_Uuid.Name) == null ? table.Fields.Concat(new[] { s_Uuid }).ToList() : table.Fields;
+            Fields = new RecordSetFieldCollection(m_Fields.Select(f => (IRecordSetField)new RecordSetField(f, m_ReadOnly)).ToList());
             MarkMode = MarkModeEnum.MM_All;
             MoveFirst();
         }
@@ -133,8 +138,9 @@ namespace SLTMain
 
         internal FieldDef Field(object vtColumn)
         {
-            FieldDef field = vtColumn is int index ? (index >= 0 && index < m_Table.Fields.Count ? m_Table.Fields[index] : null)
-                : m_Table.Field(Convert.ToString(vtColumn, CultureInfo.InvariantCulture));
+            string name = Convert.ToString(vtColumn, CultureInfo.InvariantCulture);
+            FieldDef field = vtColumn is int index ? (index >= 0 && index < m_Fields.Count ? m_Fields[index] : null)
+                : m_Fields.FirstOrDefault(f => string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase));
             if (field == null)
             {
                 throw new COMException("The table " + m_Table.Name + " has no column " + vtColumn + ".");
@@ -144,7 +150,8 @@ namespace SLTMain
 
         private object Get(object vtColumn)
         {
-            return CurrentValues.TryGetValue(Field(vtColumn).Name, out object value) ? value : null;
+            FieldDef field = Field(vtColumn);
+            return field == s_Uuid ? CurrentRow.Id : CurrentValues.TryGetValue(field.Name, out object value) ? value : null;
         }
 
         private object GetValue(object vtColumn)
