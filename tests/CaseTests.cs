@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using Xunit;
 
 namespace WebBlaze.Tests
@@ -75,6 +76,18 @@ namespace WebBlaze.Tests
 
             browser.Get("TagUpdation.aspx");
             browser.Post("TagUpdation.aspx", "FromMenu", "True", "MarkMode", "Marked", "RowIds", marked, "Hierarchy", tag, "AddorRemove", "Remove");
+
+            // the tag view saves a row's tags as shown: the personal folders shown are the user's own, jsmith's stay
+            browser.Get("TagSelection.aspx");
+            browser.Post("TagSelection.aspx", "DocId", "SC-000001");
+            string[] shown = new[] { "IssueItems", "Personal_Folders", "Group_Folders", "Case_Folders" }.Select(f => GridTests.Field(browser.Page, f)).ToArray();
+            Assert.Equal("", shown[1]);
+            browser.Get("TagUpdation.aspx");
+            browser.Post("TagUpdation.aspx", "FromMenu", "False", "MarkMode", "Marked", "RowIds", GridTests.Position(grid, "SC-000001"),
+                "IssueItems", shown[0], "PersonalItems", shown[1], "GroupItems", shown[2], "CaseItems", shown[3]);
+            XElement row = XElement.Load(m_Site.DataRoot + "/CaseData/Sample Case/Database/e-table.xml").Elements("Row")
+                .Single(r => (string)r.Element("Value") == "SC-000001");
+            Assert.Contains("<Item>Key Documents</Item>", row.ToString());
         }
     }
 }

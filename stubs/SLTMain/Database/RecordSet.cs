@@ -501,10 +501,34 @@ namespace SLTMain
                     throw new COMException("The row has been deleted.");
                 }
                 CheckUnique(table, row.Id, values);
+                KeepOtherUsersFolders(stored, values);
                 stored.Values = TableRow.Copy(values);
             });
             row.Values = values;
             CancelUpdate();
+        }
+
+        // A user sees only his own personal folders: the PrsnlFld written keeps the stored entries of the personal
+        // folders (_folders #type 0, named by their path of #parent folders) that another user (#creator) made.
+        private void KeepOtherUsersFolders(TableRow stored, Dictionary<string, object> values)
+        {
+            TableData folders = stored.Values.TryGetValue("PrsnlFld", out object old) ? m_Database.LoadTable("_folders") : null;
+            if (folders == null)
+            {
+                return;
+            }
+            string Text(TableRow r, string column) => r.Values.TryGetValue(column, out object v) ? Values.ToStorage(v) : string.Empty;
+            string Path(TableRow f)
+            {
+                TableRow parent = folders.Rows.FirstOrDefault(r => Text(f, "#parent").Length > 0 && Text(r, "#uuid") == Text(f, "#parent"));
+                return (parent == null ? string.Empty : Path(parent) + "-") + Text(f, "folder");
+            }
+            ILookup<string, string> owners = folders.Rows.Where(f => Text(f, "#type") == "0").ToLookup(Path, f => Text(f, "#creator"), StringComparer.OrdinalIgnoreCase);
+            List<string> kept = ((List<string>)old).Where(e => owners[e].Any() && !owners[e].Contains(m_Database.UserName, StringComparer.OrdinalIgnoreCase)).ToList();
+            if (kept.Count > 0)
+            {
+                values["PrsnlFld"] = (values.TryGetValue("PrsnlFld", out object now) ? (List<string>)now : new List<string>()).Union(kept).ToList();
+            }
         }
 
         private static void CheckUnique(TableData table, int id, Dictionary<string, object> values)
