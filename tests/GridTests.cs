@@ -174,7 +174,13 @@ namespace WebBlaze.Tests
             Assert.Contains("Invalid Integer value for \"Pages\": 03/04/1999", browser.Page);
             Assert.Equal(pages, Stored("SC-000002", "Pages"));
 
-            // Saved without asking, as the setting SaveAutomaticallyWithoutPrompting makes the grid do: back as it was.
+            // Left in edit mode by a user who logs out, the row is not locked for the next one, who saves it without being
+            // asked, as the setting SaveAutomaticallyWithoutPrompting makes the grid do: back as it was.
+            browser.Get("GridModeAutopostBack.aspx?function=saveGridModeinSession&mode=edit&isGridEditable=1&row=" + row);
+            browser.Get(Grid);
+            browser.Get("Logout.aspx");
+            browser = OpenSampleCase("gridthree");
+            browser.Get(Grid + "&isCoreClicked=1");
             browser.Get(Validation);
             browser.Post(Validation, "gridEditColumnDataType", summaryType, "gridEditColumnFieldName", "Summary/",
                 "gridEditColumnValues", original + "\u00fe", "mandatoryFld", "", "rowInfo", row + ":5", "currentRow", row,

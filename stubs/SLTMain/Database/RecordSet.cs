@@ -18,8 +18,9 @@ namespace SLTMain
         internal const int UniqueError = unchecked((int)0x80DA001D);
         private const int PosBof = -2, PosEof = -3;
 
-        // The rows locked for editing, by table file and row id, with the record set that holds each lock.
-        private static readonly Dictionary<string, TypedRecordSet> s_Locks = new Dictionary<string, TypedRecordSet>();
+        // The rows locked for editing, by table file and row id, with the record set that holds each lock (weakly: the
+        // lock of a record set no longer reachable is no lock).
+        private static readonly Dictionary<string, WeakReference> s_Locks = new Dictionary<string, WeakReference>();
 
         // The system column #uuid that a table without one has: the row's id.
         private static readonly FieldDef s_Uuid = new FieldDef { Name = "#uuid", Type = FieldTypeEnum.SEFT_Int32, IsSystem = true, IsReadOnly = true };
@@ -451,12 +452,12 @@ namespace SLTMain
             string key = LockKey(row);
             lock (s_Locks)
             {
-                if (s_Locks.TryGetValue(key, out TypedRecordSet owner) && owner != this)
+                if (s_Locks.TryGetValue(key, out WeakReference owner) && owner.Target is TypedRecordSet holder && holder != this)
                 {
                     throw new COMException("Error in CSETypedRecordSet::LockCurrentRow: Row lock failed");
                 }
                 ReleaseLock();
-                s_Locks[key] = this;
+                s_Locks[key] = new WeakReference(this);
                 m_LockKey = key;
             }
             m_EditRow = row;
@@ -476,7 +477,7 @@ namespace SLTMain
         {
             lock (s_Locks)
             {
-                if (m_LockKey != null && s_Locks.TryGetValue(m_LockKey, out TypedRecordSet owner) && owner == this)
+                if (m_LockKey != null && s_Locks.TryGetValue(m_LockKey, out WeakReference owner) && owner.Target == this)
                 {
                     s_Locks.Remove(m_LockKey);
                 }
