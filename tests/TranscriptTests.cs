@@ -228,7 +228,9 @@ namespace WebBlaze.Tests
                 CaseOrganizer organizer = new CaseOrganizer();
                 using (new CaseOrganizerFileLocker(tab, "another user"))
                 {
-                    Assert.False(organizer.AppendTranscriptExcerptToCaseOrganizer(tab, "Sample Case", "tranorg", "Held", "1:1 text", ""));
+                    // the message that CaseOrganizerItem turns into its "tab is locked" alert
+                    Assert.Equal("Unable to lock Case Organizer file.", Assert.Throws<System.Exception>(() =>
+                        organizer.AppendTranscriptExcerptToCaseOrganizer(tab, "Sample Case", "tranorg", "Held", "1:1 text", "")).Message);
                     Assert.DoesNotContain("Held", File.ReadAllText(tab));
                 }
                 Assert.True(organizer.AppendTranscriptExcerptToCaseOrganizer(tab, "Sample Case", "tranorg", "Held", "1:1 text", ""));

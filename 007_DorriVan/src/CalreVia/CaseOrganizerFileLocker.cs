@@ -7,6 +7,7 @@ namespace Midania.Utilities.Tracking
     /// <summary>
     /// Locks a case organizer file while an entry is written to it: a lock file beside it
     /// (the organizer file's name + ".SWLK"), held open without sharing and naming the user.
+    /// Throws "Unable to lock Case Organizer file." when the lock cannot be taken.
     /// Disposing releases the lock and removes the lock file.
     /// </summary>
     public class CaseOrganizerFileLocker : IDisposable
@@ -31,12 +32,13 @@ namespace Midania.Utilities.Tracking
                 m_LockFileStream = null;
             }
 
-            if (m_LockFileStream != null)
+            if (m_LockFileStream == null)
             {
-                byte[] user = Encoding.UTF8.GetBytes(userName);
-                m_LockFileStream.Write(user, 0, user.Length);
-                m_LockFileStream.Flush();
+                throw new Exception("Unable to lock Case Organizer file.");
             }
+            byte[] user = Encoding.UTF8.GetBytes(userName);
+            m_LockFileStream.Write(user, 0, user.Length);
+            m_LockFileStream.Flush();
         }
 
         public bool IsLocked()
