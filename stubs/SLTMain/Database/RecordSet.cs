@@ -1,7 +1,8 @@
 // Stand-in for the SLTMain COM library (the case server): the typed record set of SLTDATA, over the rows a query
 // found in a table file. Positions are 1-based (AbsolutePosition -2 before the first row, -3 after the last); with a
 // mark set and a mark mode the Move methods step over the rows the mode leaves out. Changes are written to the table
-// file by Update / CommitNewRow / DeleteCurrentRow; a locked row is locked for the other record sets of the site.
+// file by Update / CommitNewRow / DeleteCurrentRow; a locked row is locked for the other record sets of the site while
+// the record set that locked it is reachable. A table that keeps no #uuid column has it as a system column (the row's id).
 using System;
 using System.Collections;
 using System.Collections.Generic;
