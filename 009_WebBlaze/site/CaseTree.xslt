@@ -18,6 +18,7 @@
     </CaseElements>
   Parameter sortOrder: "ascending" or "descending" sorts the transcripts by name; otherwise they keep the case's
   order. Items the toolbar search can search (search="1") get a box "searchItem" whose value is the item's id.
+  The transcripts' commands (Load, Rename, Delete) are hidden; the page's script shows those the user's rights allow.
 -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:import href="TagView.xslt" />
@@ -75,7 +76,7 @@
       <xsl:call-template name="searchBox"><xsl:with-param name="id" select="'Transcripts'" /></xsl:call-template>
       <xsl:text>Transcripts (</xsl:text><xsl:value-of select="count(Transcript)" /><xsl:text>)</xsl:text>
       <xsl:text> </xsl:text>
-      <a name="loadTranscript" href="#" style="display:none" onclick="loadTranscript(); return false;">Load</a>
+      <a name="loadCommand" href="#" style="display:none" onclick="loadTranscript(); return false;">Load</a>
       <xsl:text> </xsl:text>
       <a href="#" onclick="sortTranscripts(); return false;">Sort</a>
       <xsl:if test="Transcript">
@@ -100,9 +101,9 @@
       <xsl:call-template name="searchBox" />
       <a href="TranscriptViewer.aspx?TranID={@id}" target="Main"><xsl:value-of select="." /></a>
       <xsl:text> </xsl:text>
-      <a name="renameTranscript" href="#" style="display:none" onclick="renameTranscript(this.parentNode); return false;">Rename</a>
+      <a name="renameCommand" href="#" style="display:none" onclick="renameTranscript(this.parentNode); return false;">Rename</a>
       <xsl:text> </xsl:text>
-      <a name="deleteTranscript" href="#" style="display:none" onclick="deleteTranscript(this.parentNode); return false;">Delete</a>
+      <a name="deleteCommand" href="#" style="display:none" onclick="deleteTranscript(this.parentNode); return false;">Delete</a>
     </li>
   </xsl:template>
 
