@@ -148,7 +148,7 @@ function displayGridMenu(pos, imageSupported, ukc, position)
     if (gridValue('CanViewForm') == '1') items.push(['View Form', "showEditForm('" + pos + "','" + gridValue('dsType') + "')"]);
     if (imageSupported == '1' && gridValue('CanViewImage') == '1')
         items.push(['View Image', "showGridImage(1, document.getElementById('DBCollectionId').value,'" + pos + "')"]);
-    if (row.getAttribute('hasLinks') == '1')
+    if (row.getAttribute('hasLinks') != '0')
         items.push(['Links', "gridOpen('Links.aspx?Position=" + pos + '&dsType=' + gridValue('dsType') + "', 'Links')"]);
     var hotFact = gridValue(gridValue('DBCollectionId') == 'core' ? 'CanHotFactCore' : 'CanHotFactDocCollection');
     if (hotFact == '1' && gridValue('hotFactableTable') == 'True')
@@ -408,6 +408,16 @@ function editBoxes(row)
     return boxes;
 }
 
+// An edited row left unchanged shows its values again.
+function revertRow(pos)
+{
+    var row = pos ? gridRow(pos) : null, boxes = editBoxes(row);
+    for (var i = 0; i < boxes.length; i++)
+        boxes[i].parentNode.innerHTML = boxes[i].getAttribute('original').replace(/&/g, '&amp;').replace(/</g, '&lt;')
+            .replace(/>/g, '&gt;').replace(/\n/g, '<br>');
+    if (row) row.removeAttribute('editing');
+}
+
 // Posts the changed cells of the edited row to ColumnEditValidation; then(false) when nothing changed.
 function leaveEditedRow(then)
 {
@@ -497,6 +507,7 @@ function giveFocusThisRow(pos)
     var grid = gridWindow();
     makeCurrent(pos);
     if (gridValue('gridEditMode') != '1' || grid.editedRow == pos) return;
+    var left = grid.editedRow;
     leaveEditedRow(function (saved)
     {
         if (saved)
@@ -504,6 +515,7 @@ function giveFocusThisRow(pos)
             gridSetMode('edit', pos);
             return;
         }
+        revertRow(left);
         var frame = document.getElementById('gridModeFrame');
         frame.onload = function ()
         {
