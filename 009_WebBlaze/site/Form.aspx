@@ -17,7 +17,7 @@
 <asp:Xml id="formXML" runat="server" />
 </asp:Panel>
 <!-- Save (PageUp / PageDown save and move): the changed fields, checked by FormEditValidation first -->
-<p><input type="button" id="saveForm" value="Save" onclick="saveForm('');"></p>
+<p><input type="button" id="saveBtn" value="Save" onclick="saveForm('');"></p>
 
 <!--
   state of the form, filled by the page and read and written by the client script, which posts the changed
