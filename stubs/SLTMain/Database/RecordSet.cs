@@ -1,7 +1,8 @@
 // Stand-in for the SLTMain COM library (the case server): the typed record set of SLTDATA, over the rows a query
 // found in a table file. Positions are 1-based (AbsolutePosition -2 before the first row, -3 after the last); with a
 // mark set and a mark mode the Move methods step over the rows the mode leaves out. Changes are written to the table
-// file by Update / CommitNewRow / DeleteCurrentRow; a locked row is locked for the other record sets of the site.
+// file by Update / CommitNewRow / DeleteCurrentRow; a locked row is locked for the other record sets of the site while
+// the record set that locked it is reachable. A table that keeps no #uuid column has it as a system column (the row's id).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,11 +19,16 @@ namespace SLTMain
         internal const int UniqueError = unchecked((int)0x80DA001D);
         private const int PosBof = -2, PosEof = -3;
 
-        // The rows locked for editing, by table file and row id, with the record set that holds each lock.
-        private static readonly Dictionary<string, TypedRecordSet> s_Locks = new Dictionary<string, TypedRecordSet>();
+        // The rows locked for editing, by table file and row id, with the record set that holds each lock (weakly: the
+        // lock of a record set no longer reachable is no lock).
+        private static readonly Dictionary<string, WeakReference> s_Locks = new Dictionary<string, WeakReference>();
+
+        // The system column #uuid that a table without one has: the row's id.
+        private static readonly FieldDef s_Uuid = new FieldDef { Name = "#uuid", Type = FieldTypeEnum.SEFT_Int32, IsSystem = true, IsReadOnly = true };
 
         private readonly DataSource m_Database;
         private readonly TableData m_Table;
+        private readonly List<FieldDef> m_Fields;
         private readonly List<TableRow> m_Found;
         private readonly HashSet<VirtualColumnEnum> m_VirtualColumns = new HashSet<VirtualColumnEnum>();
         private readonly bool m_ReadOnly;
@@ -46,7 +52,8 @@ namespace SLTMain
                 m_VirtualColumns.Add(query.VirtualColumns[i]);
             }
             m_ReadOnly = query != null && Convert.ToBoolean(query.get_Property(QueryPropertyEnum.QP_ReadOnly), CultureInfo.InvariantCulture);
-            Fields = new RecordSetFieldCollection(table.Fields.Select(f => (IRecordSetField)new RecordSetField(f, m_ReadOnly)).ToList());
+            m_Fields = table.Field(s_Uuid.Name) == null ? table.Fields.Concat(new[] { s_Uuid }).ToList() : table.Fields;
+            Fields = new RecordSetFieldCollection(m_Fields.Select(f => (IRecordSetField)new RecordSetField(f, m_ReadOnly)).ToList());
             MarkMode = MarkModeEnum.MM_All;
             MoveFirst();
         }
@@ -133,8 +140,9 @@ namespace SLTMain
 
         internal FieldDef Field(object vtColumn)
         {
-            FieldDef field = vtColumn is int index ? (index >= 0 && index < m_Table.Fields.Count ? m_Table.Fields[index] : null)
-                : m_Table.Field(Convert.ToString(vtColumn, CultureInfo.InvariantCulture));
+            string name = Convert.ToString(vtColumn, CultureInfo.InvariantCulture);
+            FieldDef field = vtColumn is int index ? (index >= 0 && index < m_Fields.Count ? m_Fields[index] : null)
+                : m_Fields.FirstOrDefault(f => string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase));
             if (field == null)
             {
                 throw new COMException("The table " + m_Table.Name + " has no column " + vtColumn + ".");
@@ -144,7 +152,8 @@ namespace SLTMain
 
         private object Get(object vtColumn)
         {
-            return CurrentValues.TryGetValue(Field(vtColumn).Name, out object value) ? value : null;
+            FieldDef field = Field(vtColumn);
+            return field == s_Uuid ? CurrentRow.Id : CurrentValues.TryGetValue(field.Name, out object value) ? value : null;
         }
 
         private object GetValue(object vtColumn)
@@ -444,12 +453,12 @@ namespace SLTMain
             string key = LockKey(row);
             lock (s_Locks)
             {
-                if (s_Locks.TryGetValue(key, out TypedRecordSet owner) && owner != this)
+                if (s_Locks.TryGetValue(key, out WeakReference owner) && owner.Target is TypedRecordSet holder && holder != this)
                 {
                     throw new COMException("Error in CSETypedRecordSet::LockCurrentRow: Row lock failed");
                 }
                 ReleaseLock();
-                s_Locks[key] = this;
+                s_Locks[key] = new WeakReference(this);
                 m_LockKey = key;
             }
             m_EditRow = row;
@@ -469,7 +478,7 @@ namespace SLTMain
         {
             lock (s_Locks)
             {
-                if (m_LockKey != null && s_Locks.TryGetValue(m_LockKey, out TypedRecordSet owner) && owner == this)
+                if (m_LockKey != null && s_Locks.TryGetValue(m_LockKey, out WeakReference owner) && owner.Target == this)
                 {
                     s_Locks.Remove(m_LockKey);
                 }
@@ -494,10 +503,34 @@ namespace SLTMain
                     throw new COMException("The row has been deleted.");
                 }
                 CheckUnique(table, row.Id, values);
+                KeepOtherUsersFolders(stored, values);
                 stored.Values = TableRow.Copy(values);
             });
             row.Values = values;
             CancelUpdate();
+        }
+
+        // A user sees only his own personal folders: the PrsnlFld written keeps the stored entries of the personal
+        // folders (_folders #type 0, named by their path of #parent folders) that another user (#creator) made.
+        private void KeepOtherUsersFolders(TableRow stored, Dictionary<string, object> values)
+        {
+            TableData folders = stored.Values.TryGetValue("PrsnlFld", out object old) ? m_Database.LoadTable("_folders") : null;
+            if (folders == null)
+            {
+                return;
+            }
+            string Text(TableRow r, string column) => r.Values.TryGetValue(column, out object v) ? Values.ToStorage(v) : string.Empty;
+            string Path(TableRow f)
+            {
+                TableRow parent = folders.Rows.FirstOrDefault(r => Text(f, "#parent").Length > 0 && Text(r, "#uuid") == Text(f, "#parent"));
+                return (parent == null ? string.Empty : Path(parent) + "-") + Text(f, "folder");
+            }
+            ILookup<string, string> owners = folders.Rows.Where(f => Text(f, "#type") == "0").ToLookup(Path, f => Text(f, "#creator"), StringComparer.OrdinalIgnoreCase);
+            List<string> kept = ((List<string>)old).Where(e => owners[e].Any() && !owners[e].Contains(m_Database.UserName, StringComparer.OrdinalIgnoreCase)).ToList();
+            if (kept.Count > 0)
+            {
+                values["PrsnlFld"] = (values.TryGetValue("PrsnlFld", out object now) ? (List<string>)now : new List<string>()).Union(kept).ToList();
+            }
         }
 
         private static void CheckUnique(TableData table, int id, Dictionary<string, object> values)
