@@ -11,8 +11,8 @@
 <!-- a date range for a search: OK checks both dates (in the case's date format) and hands them back -->
 <form id="DateRangeForm" method="post" runat="server">
 <table cellspacing="2" cellpadding="2" border="0">
-<tr><td><label for="dateFrom">From:</label></td><td><asp:TextBox id="dateFrom" runat="server" /> <img src="images/calendar.gif" alt="Calendar" style="cursor:pointer" onclick="pickDate('dateFrom');"> <asp:Label id="DateFromFormat" runat="server" /></td></tr>
-<tr><td><label for="dateTo">To:</label></td><td><asp:TextBox id="dateTo" runat="server" /> <img src="images/calendar.gif" alt="Calendar" style="cursor:pointer" onclick="pickDate('dateTo');"> <asp:Label id="DateToFormat" runat="server" /></td></tr>
+<tr><td><label for="dateFrom">From:</label></td><td><asp:TextBox id="dateFrom" runat="server" /> <a href="#" onclick="pickDate('dateFrom'); return false;"><img src="images/calendar.gif" alt="" border="0">Calendar</a> <asp:Label id="DateFromFormat" runat="server" /></td></tr>
+<tr><td><label for="dateTo">To:</label></td><td><asp:TextBox id="dateTo" runat="server" /> <a href="#" onclick="pickDate('dateTo'); return false;"><img src="images/calendar.gif" alt="" border="0">Calendar</a> <asp:Label id="DateToFormat" runat="server" /></td></tr>
 <tr><td></td><td><asp:ImageButton id="ok" runat="server" ImageUrl="images/ok.gif" AlternateText="OK" /></td></tr>
 </table>
 </form>

@@ -1,4 +1,5 @@
-// Script of Tally.aspx: a click on a value's row shows its records in the grid that opened the tally.
+// Script of Tally.aspx: a click on a value's row shows its records in the grid that opened the tally (the query:
+// baseQuery, the grid's query and the column, followed by the row's searchValue, the comparison with its value).
 
 function tallyValue(id)
 {
@@ -9,7 +10,7 @@ function showTallyValue(row)
 {
     var grid = window.opener && !window.opener.closed ? window.opener : window.top.Main;
     var base = tallyValue('baseQuery'), value = row.getAttribute('title');
-    var query = base ? '(' + base + ') AND (' + value + ')' : value;
+    var query = base + value;
     var box = grid.document.getElementById('DBCollectionId'), table = grid.document.getElementById('TableName');
     grid.location.href = 'Grid.aspx?anyText=' + encodeURIComponent(query) + '&dsType=' + tallyValue('dsType') +
         (box ? '&docRepositId=' + encodeURIComponent(box.value) : '') + (table ? '&tableName=' + encodeURIComponent(table.value) : '');
