@@ -250,10 +250,11 @@ function CopyMarkedRowsValue(positions)
     }
 }
 
+// The grid that opened this dialog shows its record set as the dialog left it (not its address's query again).
 function ReloadGrid(dsType)
 {
     var grid = gridWindow();
-    if (grid != window) grid.location.href = grid.location.href;
+    if (grid != window) grid.location.href = 'Grid.aspx?' + gridQuery();
 }
 
 function ReloadGridFromTagView(dsType)
@@ -294,10 +295,11 @@ function GridSearchMenu(pos, cell, column)
         });
 }
 
+// query: as the menu's link gives it, URL-encoded with + for a space.
 function SearchGrid(query, dsType)
 {
     hideMenu();
-    location.href = 'Grid.aspx?anyText=' + encodeURIComponent(query) + '&dsType=' + dsType + '&docRepositId=' +
+    location.href = 'Grid.aspx?anyText=' + encodeURIComponent(query.replace(/\+/g, ' ')) + '&dsType=' + dsType + '&docRepositId=' +
         encodeURIComponent(gridValue('DBCollectionId')) + '&tableName=' + encodeURIComponent(gridValue('TableName'));
 }
 
