@@ -15,12 +15,12 @@
 -->
 <form id="NoteForm" method="post" runat="server">
 <p>
-  <asp:ImageButton id="prevNote" runat="server" ImageUrl="images/clearPxel.gif" AlternateText="Previous note" />
-  <asp:ImageButton id="nextNote" runat="server" ImageUrl="images/clearPxel.gif" AlternateText="Next note" />
-  <asp:ImageButton id="prevLine" runat="server" ImageUrl="images/clearPxel.gif" AlternateText="Previous line" />
-  <asp:ImageButton id="nextLine" runat="server" ImageUrl="images/clearPxel.gif" AlternateText="Next line" />
-  <asp:ImageButton id="newNote" runat="server" ImageUrl="images/clearPxel.gif" AlternateText="New note" />
-  <asp:ImageButton id="deleteNote" runat="server" ImageUrl="images/clearPxel.gif" AlternateText="Delete note" />
+  <asp:ImageButton id="prevNote" runat="server" ImageUrl="images/prevNote.gif" AlternateText="Previous note" />
+  <asp:ImageButton id="nextNote" runat="server" ImageUrl="images/nextNote.gif" AlternateText="Next note" />
+  <asp:ImageButton id="prevLine" runat="server" ImageUrl="images/prevLine.gif" AlternateText="Previous line" />
+  <asp:ImageButton id="nextLine" runat="server" ImageUrl="images/nextLine.gif" AlternateText="Next line" />
+  <asp:ImageButton id="newNote" runat="server" ImageUrl="images/newNote.gif" AlternateText="New note" />
+  <asp:ImageButton id="deleteNote" runat="server" ImageUrl="images/deleteNote.gif" AlternateText="Delete note" />
 </p>
 <table cellspacing="2" cellpadding="2" border="0">
 <tr><td>Location:</td><td><asp:TextBox id="Range" runat="server" ReadOnly="true" /></td></tr>
@@ -32,7 +32,7 @@
 </table>
 <p>
   <asp:ImageButton id="Save" runat="server" ImageUrl="images/ok.gif" AlternateText="Save" />
-  <asp:ImageButton id="Cancel" runat="server" ImageUrl="images/clearPxel.gif" AlternateText="Cancel" />
+  <asp:ImageButton id="Cancel" runat="server" ImageUrl="images/cancel.gif" AlternateText="Cancel" />
 </p>
 <p><asp:TextBox id="DateValidationMsg" runat="server" ReadOnly="true" BorderStyle="None" Columns="60" /></p>
 
