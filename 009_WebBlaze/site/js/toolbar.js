@@ -86,8 +86,10 @@ function toolbarSearch()
         else if (target == 'Form')
             main.location = 'Form.aspx?anyText=' + encodeURIComponent(query) + '&DBCollectionId=' + mainField('DBCollectionId') +
                 '&dsType=' + mainField('dsType');
-        else if (target == 'transcript' || target == 'ocr')
+        else if (target == 'transcript')
             main.location = setParam(main.location.href, 'hilitePhrase', query);
+        else if (target == 'ocr')
+            main.location = setParam(setParam(main.location.href, 'hilitePhrase', query), 'isOCRSearch', 'true');
     });
 }
 
