@@ -17,6 +17,8 @@
   <a href="Home.aspx" target="Main">Home</a>
   <a href="Password.aspx" target="Main">Password</a>
   <a href="VersionAbout.aspx" target="Main">About</a>
+  <a href="AlertsEvents.aspx" target="Main">Alerts</a>
+  <a href="ShowMessage.aspx" target="Main">Messages</a>
   <a href="Logout.aspx" target="_top">Logout</a>
 </span>
 
