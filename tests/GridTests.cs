@@ -114,7 +114,7 @@ namespace WebBlaze.Tests
             Browser browser = OpenSampleCase("gridone");
             browser.Get("TableSelector.aspx");
             browser.Post("TableSelector.aspx", "TableSelectorListBox", "Documents / e-table", "ok.x", "1", "ok.y", "1");
-            Assert.Contains("UpdateCoreTableName('Documents', 'e-table', '0')", browser.Page);
+            Assert.Contains("UpdateCoreTableName('Documents', 'e-table', '1')", browser.Page);
             SetRowsPerPage(browser, 5);
             string[] docIds = StoredRows().Select(r => r["DocID"]).OrderBy(id => id, StringComparer.InvariantCultureIgnoreCase).ToArray();
 
