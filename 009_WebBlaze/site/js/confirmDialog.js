@@ -18,5 +18,4 @@ function confirmDialogOnLoad()
             };
 }
 
-if (window.attachEvent) window.attachEvent('onload', confirmDialogOnLoad);
-else window.addEventListener('load', confirmDialogOnLoad, false);
+addOnLoad(confirmDialogOnLoad);

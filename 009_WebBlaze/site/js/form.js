@@ -85,5 +85,4 @@ function formOnLoad()
     };
 }
 
-if (window.attachEvent) window.attachEvent('onload', formOnLoad);
-else window.addEventListener('load', formOnLoad, false);
+addOnLoad(formOnLoad);

@@ -65,5 +65,4 @@ function fullBooleanOnLoad()
     if (!list.options.length) booleanBox('dateRangeRow').style.display = 'none';
 }
 
-if (window.attachEvent) window.attachEvent('onload', fullBooleanOnLoad);
-else window.addEventListener('load', fullBooleanOnLoad, false);
+addOnLoad(fullBooleanOnLoad);

@@ -34,5 +34,4 @@ function fuzzyVocabularyOnLoad()
     };
 }
 
-if (window.attachEvent) window.attachEvent('onload', fuzzyVocabularyOnLoad);
-else window.addEventListener('load', fuzzyVocabularyOnLoad, false);
+addOnLoad(fuzzyVocabularyOnLoad);

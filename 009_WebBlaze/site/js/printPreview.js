@@ -6,5 +6,4 @@ function printPreviewOnLoad()
     if (!marked.value && grid && !grid.closed && grid.markedPositions) marked.value = grid.markedPositions();
 }
 
-if (window.attachEvent) window.attachEvent('onload', printPreviewOnLoad);
-else window.addEventListener('load', printPreviewOnLoad, false);
+addOnLoad(printPreviewOnLoad);

@@ -76,8 +76,7 @@ function searchOnLoad()
     if (document.getElementById('sortField_0')) checkSortClick();
 }
 
-if (window.attachEvent) window.attachEvent('onload', searchOnLoad);
-else window.addEventListener('load', searchOnLoad, false);
+addOnLoad(searchOnLoad);
 
 // The search tools of the results page, in a window of their own.
 function openSearchTool(url)

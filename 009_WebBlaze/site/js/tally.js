@@ -27,5 +27,4 @@ function tallyOnLoad()
         }
 }
 
-if (window.attachEvent) window.attachEvent('onload', tallyOnLoad);
-else window.addEventListener('load', tallyOnLoad, false);
+addOnLoad(tallyOnLoad);
