@@ -18,8 +18,8 @@
 <p><label for="newTranName">New name:</label> <input type="text" id="newTranName" runat="server" maxlength="255" /></p>
 <p><asp:Literal id="Information" runat="server" /></p>
 <p>
-  <input type="button" id="save" runat="server" value="Save" />
-  <input type="button" id="close" runat="server" value="Close" />
+  <input type="button" id="save" runat="server" value="Save" onclick="saveTranscriptName();" />
+  <input type="button" id="close" runat="server" value="Close" onclick="window.close();" />
 </p>
 <div style="display:none">
   <asp:TextBox id="prevTranText" runat="server" />

@@ -92,6 +92,19 @@ function renameTranscript(entry)
         'width=400,height=250,resizable=yes');
 }
 
+// The rename dialog's Save: a new name without the characters the dialog lists goes to the tree that opened it.
+function saveTranscriptName()
+{
+    var newName = document.getElementById('newTranName').value;
+    if (newName == '' || /[@*|\\\/\[\]?;:"=+<>%]/.test(newName))
+    {
+        alert('Please enter a new name without the characters listed.');
+        return;
+    }
+    window.opener.checkSwCaseXml('RenameTranscript', document.getElementById('prevTranText').value, newName);
+    window.close();
+}
+
 function openReviewSet(query)
 {
     window.open('ReviewSet.aspx?' + query, 'ReviewSet', 'width=600,height=500,resizable=yes,scrollbars=yes');
