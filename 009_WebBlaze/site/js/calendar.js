@@ -3,7 +3,7 @@
 // The date goes into the box of the page that opened the calendar (its calendarBox), or is the dialog's answer.
 function applyDate(date)
 {
-    window.returnValue = date;
+    setDialogResult(date);
     var opener = window.opener;
     if (opener && !opener.closed && opener.calendarBox) opener.calendarBox.value = date;
     window.close();

@@ -83,8 +83,22 @@ if (!window.showModalDialog && window.opener)
         if (window.opener.dialogArgs !== undefined)
         {
             window.dialogArguments = window.opener.dialogArgs;
-            window.onunload = function () { window.opener.dialogResult = window.returnValue; };
+            window.onunload = function () { if (window.opener) window.opener.dialogResult = window.returnValue; };
         }
+    }
+    catch (e)
+    {
+    }
+}
+
+// A dialog's answer: its returnValue, handed at once to the window that opened it by openDialog (that window may see
+// the dialog closed before its unload).
+function setDialogResult(answer)
+{
+    window.returnValue = answer;
+    try
+    {
+        if (window.opener && window.opener.dialogArgs !== undefined) window.opener.dialogResult = answer;
     }
     catch (e)
     {
@@ -403,7 +417,7 @@ function zoomViewer(notePrefix, linePrefix, pagePrefix)
 // is, so that "Save position" keeps it (prefix: documentViewer / imageViewer).
 function fillViewerPlace(prefix)
 {
-    var place = { Width: document.body.clientWidth, Height: document.body.clientHeight,
+    var place = { Width: document.body.clientWidth, Height: document.documentElement.clientHeight,
         X: window.screenLeft !== undefined ? window.screenLeft : window.screenX,
         Y: window.screenTop !== undefined ? window.screenTop : window.screenY };
     for (var name in place)

@@ -2,7 +2,7 @@
 
 function CloseWindow(answer)
 {
-    window.returnValue = answer;
+    setDialogResult(answer);
     window.close();
 }
 

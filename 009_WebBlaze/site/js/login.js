@@ -9,12 +9,12 @@ function LoginChangeToWait()
 
 function OnSuccessLoginDialog()
 {
-    window.returnValue = '1';
+    setDialogResult('1');
     window.close();
 }
 
 function OnCancelLoginDialog()
 {
-    window.returnValue = '0';
+    setDialogResult('0');
     window.close();
 }
