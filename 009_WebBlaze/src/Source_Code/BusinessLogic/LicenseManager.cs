@@ -227,6 +227,7 @@ namespace Midania.BusinessLogic
 				ValidateSession();
 
 				m_SessionManager.RecordCaseAccess(userName, clientMachine, caseName);
+				m_SessionManager.UpdateSession(m_SessionID, userName, caseName);
 			}
 			else
 			{
