@@ -13,13 +13,10 @@
 <p>Sessions: <asp:Label id="SessionCount" runat="server" /></p>
 <!-- one row per session, with a box (id: session id, attribute user) for the sessions to end -->
 <asp:Table id="SessionTbl" runat="server" CellPadding="3" CellSpacing="0" BorderWidth="1" />
-<!-- the sort orders the column titles offer -->
-<div id="sortOrderDiv" style="display:none">
-  <a href="NetStatus.aspx?sortBy=userName">User name</a> |
-  <a href="NetStatus.aspx?sortBy=IP">IP address</a> |
-  <a href="NetStatus.aspx?sortBy=accessDT">Last access</a> |
-  <a href="NetStatus.aspx?sortBy=loginDT">Login</a> |
-  <a href="NetStatus.aspx?sortBy=caseName">Case</a>
+<!-- the sort orders a column title offers (showSortMenu points them at its column) -->
+<div id="sortOrderDiv" style="display:none;position:absolute;background-color:#ffffff;border:1px solid #808080;padding:2px;z-index:10;">
+  <a id="sortAscending" href="NetStatus.aspx">Ascending</a><br>
+  <a id="sortDescending" href="NetStatus.aspx?sortOrder=descending">Descending</a>
 </div>
 <p>
   <asp:Button id="killSession" runat="server" Text="End Sessions" OnClick="killSession_Click" />

@@ -19,10 +19,11 @@ function informKillSession()
     return confirm('End the sessions checked?');
 }
 
-// A column title: the sessions sorted by that column.
+// A column title: sortOrderDiv (menuClick shows it) sorts the sessions by that column, ascending or descending.
 function showSortMenu(col)
 {
-    location = 'NetStatus.aspx?sortBy=' + col;
+    document.getElementById('sortAscending').href = 'NetStatus.aspx?sortBy=' + col;
+    document.getElementById('sortDescending').href = 'NetStatus.aspx?sortBy=' + col + '&sortOrder=descending';
 }
 
 function verifyMessageLength(box, max)
