@@ -110,6 +110,7 @@ namespace WebBlaze.Tests
             Assert.Contains(">The hearing moved to 3 pm.</td>", clerk.Get("ShowMessage.aspx"));
 
             Assert.Contains("user=\"alertclerk\"", admin.Get("NetStatus.aspx"));
+            Assert.Matches("user=\"alertclerk\"[^\\n]*<td>Sample Case</td>", admin.Page);
             admin.Post("NetStatus.aspx", "sessionIdCollection", sessionId + "þ", "userNameCollection", "alertclerkþ", "killSession", "End Sessions");
             Assert.DoesNotContain("user=\"alertclerk\"", admin.Page);
             Assert.Contains("user=\"alertadmin\"", admin.Page);
@@ -149,6 +150,10 @@ namespace WebBlaze.Tests
             string page = auditor.Get("LoginStatus.aspx");
             Assert.Matches(">alertauditor</td>(<td[^>]*>[^<]*</td>){2}<td[^>]*>LoginSuccess</td>", page);
             Assert.Matches(">alertauditor</td>(<td[^>]*>[^<]*</td>){2}<td[^>]*>Sample Case</td>", page);
+            // the logs' text, which the save buttons hand to the user without posting
+            Assert.Matches("\nalertauditor\t[^\t]*\t[^\t]*\tLoginSuccess\t", page);
+            Assert.Matches("\nalertauditor\t[^\t]*\t[^\t]*\tSample Case\t", page);
+            Assert.Contains("onclick=\"return saveLogText(&#39;caseAccessText&#39;", page);
 
             string minutes = Regex.Match(page, "value=\"(\\d+)\" size=\"5\" name=\"loginLockoutMinutes\"").Groups[1].Value;
             try

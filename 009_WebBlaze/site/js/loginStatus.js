@@ -44,6 +44,32 @@ function checkPermanentLockout()
     document.getElementById('loginLockoutMinutes').disabled = document.getElementById('permanentLockout').checked;
 }
 
+// Save Login Log / Save Case Access Log: the log's text (the box id) handed to the user as a text file to save.
+function saveLogText(id, fileName)
+{
+    var text = document.getElementById(id).value;
+    if (window.navigator.msSaveBlob) window.navigator.msSaveBlob(new Blob([text], { type: 'text/plain' }), fileName);
+    else if (window.Blob && window.URL)
+    {
+        var link = document.createElement('a');
+        link.href = URL.createObjectURL(new Blob([text], { type: 'text/plain' }));
+        link.download = fileName;
+        document.body.appendChild(link);
+        link.click();
+        document.body.removeChild(link);
+    }
+    else
+    {
+        var saveWindow = window.open('', '_blank', 'width=400,height=300');
+        saveWindow.document.open('text/plain');
+        saveWindow.document.write(text);
+        saveWindow.document.close();
+        saveWindow.document.execCommand('SaveAs', true, fileName);
+        saveWindow.close();
+    }
+    return false;
+}
+
 addOnLoad(function ()
 {
     attributesAsProperties('check');

@@ -233,6 +233,8 @@ namespace Midania.Web.UI {
       failureSettingBtn.Attributes.Add("onclick", "return validateLoginFailure();");
       maximumLoginFailuresBtn.Attributes.Add("onclick", "return validateMaximumLoginFailures();");
       permanentLockout.Attributes.Add("onclick", "javascript:checkPermanentLockout();");
+      saveLoginLog.Attributes.Add("onclick", "return saveLogText('loginLogText', 'LoginLog.txt');");
+      saveCaseAccessLog.Attributes.Add("onclick", "return saveLogText('caseAccessText', 'CaseAccessLog.txt');");
     }
 
     private void GetLoginLogText() {
@@ -261,6 +263,7 @@ namespace Midania.Web.UI {
         AddTH(header, "WB Server IP");
       }
       loginLogTbl.Controls.Add(header);
+      loginLogText.Text = RowText(header);
 
       string[] apps = new String[] { WebBlaze.SAService.ApplicationType.ApplicationWebBlaze.ToString(), WebBlaze.SAService.ApplicationType.ApplicationIBlazeNetwork.ToString(),
         WebBlaze.SAService.ApplicationType.ApplicationIBlazeMobil.ToString(), WebBlaze.SAService.ApplicationType.ApplicationSWAdmin.ToString()};
@@ -307,6 +310,7 @@ namespace Midania.Web.UI {
           AddTD(tableRow, logLine.WebBlazeIPAddress, false);
         }
         loginLogTbl.Controls.Add(tableRow);
+        loginLogText.Text += RowText(tableRow);
       }
     }
 
@@ -335,6 +339,7 @@ namespace Midania.Web.UI {
         AddTH(header, "WB Server IP");
       }
       caseLogTbl.Controls.Add(header);
+      caseAccessText.Text = RowText(header);
 
       string[] apps = new String[] { WebBlaze.SAService.ApplicationType.ApplicationWebBlaze.ToString(), WebBlaze.SAService.ApplicationType.ApplicationIBlazeNetwork.ToString(),
         WebBlaze.SAService.ApplicationType.ApplicationIBlazeMobil.ToString(), WebBlaze.SAService.ApplicationType.ApplicationSWAdmin.ToString()};
@@ -376,6 +381,7 @@ namespace Midania.Web.UI {
           AddTD(tableRow, caLine.WebBlazeIPAddress, false);
         }
         caseLogTbl.Controls.Add(tableRow);
+        caseAccessText.Text += RowText(tableRow);
       }
     }
 
@@ -609,6 +615,15 @@ namespace Midania.Web.UI {
         tc.Attributes.Add("style", "padding:2 2 2 2;font-family:verdana,arial;font-size:11px;");
       }
       tr.Controls.Add(tc);
+    }
+
+    // a row of a log as a line of its text for saving: the cells separated by tabs
+    private string RowText(TableRow tr) {
+      string[] cells = new string[tr.Cells.Count];
+      for(int i = 0; i < cells.Length; ++i) {
+        cells[i] = tr.Cells[i].Text;
+      }
+      return string.Join("\t", cells) + "\r\n";
     }
   }
 }
