@@ -191,7 +191,8 @@ namespace WebBlaze.Tests
         public void A_chosen_date_format_formats_the_dates_and_the_session_timeout_is_set()
         {
             Browser browser = CaseOpenedBy("alertformat", "format-pass");
-            browser.Get("dateFormat.aspx?isGlobal=0");
+            // before a choice: the site's first date format, the business logic's default
+            Assert.Contains("id=\"defaultDate\">[ MMM DD, YYYY (", browser.Get("dateFormat.aspx?isGlobal=0"));
             browser.Post("dateFormat.aspx?isGlobal=0", "dateFormatList", "YYYY/MM/DD", "dateFormatChanged", "true",
                 "srDateFormatChanged", "false", "timeFormatChanged", "false", "save", "Save");
             Assert.Contains("DefaultDateFormat=YYYY/MM/DD", File.ReadAllText(Path.Combine(m_Site.DataRoot, "Profiles", "alertformat", "Settings.ini")));
