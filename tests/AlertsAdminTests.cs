@@ -110,6 +110,7 @@ namespace WebBlaze.Tests
             Assert.Contains(">The hearing moved to 3 pm.</td>", clerk.Get("ShowMessage.aspx"));
 
             Assert.Contains("user=\"alertclerk\"", admin.Get("NetStatus.aspx"));
+            Assert.Matches("user=\"alertclerk\"[^\\n]*<td>Sample Case</td>", admin.Page);
             admin.Post("NetStatus.aspx", "sessionIdCollection", sessionId + "þ", "userNameCollection", "alertclerkþ", "killSession", "End Sessions");
             Assert.DoesNotContain("user=\"alertclerk\"", admin.Page);
             Assert.Contains("user=\"alertadmin\"", admin.Page);
@@ -149,6 +150,10 @@ namespace WebBlaze.Tests
             string page = auditor.Get("LoginStatus.aspx");
             Assert.Matches(">alertauditor</td>(<td[^>]*>[^<]*</td>){2}<td[^>]*>LoginSuccess</td>", page);
             Assert.Matches(">alertauditor</td>(<td[^>]*>[^<]*</td>){2}<td[^>]*>Sample Case</td>", page);
+            // the logs' text, which the save buttons hand to the user without posting
+            Assert.Matches("\nalertauditor\t[^\t]*\t[^\t]*\tLoginSuccess\t", page);
+            Assert.Matches("\nalertauditor\t[^\t]*\t[^\t]*\tSample Case\t", page);
+            Assert.Contains("onclick=\"return saveLogText(&#39;caseAccessText&#39;", page);
 
             string minutes = Regex.Match(page, "value=\"(\\d+)\" size=\"5\" name=\"loginLockoutMinutes\"").Groups[1].Value;
             try
@@ -186,7 +191,8 @@ namespace WebBlaze.Tests
         public void A_chosen_date_format_formats_the_dates_and_the_session_timeout_is_set()
         {
             Browser browser = CaseOpenedBy("alertformat", "format-pass");
-            browser.Get("dateFormat.aspx?isGlobal=0");
+            // before a choice: the site's first date format, the business logic's default
+            Assert.Contains("id=\"defaultDate\">[ MMM DD, YYYY (", browser.Get("dateFormat.aspx?isGlobal=0"));
             browser.Post("dateFormat.aspx?isGlobal=0", "dateFormatList", "YYYY/MM/DD", "dateFormatChanged", "true",
                 "srDateFormatChanged", "false", "timeFormatChanged", "false", "save", "Save");
             Assert.Contains("DefaultDateFormat=YYYY/MM/DD", File.ReadAllText(Path.Combine(m_Site.DataRoot, "Profiles", "alertformat", "Settings.ini")));
