@@ -19,11 +19,11 @@
   <asp:ListItem Value="Marked">Marked rows</asp:ListItem>
   <asp:ListItem Value="UnMarked">Unmarked rows</asp:ListItem>
 </asp:RadioButtonList></p>
-<p><asp:ListBox id="addMulti" runat="server" Rows="6" /> <asp:ImageButton id="lookup" runat="server" ImageUrl="images/clearPxel.gif" AlternateText="Lookup" /></p>
-<p><label for="LookupItems">Entries:</label> <asp:TextBox id="LookupItems" runat="server" Columns="60" /></p>
-<p><label for="markedRowsCollection">Marked rows:</label> <asp:TextBox id="markedRowsCollection" runat="server" /></p>
+<p><asp:ListBox id="addMulti" runat="server" Rows="6" /> <asp:ImageButton id="lookup" runat="server" ImageUrl="images/ic_lookup_add.gif" AlternateText="Lookup" /></p>
 <p><asp:Button id="ok" runat="server" Text="OK" OnClick="ok_Click" /></p>
 <div style="display:none">
+  <asp:TextBox id="LookupItems" runat="server" />
+  <asp:TextBox id="markedRowsCollection" runat="server" />
   <asp:TextBox id="lkupTblName" runat="server" />
   <asp:TextBox id="cellId" runat="server" />
   <asp:TextBox id="columnName" runat="server" />
