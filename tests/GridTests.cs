@@ -122,6 +122,12 @@ namespace WebBlaze.Tests
             string grid = browser.Get(HttpUtility.HtmlDecode(link));
             Assert.Equal("e-table - 1 to 5 of " + docIds.Length + " Records", Field(grid, "GridTitle"));
             Assert.Equal(docIds.Take(5), Column(grid, "DocID"));
+            // The image icon of a row that also shows an OCR icon opens the row's image.
+            string position = Position(grid, docIds[0]);
+            string firstRow = Regex.Match(grid, "<tr id=\"row" + position + "\".*?</tr>", RegexOptions.Singleline).Value;
+            Assert.Contains("title=\"Show OCR\"", firstRow);
+            Assert.Contains("title=\"Show Image\" style=\"cursor:hand;\" onclick=\"showGridImage(1, document.getElementById('DBCollectionId').value,'" +
+                position + "');\">", firstRow);
 
             grid = browser.Get(Grid + "&sort=DocID&sortOrder=Descending");
             Assert.Equal(docIds.Reverse().Take(5), Column(grid, "DocID"));

@@ -1335,7 +1335,7 @@ namespace Midania.Web.UI {
 					iconCell.Attributes.Remove("onclick");
 					iconCell.Style.Remove("cursor");
 
-					expandCollectImage = onclickOcrStr + "<img src=\"images/srch_res_img.gif\" title=\"Show Image\" style=\"cursor:hand;\">" + expandCollectImage;
+					expandCollectImage = onclickOcrStr + "<img src=\"images/srch_res_img.gif\" title=\"Show Image\" style=\"cursor:hand;\" onclick=\"" + onClickStr + "\">" + expandCollectImage;
 					iconCell.Attributes.Add("onmouseup","giveFocusThisRow(" + m_StartPosition + ");");
 				}
 				else
