@@ -56,10 +56,10 @@ function mainField(id)
     return window.top.Main.document.getElementById(id).value;
 }
 
-// url with the query parameter name set to value.
+// url (less its #... part) with the query parameter name set to value.
 function setParam(url, name, value)
 {
-    url = url.replace(new RegExp('([?&])' + name + '=[^&]*&?'), '$1').replace(/[?&]$/, '');
+    url = url.replace(/#.*$/, '').replace(new RegExp('([?&])' + name + '=[^&]*&?'), '$1').replace(/[?&]$/, '');
     return url + (url.indexOf('?') < 0 ? '?' : '&') + name + '=' + encodeURIComponent(value);
 }
 
@@ -139,8 +139,11 @@ function askOcrPage()
     else alert('There is no page ' + page + '.');
 }
 
-// The page in Main again with all the records.
+// The page in Main again with all the records; the grid's address is made of its own fields, without its query.
 function retrieveAll()
 {
-    window.top.Main.location = setParam(window.top.Main.location.href, 'retrieveAll', '1');
+    if (window.top.Main.document.getElementById('GridForm'))
+        window.top.Main.location = 'Grid.aspx?docRepositId=' + encodeURIComponent(mainField('DBCollectionId')) + '&tableName=' +
+            encodeURIComponent(mainField('TableName')) + '&dsType=' + mainField('dsType') + '&retrieveAll=1';
+    else window.top.Main.location = setParam(window.top.Main.location.href, 'retrieveAll', '1');
 }
