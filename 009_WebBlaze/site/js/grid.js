@@ -148,7 +148,7 @@ function displayGridMenu(pos, imageSupported, ukc, position)
     if (gridValue('CanViewForm') == '1') items.push(['View Form', "showEditForm('" + pos + "','" + gridValue('dsType') + "')"]);
     if (imageSupported == '1' && gridValue('CanViewImage') == '1')
         items.push(['View Image', "showGridImage(1, document.getElementById('DBCollectionId').value,'" + pos + "')"]);
-    if (row.getAttribute('hasLinks') != '0')
+    if (row.cells[0].getAttribute('hasLinks') != '0')
         items.push(['Links', "gridOpen('Links.aspx?Position=" + pos + '&dsType=' + gridValue('dsType') + "', 'Links')"]);
     var hotFact = gridValue(gridValue('DBCollectionId') == 'core' ? 'CanHotFactCore' : 'CanHotFactDocCollection');
     if (hotFact == '1' && gridValue('hotFactableTable') == 'True')
@@ -200,22 +200,50 @@ function markRow(pos, marked)
     keepMarks();
 }
 
-// The positions of the grid's marked rows, separated by ";".
+// The positions of the marked rows of the grid's record set (on every page), separated by ";".
 function markedPositions(win)
 {
-    var rows = (win || gridWindow()).document.getElementsByTagName('tr'), marked = [];
-    for (var i = 0; i < rows.length; i++)
-        if (/^row\d+$/.test(rows[i].id) && rows[i].getAttribute('marked') == '1') marked.push(rows[i].id.substring(3));
-    return marked.join(';');
+    var grid = win || gridWindow();
+    try
+    {
+        return grid.top.markedRows ? grid.top.markedRows[gridValue('dsType', grid)] || '' : '';
+    }
+    catch (e)
+    {
+        return '';
+    }
 }
 
+// The marks of the page on screen replace those of its rows among the record set's marks.
 function keepMarks()
 {
     var grid = gridWindow();
     try
     {
         if (!grid.top.markedRows) grid.top.markedRows = {};
-        grid.top.markedRows[gridValue('dsType', grid)] = markedPositions(grid);
+        var kept = markedPositions(grid).split(';'), rows = grid.document.getElementsByTagName('tr'), marked = [];
+        for (var i = 0; i < kept.length; i++)
+            if (kept[i] && !gridRow(kept[i], grid)) marked.push(kept[i]);
+        for (i = 0; i < rows.length; i++)
+            if (/^row\d+$/.test(rows[i].id) && rows[i].getAttribute('marked') == '1') marked.push(rows[i].id.substring(3));
+        grid.top.markedRows[gridValue('dsType', grid)] = marked.sort(function (a, b) { return a - b; }).join(';');
+    }
+    catch (e)
+    {
+    }
+}
+
+// A query in the grid's address (a search, a tally link, Retrieve All, a sort) other than the one its marks were made in
+// gives a new record set: its rows are unmarked.
+function dropMarksOfOtherSet()
+{
+    if (!/[?&](anyText|retrieveAll|sort)=/.test(location.search)) return;
+    try
+    {
+        var dsType = gridValue('dsType');
+        if (!window.top.markedRows) window.top.markedRows = {};
+        if (window.top.markedRows[dsType + ' query'] != location.search) window.top.markedRows[dsType] = '';
+        window.top.markedRows[dsType + ' query'] = location.search;
     }
     catch (e)
     {
@@ -224,19 +252,13 @@ function keepMarks()
 
 function restoreMarks()
 {
-    var marks = '';
-    try
-    {
-        marks = window.top.markedRows ? window.top.markedRows[gridValue('dsType')] || '' : '';
-    }
-    catch (e)
-    {
-    }
-    var positions = marks.split(';');
+    dropMarksOfOtherSet();
+    var positions = markedPositions(window).split(';');
     for (var i = 0; i < positions.length; i++)
         if (positions[i]) markRow(positions[i], true);
 }
 
+// The marks of a new record set (the marked summaries' family set).
 function CopyMarkedRowsValue(positions)
 {
     var grid = gridWindow();
@@ -244,6 +266,7 @@ function CopyMarkedRowsValue(positions)
     {
         if (!grid.top.markedRows) grid.top.markedRows = {};
         grid.top.markedRows[gridValue('dsType', grid)] = positions;
+        grid.top.markedRows[gridValue('dsType', grid) + ' query'] = null;
     }
     catch (e)
     {
