@@ -1,5 +1,5 @@
 // Script of the grid (Grid.aspx) and of the pages that answer it: its hidden frame (GridModeAutopostBack,
-// ColumnEditValidation, GetSearchSyntax, SetEffect, TagUpdation) and its dialogs (AddMultiEntry, MarkedSummary).
+// ColumnEditValidation, GetSearchSyntax, SetEffect, TagUpdation) and its dialogs (AddMultiEntry, MarkedSummary, TagSelection).
 // Rows are tr#row<position> (marked "0"/"1"); a page's state is in the grid's hidden fields.
 
 // The grid window: this page, the grid whose hidden frame this is, or the grid that opened this dialog.
@@ -150,6 +150,7 @@ function displayGridMenu(pos, imageSupported, ukc, position)
         items.push(['View Image', "showGridImage(1, document.getElementById('DBCollectionId').value,'" + pos + "')"]);
     if (row.cells[0].getAttribute('hasLinks') != '0')
         items.push(['Links', "gridOpen('Links.aspx?Position=" + pos + '&dsType=' + gridValue('dsType') + "', 'Links')"]);
+    if (gridValue('dsType') == 'CoreGrid') items.push(['Tags', "showRowTags('" + pos + "')"]);
     var hotFact = gridValue(gridValue('DBCollectionId') == 'core' ? 'CanHotFactCore' : 'CanHotFactDocCollection');
     if (hotFact == '1' && gridValue('hotFactableTable') == 'True')
     {
@@ -300,6 +301,56 @@ function WriteToLogFile()
     }
     lines.push('Date: ' + new Date());
     view.postToFrame('LogSave.aspx', { txtFileName: files, txtContent: lines.join('\\n') });
+}
+
+// --- the tags of one row (TagSelection, opened from the row menu): its issues and folders, one entry a line ---
+
+function showRowTags(pos)
+{
+    hideMenu();
+    gridOpen('TagSelection.aspx?DocId=' + encodeURIComponent(gridRow(pos).cells[0].getAttribute('docId')) + '&RowId=' + pos,
+        'TagSelection', 500, 450);
+}
+
+// TagSelection's boxes of lists by the TagUpdation field that takes the list (<Item> elements).
+var rowTagLists = { IssueItems: 'IssueItems', PersonalItems: 'Personal_Folders', GroupItems: 'Group_Folders', CaseItems: 'Case_Folders' };
+
+// Opened for a row, TagSelection first asks for the row's tags (DocId); then it shows each list one entry a line.
+function tagSelectionOnLoad()
+{
+    var query = /[?&]DocId=([^&]*)&RowId=(\d+)/.exec(location.search);
+    if (!gridValue('DocId', window) && query)
+    {
+        gridSetValue('DocId', decodeURIComponent(query[1]), window);
+        gridSetValue('RowId', query[2], window);
+        document.forms[0].submit();
+        return;
+    }
+    for (var field in rowTagLists)
+    {
+        var box = document.getElementById(rowTagLists[field]);
+        box.value = box.value.replace(/^<Item>|<\/Item>$/g, '').split('</Item><Item>').join('\n');
+    }
+}
+
+// Saves the row's issues and folders (and its category fields as they came) through TagUpdation; the grid shows them.
+function saveRowTags()
+{
+    var fields = { FromMenu: 'False', RowIds: gridValue('RowId', window) };
+    for (var field in rowTagLists)
+    {
+        var entries = document.getElementById(rowTagLists[field]).value.split('\n'), items = '';
+        for (var i = 0; i < entries.length; i++)
+            if (entries[i].replace(/^\s+|\s+$/g, '')) items += '<Item>' + entries[i].replace(/^\s+|\s+$/g, '') + '</Item>';
+        fields[field] = items;
+    }
+    var categories = document.getElementById('Categories').getElementsByTagName('input');
+    for (i = 0; i < categories.length; i++) fields[categories[i].name] = categories[i].value;
+    postToFrame('TagUpdation.aspx', fields, function ()
+    {
+        ReloadGrid();
+        window.close();
+    });
 }
 
 // --- search for this value: the menu GetSearchSyntax makes for a cell ---
