@@ -3,9 +3,7 @@
 
 function tagMarkedRows(box)
 {
-    var rows = window.top.Main.document.getElementsByTagName('tr'), marked = [];
-    for (var i = 0; i < rows.length; i++)
-        if (rows[i].getAttribute('marked') == '1') marked[marked.length] = rows[i].id.substring(3);
+    var main = window.top.Main, marked = main.markedPositions && main.markedPositions() ? main.markedPositions().split(';') : [];
     if (marked.length == 0)
     {
         alert('Please mark the rows to tag in the column view first.');
