@@ -1,5 +1,5 @@
 // Script of the grid (Grid.aspx) and of the pages that answer it: its hidden frame (GridModeAutopostBack,
-// ColumnEditValidation, GetSearchSyntax, SetEffect, TagUpdation) and its dialogs (AddMultiEntry, MarkedSummary).
+// ColumnEditValidation, GetSearchSyntax, SetEffect, TagUpdation) and its dialogs (AddMultiEntry, MarkedSummary, TagSelection).
 // Rows are tr#row<position> (marked "0"/"1"); a page's state is in the grid's hidden fields.
 
 // The grid window: this page, the grid whose hidden frame this is, or the grid that opened this dialog.
@@ -148,8 +148,9 @@ function displayGridMenu(pos, imageSupported, ukc, position)
     if (gridValue('CanViewForm') == '1') items.push(['View Form', "showEditForm('" + pos + "','" + gridValue('dsType') + "')"]);
     if (imageSupported == '1' && gridValue('CanViewImage') == '1')
         items.push(['View Image', "showGridImage(1, document.getElementById('DBCollectionId').value,'" + pos + "')"]);
-    if (row.getAttribute('hasLinks') != '0')
+    if (row.cells[0].getAttribute('hasLinks') != '0')
         items.push(['Links', "gridOpen('Links.aspx?Position=" + pos + '&dsType=' + gridValue('dsType') + "', 'Links')"]);
+    if (gridValue('dsType') == 'CoreGrid') items.push(['Tags', "showRowTags('" + pos + "')"]);
     var hotFact = gridValue(gridValue('DBCollectionId') == 'core' ? 'CanHotFactCore' : 'CanHotFactDocCollection');
     if (hotFact == '1' && gridValue('hotFactableTable') == 'True')
     {
@@ -200,22 +201,50 @@ function markRow(pos, marked)
     keepMarks();
 }
 
-// The positions of the grid's marked rows, separated by ";".
+// The positions of the marked rows of the grid's record set (on every page), separated by ";".
 function markedPositions(win)
 {
-    var rows = (win || gridWindow()).document.getElementsByTagName('tr'), marked = [];
-    for (var i = 0; i < rows.length; i++)
-        if (/^row\d+$/.test(rows[i].id) && rows[i].getAttribute('marked') == '1') marked.push(rows[i].id.substring(3));
-    return marked.join(';');
+    var grid = win || gridWindow();
+    try
+    {
+        return grid.top.markedRows ? grid.top.markedRows[gridValue('dsType', grid)] || '' : '';
+    }
+    catch (e)
+    {
+        return '';
+    }
 }
 
+// The marks of the page on screen replace those of its rows among the record set's marks.
 function keepMarks()
 {
     var grid = gridWindow();
     try
     {
         if (!grid.top.markedRows) grid.top.markedRows = {};
-        grid.top.markedRows[gridValue('dsType', grid)] = markedPositions(grid);
+        var kept = markedPositions(grid).split(';'), rows = grid.document.getElementsByTagName('tr'), marked = [];
+        for (var i = 0; i < kept.length; i++)
+            if (kept[i] && !gridRow(kept[i], grid)) marked.push(kept[i]);
+        for (i = 0; i < rows.length; i++)
+            if (/^row\d+$/.test(rows[i].id) && rows[i].getAttribute('marked') == '1') marked.push(rows[i].id.substring(3));
+        grid.top.markedRows[gridValue('dsType', grid)] = marked.sort(function (a, b) { return a - b; }).join(';');
+    }
+    catch (e)
+    {
+    }
+}
+
+// A query in the grid's address (a search, a tally link, Retrieve All, a sort) other than the one its marks were made in
+// gives a new record set: its rows are unmarked.
+function dropMarksOfOtherSet()
+{
+    if (!/[?&](anyText|retrieveAll|sort)=/.test(location.search)) return;
+    try
+    {
+        var dsType = gridValue('dsType');
+        if (!window.top.markedRows) window.top.markedRows = {};
+        if (window.top.markedRows[dsType + ' query'] != location.search) window.top.markedRows[dsType] = '';
+        window.top.markedRows[dsType + ' query'] = location.search;
     }
     catch (e)
     {
@@ -224,19 +253,13 @@ function keepMarks()
 
 function restoreMarks()
 {
-    var marks = '';
-    try
-    {
-        marks = window.top.markedRows ? window.top.markedRows[gridValue('dsType')] || '' : '';
-    }
-    catch (e)
-    {
-    }
-    var positions = marks.split(';');
+    dropMarksOfOtherSet();
+    var positions = markedPositions(window).split(';');
     for (var i = 0; i < positions.length; i++)
         if (positions[i]) markRow(positions[i], true);
 }
 
+// The marks of a new record set (the marked summaries' family set).
 function CopyMarkedRowsValue(positions)
 {
     var grid = gridWindow();
@@ -244,6 +267,7 @@ function CopyMarkedRowsValue(positions)
     {
         if (!grid.top.markedRows) grid.top.markedRows = {};
         grid.top.markedRows[gridValue('dsType', grid)] = positions;
+        grid.top.markedRows[gridValue('dsType', grid) + ' query'] = null;
     }
     catch (e)
     {
@@ -277,6 +301,56 @@ function WriteToLogFile()
     }
     lines.push('Date: ' + new Date());
     view.postToFrame('LogSave.aspx', { txtFileName: files, txtContent: lines.join('\\n') });
+}
+
+// --- the tags of one row (TagSelection, opened from the row menu): its issues and folders, one entry a line ---
+
+function showRowTags(pos)
+{
+    hideMenu();
+    gridOpen('TagSelection.aspx?DocId=' + encodeURIComponent(gridRow(pos).cells[0].getAttribute('docId')) + '&RowId=' + pos,
+        'TagSelection', 500, 450);
+}
+
+// TagSelection's boxes of lists by the TagUpdation field that takes the list (<Item> elements).
+var rowTagLists = { IssueItems: 'IssueItems', PersonalItems: 'Personal_Folders', GroupItems: 'Group_Folders', CaseItems: 'Case_Folders' };
+
+// Opened for a row, TagSelection first asks for the row's tags (DocId); then it shows each list one entry a line.
+function tagSelectionOnLoad()
+{
+    var query = /[?&]DocId=([^&]*)&RowId=(\d+)/.exec(location.search);
+    if (!gridValue('DocId', window) && query)
+    {
+        gridSetValue('DocId', decodeURIComponent(query[1]), window);
+        gridSetValue('RowId', query[2], window);
+        document.forms[0].submit();
+        return;
+    }
+    for (var field in rowTagLists)
+    {
+        var box = document.getElementById(rowTagLists[field]);
+        box.value = box.value.replace(/^<Item>|<\/Item>$/g, '').split('</Item><Item>').join('\n');
+    }
+}
+
+// Saves the row's issues and folders (and its category fields as they came) through TagUpdation; the grid shows them.
+function saveRowTags()
+{
+    var fields = { FromMenu: 'False', RowIds: gridValue('RowId', window) };
+    for (var field in rowTagLists)
+    {
+        var entries = document.getElementById(rowTagLists[field]).value.split('\n'), items = '';
+        for (var i = 0; i < entries.length; i++)
+            if (entries[i].replace(/^\s+|\s+$/g, '')) items += '<Item>' + entries[i].replace(/^\s+|\s+$/g, '') + '</Item>';
+        fields[field] = items;
+    }
+    var categories = document.getElementById('Categories').getElementsByTagName('input');
+    for (i = 0; i < categories.length; i++) fields[categories[i].name] = categories[i].value;
+    postToFrame('TagUpdation.aspx', fields, function ()
+    {
+        ReloadGrid();
+        window.close();
+    });
 }
 
 // --- search for this value: the menu GetSearchSyntax makes for a cell ---
