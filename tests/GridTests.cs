@@ -55,9 +55,10 @@ namespace WebBlaze.Tests
         // The value of a text box or hidden field of a page.
         internal static string Field(string page, string name)
         {
-            Match input = Regex.Match(page, "<input(?:[^>\"]|\"[^\"]*\")*\\bname=\"" + name + "\"(?:[^>\"]|\"[^\"]*\")*>");
+            Match input = Regex.Match(page, "<input(?:[^>\"]|\"[^\"]*\")*\\bname=\"" + name + "\"(?:[^>\"]|\"[^\"]*\")*>|<textarea[^>]*\\bname=\"" +
+                name + "\"[^>]*>\r?\n?([^<]*)<");
             Assert.True(input.Success, "the page has no field " + name);
-            return HttpUtility.HtmlDecode(Regex.Match(input.Value, "\\bvalue=\"([^\"]*)\"").Groups[1].Value);
+            return HttpUtility.HtmlDecode(input.Groups[1].Success ? input.Groups[1].Value : Regex.Match(input.Value, "\\bvalue=\"([^\"]*)\"").Groups[1].Value);
         }
 
         // The grid's columns, in order.
