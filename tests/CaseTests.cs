@@ -49,6 +49,18 @@ namespace WebBlaze.Tests
             Assert.Contains("Transcripts (2)", tree);
             Assert.Contains("Doe Deposition", tree);
             Assert.Contains("Smith Deposition", tree);
+
+            // A sort is kept in the shared Case Explorer: the tree of the next login keeps it.
+            string folder = Regex.Match(tree, "value=\"([^\"]*)\" name=\"swCaseXmlParentPath\"").Groups[1].Value;
+            browser.Get("SaveSWCaseXmlDetails.aspx");
+            browser.Post("SaveSWCaseXmlDetails.aspx", "source", "SortTranscript", "sortOrder", "descending", "swCaseXmlParentPath", folder);
+            Browser next = new Browser(m_Site);
+            Assert.True(next.LogIn("kchan", "chan-pass"));
+            next.OpenCase("Sample Case");
+            tree = next.Get("CaseTree.aspx");
+            Assert.True(tree.IndexOf(">Smith Deposition<") < tree.IndexOf(">Doe Deposition<"), "the tree lost the sort");
+            browser.Get("SaveSWCaseXmlDetails.aspx");
+            browser.Post("SaveSWCaseXmlDetails.aspx", "source", "SortTranscript", "sortOrder", "ascending", "swCaseXmlParentPath", folder);
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Xml;
 
 namespace SLTMain
 {
@@ -15,7 +16,8 @@ namespace SLTMain
     }
 
     /// <summary>The transcripts loaded in the case (CaseInformation.TranscriptCollection): the lines of the case's
-    /// SUM.XFT, in the order of the file (see TranscriptTable). A transcript's id is "T|" and its short file name.</summary>
+    /// SUM.XFT, in the order of the file (see TranscriptTable), each with its place in the case's order (SortOrder). A
+    /// transcript's id is "T|" and its short file name.</summary>
     public class TranscriptCollection : ITranscriptCollection
     {
         // The error the case server gives for a transcript it does not know (Note.GetDocumentName expects it).
@@ -23,17 +25,19 @@ namespace SLTMain
 
         private readonly string m_CaseDirectory;
         private readonly List<string[]> m_Lines;
+        private readonly int[] m_SortOrders;
 
         // caseDirectory: the case's data folder (CaseDir), Windows style.
         internal TranscriptCollection(string caseDirectory)
         {
             m_CaseDirectory = caseDirectory;
             m_Lines = TranscriptTable.Read(caseDirectory);
+            m_SortOrders = TranscriptTable.SortOrders(caseDirectory, m_Lines);
         }
 
         public Transcript this[int index]
         {
-            get { return new Transcript(m_CaseDirectory, m_Lines[index], index); }
+            get { return new Transcript(m_CaseDirectory, m_Lines[index], m_SortOrders[index]); }
         }
 
         public int NumberOfTranscripts(CaseInformation caseInfo)
@@ -215,6 +219,29 @@ namespace SLTMain
                     if (line.Split('|').Length > 2)
                         lines.Add(line.Split('|'));
             return lines;
+        }
+
+        // The places of the lines in the case's order: that of the ITEMs of the Transcripts folder of the shared Case
+        // Explorer (Profiles\All Users\SwCase.xml, where sorting the case tree writes it), matched by file name; the
+        // lines it lacks come after them, in the order of the file.
+        public static int[] SortOrders(string caseDirectory, List<string[]> lines)
+        {
+            List<string> items = new List<string>();
+            string explorer = DataRoot.LocalPath(caseDirectory + "\\Profiles\\All Users\\SwCase.xml");
+            if (File.Exists(explorer))
+            {
+                XmlDocument document = new XmlDocument();
+                document.Load(explorer);
+                foreach (XmlElement item in document.SelectNodes("//FOLDER[@Name='Transcripts']/ITEM"))
+                    items.Add(item.GetAttribute("Extra").ToUpperInvariant());
+            }
+            int[] keys = new int[lines.Count];
+            for (int index = 0; index < lines.Count; index++)
+            {
+                int item = items.IndexOf(lines[index][FileName].ToUpperInvariant());
+                keys[index] = item == -1 ? items.Count + index : item;
+            }
+            return Array.ConvertAll(keys, key => Array.FindAll(keys, other => other < key).Length);
         }
 
         public static int Number(string[] line, int field)
