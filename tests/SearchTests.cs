@@ -193,6 +193,7 @@ namespace WebBlaze.Tests
             string page = "FullBooleanSearch.aspx?dsType=CoreGrid&id=core&tableName=e-table";
             browser.Get(page);
             Assert.Contains("onload=\"warningMessage();\"", browser.Post(page, "tempQueryString", " ", "display", "Search"));
+            Assert.Single(Regex.Matches(browser.Page, "src=\"js/fullBoolean.js\"").Cast<Match>());
         }
 
         [Fact]

@@ -82,7 +82,6 @@ namespace Midania.Web.UI
                 {
                     Response.Write("<html><head>");
                     Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
-                    Response.Write("<script language=\"javascript\" src=\"js/fullBoolean.js\" type=\"text/javascript\"></script>");
                     Response.Write("</head><body onload=\"warningMessage();\"></body></html>");
                 }
                 else
@@ -99,7 +98,6 @@ namespace Midania.Web.UI
             {
                 Response.Write("<html><head>");
                 Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
-                Response.Write("<script language=\"javascript\" src=\"js/fullBoolean.js\" type=\"text/javascript\"></script>");
                 Response.Write("</head><body onload=\"warningMessage('" + ex.Message + "');\"></body></html>");
             }
         }
