@@ -6,6 +6,7 @@
 <title>AD Midania WebBlaze - Case Tree</title>
 <script language="javascript" src="js/common.js" type="text/javascript"></script>
 <script language="javascript" src="js/caseTree.js" type="text/javascript"></script>
+<script language="javascript" src="js/tagView.js" type="text/javascript"></script>
 <% EmitShowToolbarDiv(ToolbarCaseTree); %>
 </head>
 <body>
@@ -34,6 +35,6 @@
   <asp:TextBox id="hotFacts" runat="server" />
 </div>
 </form>
-<script language="javascript" type="text/javascript">showTranscriptCommands(); keepCaseTreeSize();</script>
+<script language="javascript" type="text/javascript">showTranscriptCommands(); keepCaseTreeSize(); wireSearchBoxes(); wireTagBoxes();</script>
 </body>
 </html>

@@ -44,6 +44,21 @@ function keepCaseTreeSize()
     };
 }
 
+// A click in the search boxes gives the toolbar the tree's search, as the tree's getting the focus does (common.js);
+// a folder's box ticks or unticks the boxes under it.
+function wireSearchBoxes()
+{
+    var boxes = document.getElementsByName('searchItem');
+    for (var i = 0; i < boxes.length; i++)
+        boxes[i].onclick = function ()
+        {
+            if (window.onfocus) window.onfocus();
+            var under = this.parentNode.getElementsByTagName('input');
+            for (var j = 0; j < under.length; j++)
+                if (under[j].name == 'searchItem') under[j].checked = this.checked;
+        };
+}
+
 // The transcript name of a command's tree entry.
 function transcriptName(entry)
 {
