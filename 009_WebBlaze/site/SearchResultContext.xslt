@@ -12,7 +12,7 @@
       </Databases>
       <Transcripts> <OcrBase>: <Sort value id><Transcript id title> / <Ocr id title absolutePosition>
         <Excerpt page line absLine excerptItem><Line absLine>text with <Hit>s</Line>...</Excerpt>
-        <Note id title parentId parentType page line absoluteLine><Author/><Date/><Issues><Issue/></Issues>...</Note>
+        <Note id title parentId parentType page line absoluteLine><Author/><Date/><Issues><Issue/></Issues><Text>text, <Hit>s, <L/>s</Text>...</Note>
       </Sort>
     </SearchResult>
   Records link to the form of the search results' record set (CoreSR), excerpts to the transcript or OCR view at
@@ -119,7 +119,13 @@
       <xsl:if test="string(Author)"> by <xsl:value-of select="Author" /></xsl:if>
       <xsl:if test="string(Date)">, <xsl:value-of select="Date" /></xsl:if>
       <xsl:for-each select="Issues/Issue"><xsl:if test="position() = 1"> - </xsl:if><xsl:if test="position() > 1">; </xsl:if><xsl:value-of select="." /></xsl:for-each>
+      <div class="noteText"><xsl:apply-templates select="Text" /></div>
     </div>
+  </xsl:template>
+
+  <!-- a line break of a note's text -->
+  <xsl:template match="Text/L">
+    <br />
   </xsl:template>
 
   <xsl:template match="Hit">
