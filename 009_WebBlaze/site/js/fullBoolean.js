@@ -43,7 +43,7 @@ function proceedSearch()
     if (opener) window.close();
 }
 
-// A date range (DateRange.aspx) on the date column chosen: "<column> bet <from> and <to>", added to the query.
+// A date range (DateRange.aspx) on the date column chosen: <column> bet "<from>" and "<to>", added to the query.
 function openDateRange()
 {
     window.open('DateRange.aspx', 'DateRange', 'width=420,height=220,resizable=yes');
@@ -52,7 +52,7 @@ function openDateRange()
 function addDateRange(from, to)
 {
     var query = booleanBox('tempQueryString'), column = booleanBox('dateRangeField').value;
-    var range = from && to ? column + ' bet ' + from + ' and ' + to : from ? column + ' ge ' + from : column + ' le ' + to;
+    var range = from && to ? column + ' bet "' + from + '" and "' + to + '"' : from ? column + ' ge "' + from + '"' : column + ' le "' + to + '"';
     query.value = (query.value.replace(/\s/g, '') ? query.value + ' AND ' : '') + range;
 }
 
