@@ -4,6 +4,7 @@
 <head>
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8">
 <title>AD Midania WebBlaze - Save Image Viewer</title>
+<link rel="stylesheet" type="text/css" href="WebBlazeStyle.css">
 </head>
 <body>
 <!-- Posted by the floating image viewer: its size and place go to the user's case settings [FloatingView] Image*. -->

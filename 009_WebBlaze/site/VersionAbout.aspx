@@ -4,6 +4,7 @@
 <head>
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8">
 <title>AD Midania WebBlaze - Version Information</title>
+<link rel="stylesheet" type="text/css" href="WebBlazeStyle.css">
 </head>
 <body>
 <form id="VersionAboutForm" method="post" runat="server">
