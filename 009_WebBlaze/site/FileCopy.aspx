@@ -12,7 +12,7 @@
   UploadedFiles and hands its name and the server's copy to the dialog (window.parent.LoadTranscript).
 -->
 <form id="frmFileCopy" method="post" enctype="multipart/form-data" runat="server">
-<p><asp:FileUpload id="fileUploadTranFile" runat="server" /> <input type="submit" value="Send"></p>
+<p><asp:FileUpload id="fileUploadTranFile" runat="server" /></p>
 </form>
 </body>
 </html>

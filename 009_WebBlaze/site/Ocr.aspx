@@ -31,7 +31,7 @@
   <asp:TextBox id="zoomText" runat="server" />
   <asp:TextBox id="zoomNote" runat="server" />
   <asp:TextBox id="zoomHitCollection" runat="server" />
-  <asp:TextBox id="selectedtext" runat="server" />
+  <asp:TextBox id="selectedtext" runat="server" TextMode="MultiLine" />
   <asp:TextBox id="storeNoteIds" runat="server" />
   <asp:TextBox id="notesAbsoluteLine" runat="server" />
   <asp:TextBox id="canAddNote" runat="server" />

@@ -23,7 +23,7 @@
 
 <!-- state of the viewer, filled by the page and read by the client script -->
 <div style="display:none">
-  <asp:TextBox id="selectedtext" runat="server" />
+  <asp:TextBox id="selectedtext" runat="server" TextMode="MultiLine" />
   <asp:TextBox id="TranscriptSearchID" runat="server" />
   <asp:TextBox id="CaseOrgLinkName" runat="server" />
   <asp:TextBox id="zoomPage" runat="server" />

@@ -27,7 +27,7 @@ function selectPredefined(rowId)
 function selectField(rowId)
 {
     var cell = document.getElementById(rowId + 'Txt');
-    document.getElementById('labelText').value += '#' + (cell.innerText || cell.textContent);
+    document.getElementById('labelText').value += '#<' + (cell.innerText || cell.textContent) + '>';
     enableOKButton();
 }
 

@@ -18,3 +18,10 @@ function OnCancelLoginDialog()
     window.returnValue = '0';
     window.close();
 }
+
+// The password kept for the repository (HiddenPassword) goes into the password box.
+addOnLoad(function ()
+{
+    if (document.getElementById('HiddenPassword'))
+        document.getElementById('Password').value = document.getElementById('HiddenPassword').value;
+});

@@ -53,8 +53,9 @@ function neighbourNote(step)
     {
         return '';
     }
+    var id = noteField('NoteId').value || decodeURIComponent((location.search.match(/[?&]id=([^&]*)/) || ['', ''])[1]);
     for (var i = 0; i < ids.length; i++)
-        if (ids[i] == noteField('NoteId').value) return ids[i + step] || '';
+        if (ids[i] == id) return ids[i + step] || '';
     return '';
 }
 
