@@ -132,12 +132,16 @@ namespace WebBlaze.Tests
             Assert.Equal("0", Field(browser.Get(page), "showLogin"));
 
             browser.Post(page, "anyTxt", "pallets", "Search", "Search");
-            Assert.Contains("GotoSearchResults('pallets')", browser.Page);
+            Assert.DoesNotContain("GotoSearchResults", browser.Page);
             Assert.Contains("Alan Lee, Vol1 04/02/2024", browser.Page);
             Assert.Contains("Page 2, line 11", browser.Page);
             Assert.Contains("Fourteen <span class=\"hit\">pallets</span>, not sixteen.", browser.Page);
             Assert.Contains("Dana Kim, Vol1 05/06/2024", browser.Page);
             Assert.Contains("Page 1, line 2", browser.Page);
+
+            browser.Get(page);
+            browser.Post(page, "anyTxt", "zeppelins", "Search", "Search");
+            Assert.Contains("0 hits in 0 transcripts", browser.Page);
         }
 
         [Fact]

@@ -10,8 +10,9 @@
 </head>
 <body>
 <!--
-  The floating viewer of native documents (whatFormat=native): the record, its family and the neighbouring e-docs,
-  which the client script shows. A post saves the viewer's size and place ([FloatingView] Edoc*).
+  The floating viewer of native documents (whatFormat=native): the record, its family, the neighbouring e-docs and
+  the native file (filePath), which the client script shows. A post saves the viewer's size and place
+  ([FloatingView] Edoc*).
 -->
 <form id="DocumentViewerForm" method="post" runat="server">
 <div><b><asp:TextBox id="eDocViewTitle" runat="server" BorderStyle="None" Width="100%" ReadOnly="true" /></b></div>
@@ -30,6 +31,7 @@
   <asp:TextBox id="siblingIdsCollection" runat="server" />
   <asp:TextBox id="previousEDocAbsPos" runat="server" />
   <asp:TextBox id="nextEDocAbsPos" runat="server" />
+  <asp:TextBox id="filePath" runat="server" />
 </div>
 <p>
   <label for="documentViewerWidth">Width:</label> <asp:TextBox id="documentViewerWidth" runat="server" Columns="5" />

@@ -22,12 +22,18 @@ namespace SLTMain
     {
     }
 
+    /// <summary>The image information of one open case, kept with it (no member of it is called).</summary>
+    public class ImageInformation : IImageInformation
+    {
+    }
+
     /// <summary>One case opened by one user; kept in the web session as "caseinfo". Initialize() reads the case file
     /// named by Path.</summary>
     public class CaseInformation : ICaseInformation
     {
         private CaseFile m_CaseFile;
         private DocumentRepositoryCollection m_DocumentRepositories;
+        private ImageInformation m_ImageInformation;
         private SearchSettings m_SearchSettings;
 
         // Set before Initialize() and read back by the callers. Path is the case file, <root>\Cases\...\<name>.scf;
@@ -127,7 +133,7 @@ namespace SLTMain
 
         public IImageInformation ImageInformation()
         {
-            throw new NotImplementedException("CaseInformation.ImageInformation");
+            return m_ImageInformation ?? (m_ImageInformation = new ImageInformation());
         }
 
         public TranscriptCollection TranscriptCollection()

@@ -1,7 +1,7 @@
 // The image viewer (ImageView.aspx). When the viewer cannot start (CancelProcessing 1) it says why (ErrorMsg);
-// otherwise a domain user's open viewers are counted (SaveUserCount.aspx, from the toolbar's fields). How a page image
-// is shown is not settled, so nothing shows one. SaveMarkupsForm and SaveSettingsForm answer a failure with
-// CloseImageWindow.
+// otherwise a domain user's open viewers are counted (SaveUserCount.aspx, from the toolbar's fields) and page 0 is asked
+// of GetImage, whose error answer the viewer shows as well. How a page image is shown is not settled, so nothing shows
+// one. SaveMarkupsForm and SaveSettingsForm answer a failure with CloseImageWindow.
 
 // The toolbar frame of the workspace that opened this viewer.
 function viewerToolbar()
@@ -31,19 +31,32 @@ function CloseImageWindow(msg)
     (window.parent != window ? window.parent : window).close();
 }
 
+function showViewerError(text)
+{
+    var message = document.createElement('p');
+    message.id = 'imageViewError';
+    message.style.color = '#CC0000';
+    message.appendChild(document.createTextNode(text));
+    document.body.insertBefore(message, document.body.firstChild);
+}
+
 addOnLoad(function ()
 {
     if (!document.getElementById('CancelProcessing')) return;
     if (document.getElementById('CancelProcessing').value == '1')
     {
-        var message = document.createElement('p');
-        message.id = 'imageViewError';
-        message.style.color = '#CC0000';
-        message.appendChild(document.createTextNode(document.getElementById('ErrorMsg').value));
-        document.body.insertBefore(message, document.body.firstChild);
+        showViewerError(document.getElementById('ErrorMsg').value);
         return;
     }
     fillViewerPlace('imageViewer');
     countViewer('increment');
     window.onunload = function () { countViewer('decrement'); };
+    var request = window.XMLHttpRequest ? new XMLHttpRequest() : new ActiveXObject('Microsoft.XMLHTTP');
+    request.open('GET', GetImageASPXLOC() + '?page=0', true);
+    request.onreadystatechange = function ()
+    {
+        var error = request.readyState == 4 && request.responseXML ? request.responseXML.getElementsByTagName('Message')[0] : null;
+        if (error) showViewerError(error.textContent || error.text);
+    };
+    request.send(null);
 });

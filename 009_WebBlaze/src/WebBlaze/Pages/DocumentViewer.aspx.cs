@@ -42,6 +42,7 @@ namespace Midania.Web.UI
 		protected System.Web.UI.WebControls.TextBox previousEDocAbsPos;
 		protected System.Web.UI.WebControls.TextBox nextEDocAbsPos;
 		protected System.Web.UI.WebControls.TextBox eDocViewTitle;
+		protected System.Web.UI.WebControls.TextBox filePath;
 
 	
 
@@ -187,6 +188,11 @@ namespace Midania.Web.UI
 							mediaType = dataSet.GetMediaValue();
 							origin.Text = mediaType;
 							count.Text = dataSet.Count().ToString(culture);
+							VELRONOR.IEFile iFile = dataSet.GetEDocForRow() as VELRONOR.IEFile;
+							if (iFile != null)
+							{
+								filePath.Text = iFile.FilePath;
+							}
 							//This data source has an Edoc to display
 							this.GetFamilyRecord(dataSet, caseInfo, (IDataSource)dataSource);
 						}

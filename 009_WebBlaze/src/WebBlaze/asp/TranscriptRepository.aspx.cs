@@ -71,14 +71,13 @@ namespace Midania.Web.UI
 			}
 		}
 
-		// The script page that opens the search results, with the repository's hits (TranscriptRepository.xslt).
+		// The search's result page: the repository's hits (TranscriptRepository.xslt).
 		protected void EmitSearchResults(System.Xml.XmlDocument results)
 		{
 			Response.Write("<html><head>");
 			Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
-			Response.Write("<script language=\"javascript\" src=\"js/toolbar.js\" type=\"text/javascript\"></script>");
-			Response.Write("<script language=\"javascript\" src=\"js/tabWindow.js\" type=\"text/javascript\"></script>");
-			Response.Write("</head><body onload=\"GotoSearchResults('" + HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(anyTxt.Text)) + "');\">");
+			Response.Write("<link href=\"WebBlazeStyle.css\" rel=\"stylesheet\" type=\"text/css\">");
+			Response.Write("</head><body>");
 			System.Xml.Xsl.XslCompiledTransform transform = new System.Xml.Xsl.XslCompiledTransform();
 			transform.Load(Server.MapPath("TranscriptRepository.xslt"));
 			transform.Transform(results, null, Response.Output);
