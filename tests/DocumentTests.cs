@@ -87,6 +87,8 @@ namespace WebBlaze.Tests
 
             string native = m_Site.DataRoot + "/CaseData/Sample Case/EDocs/SC-000014.txt";
             Assert.Equal(File.ReadAllText(native), browser.Get("GetDocument.aspx?src=windoc&filePath=" + HttpUtility.UrlEncode(native)));
+            string viewed = Field(browser.Get("DocumentViewer.aspx?dsType=CoreGrid&whatFormat=native&Position=14&UniqueKey=SC-000014"), "filePath");
+            Assert.Equal(File.ReadAllText(native), browser.Get("GetDocument.aspx?src=windoc&filePath=" + HttpUtility.UrlEncode(viewed)));
 
             browser.Get("RemoveEdocHtml.aspx");
             browser.Post("RemoveEdocHtml.aspx");
@@ -214,6 +216,14 @@ namespace WebBlaze.Tests
             Assert.Contains(">PX-002<", grid);
             Assert.Contains(">PX-003<", grid);
             Assert.DoesNotContain(">DX-001<", grid);
+
+            // A row's image, after the imaging login, goes on to the licence check.
+            string imaging = "LoginDialog.aspx?udltype=ImagingUDL&documentRepositoryId=" + HttpUtility.UrlEncode(id) + "&imagingUDL=" + HttpUtility.UrlEncode(id);
+            browser.Get(imaging);
+            browser.Post(imaging, "UserName", "archivist", "Password", "archive-pass", "ok.x", "1", "ok.y", "1");
+            browser.Get("ImageView.aspx?DatabaseID=" + HttpUtility.UrlEncode(id) + "&documentId=PX-002&dsType=DocCollGrid&docked=0");
+            Assert.Equal("0", Field(browser.Page, "CancelProcessing"));
+            Assert.Contains("<Message>Unlock Support Failed.</Message>", browser.Get("GetImage.aspx?page=0"));
         }
 
         [Fact]
