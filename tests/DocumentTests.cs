@@ -217,10 +217,7 @@ namespace WebBlaze.Tests
             Assert.Contains(">PX-003<", grid);
             Assert.DoesNotContain(">DX-001<", grid);
 
-            // A row's image, after the imaging login, goes on to the licence check.
-            string imaging = "LoginDialog.aspx?udltype=ImagingUDL&documentRepositoryId=" + HttpUtility.UrlEncode(id) + "&imagingUDL=" + HttpUtility.UrlEncode(id);
-            browser.Get(imaging);
-            browser.Post(imaging, "UserName", "archivist", "Password", "archive-pass", "ok.x", "1", "ok.y", "1");
+            // A row's image (the repository has no imaging UDL) goes on to the licence check.
             browser.Get("ImageView.aspx?DatabaseID=" + HttpUtility.UrlEncode(id) + "&documentId=PX-002&dsType=DocCollGrid&docked=0");
             Assert.Equal("0", Field(browser.Page, "CancelProcessing"));
             Assert.Contains("<Message>Unlock Support Failed.</Message>", browser.Get("GetImage.aspx?page=0"));

@@ -44,10 +44,14 @@ namespace SLTMain
             get { return (DocumentRepositoryType)Enum.Parse(typeof(DocumentRepositoryType), m_Udl.Read("Repository", "Type")); }
         }
 
-        // Every UDL of the repository is its UDL file; its sections tell the UDLs apart.
+        // Every UDL of the repository is its UDL file; its sections tell the UDLs apart: beside the read UDL, a UDL type
+        // without its section is none (an empty name).
         public string GetUDL(DocumentRepositoryUdlType udlType)
         {
-            return m_UdlPath;
+            foreach (string section in m_Udl.Sections())
+                if (string.Equals(section, udlType.ToString(), StringComparison.OrdinalIgnoreCase))
+                    return m_UdlPath;
+            return udlType == DocumentRepositoryUdlType.UDLRead ? m_UdlPath : string.Empty;
         }
 
         public string GetUdlProperty(DocumentRepositoryUdlType udlType, UDLPropertyEnum property)
