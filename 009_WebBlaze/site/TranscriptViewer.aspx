@@ -4,6 +4,7 @@
 <head>
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8">
 <title>AD Midania WebBlaze - Transcript</title>
+<link rel="stylesheet" type="text/css" href="WebBlazeStyle.css">
 <script language="javascript" src="js/common.js" type="text/javascript"></script>
 <script language="javascript" src="js/transcript.js" type="text/javascript"></script>
 <% EmitShowToolbarDiv(ToolbarTranscript); %>
