@@ -145,5 +145,5 @@ function retrieveAll()
     if (window.top.Main.document.getElementById('GridForm'))
         window.top.Main.location = 'Grid.aspx?docRepositId=' + encodeURIComponent(mainField('DBCollectionId')) + '&tableName=' +
             encodeURIComponent(mainField('TableName')) + '&dsType=' + mainField('dsType') + '&retrieveAll=1';
-    else window.top.Main.location = setParam(window.top.Main.location.href, 'retrieveAll', '1');
+    else window.top.Main.location = setParam(window.top.Main.location.href.replace(/([?&])anyText=[^&#]*&?/, '$1'), 'retrieveAll', '1');
 }
