@@ -341,7 +341,10 @@ function saveRowTags()
     {
         var entries = document.getElementById(rowTagLists[field]).value.split('\n'), items = '';
         for (var i = 0; i < entries.length; i++)
-            if (entries[i].replace(/^\s+|\s+$/g, '')) items += '<Item>' + entries[i].replace(/^\s+|\s+$/g, '') + '</Item>';
+        {
+            var entry = entries[i].replace(/^\s+|\s+$/g, '');
+            if (entry) items += '<Item>' + entry + '</Item>';
+        }
         fields[field] = items;
     }
     var categories = document.getElementById('Categories').getElementsByTagName('input');

@@ -3,7 +3,7 @@
 
 function tagMarkedRows(box)
 {
-    var main = window.top.Main, marked = main.markedPositions && main.markedPositions() ? main.markedPositions().split(';') : [];
+    var marks = window.top.Main.markedPositions ? window.top.Main.markedPositions() : '', marked = marks ? marks.split(';') : [];
     if (marked.length == 0)
     {
         alert('Please mark the rows to tag in the column view first.');

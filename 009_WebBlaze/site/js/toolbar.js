@@ -143,7 +143,6 @@ function askOcrPage()
 function retrieveAll()
 {
     if (window.top.Main.document.getElementById('GridForm'))
-        window.top.Main.location = 'Grid.aspx?docRepositId=' + encodeURIComponent(mainField('DBCollectionId')) + '&tableName=' +
-            encodeURIComponent(mainField('TableName')) + '&dsType=' + mainField('dsType') + '&retrieveAll=1';
+        window.top.Main.location = 'Grid.aspx?' + window.top.Main.gridQuery() + '&retrieveAll=1';
     else window.top.Main.location = setParam(window.top.Main.location.href.replace(/([?&])anyText=[^&#]*&?/, '$1'), 'retrieveAll', '1');
 }
