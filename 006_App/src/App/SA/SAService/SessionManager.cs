@@ -67,11 +67,14 @@ namespace Midania.LicensingService
 		{
 			try
 			{
-				SessionSweeper();
+				if (IsValidReferer())
+				{
+					SessionSweeper();
 
-				LoginLogType type = UpdateLoginFailureAccess(userName);
+					LoginLogType type = UpdateLoginFailureAccess(userName);
 
-				RecordLoginEvent(userName, clientMachine, type);
+					RecordLoginEvent(userName, clientMachine, type);
+				}
 			}
 			catch (Exception ex)
 			{
@@ -551,6 +554,18 @@ namespace Midania.LicensingService
 			return hostName;
 		}
 
+		private string GetRemoteHostName(string hostIP)
+		{
+			try
+			{
+				return Dns.GetHostEntry(hostIP).HostName;
+			}
+			catch (Exception)
+			{
+				return hostIP;
+			}
+		}
+
 		private string GetWebBlazeHostIP(bool loopbackOK)
 		{
 			string hostIP = Context.Request.ServerVariables["REMOTE_ADDR"];
@@ -818,8 +833,8 @@ namespace Midania.LicensingService
 		{
 			bool validReferer = false;
 
-			string hostName = GetWebBlazeHostName(true);
 			string hostIP = GetWebBlazeHostIP(true);
+			string hostName = GetRemoteHostName(hostIP);
 
 			hostName = hostName.ToLower();
 			hostIP = hostIP.ToLower();
