@@ -377,6 +377,10 @@ namespace Midania.BusinessLogic
 			{
 				m_bMarkupLocked = false;
 			}
+			catch (ArgumentException)
+			{
+				m_bMarkupLocked = false;
+			}
 			
 			catch (IOException ioEx)
 			{
