@@ -92,13 +92,16 @@ namespace Midania.BusinessLogic
 
 						bool hitsPresent = false;
 						bool linksPresent = false;
+						int linkCount = 0;
 						foreach(Object hl in hitsAndLinksPerLine)
 						{
 							ZoomHits weneedthis = (hl as ZoomHits);
 							Links prolly = (hl as Links);
 							hitsPresent |= weneedthis != null;
 							linksPresent |= prolly != null;
+							if(prolly != null) linkCount++;
 						}
+						if(linksPresent) totalHitCount = linkCount;
 
 						foreach(Object obj in hitsAndLinksPerLine)
 						{
