@@ -705,9 +705,10 @@ namespace Midania.BusinessLogic
                     {
                         str = str2.Substring(0, indx); //if we hit else, we always want the full string
                         strColl.Add(str);
-                        if ((str2.Length - indx - 1) > 0)//indx+1 is because we don't want to include the right split character
+                        int skip = (indx < str2.Length && str2[indx] == ' ') ? 1 : 0;
+                        if ((str2.Length - indx - skip) > 0)//skip is because we don't want to include a right split space
                         {
-                            str2 = str2.Substring(indx + 1, ((str2.Length - indx) - 1));
+                            str2 = str2.Substring(indx + skip, ((str2.Length - indx) - skip));
                             if (str2.Length < maxLineLength)
                             {
                                 strColl.Add(str2);
