@@ -988,10 +988,10 @@ namespace Midania.BusinessLogic
 						finder.FindFamilyRecordsForMarkedRS(trs, objFactory, strTableName, markset, searchType, string.Empty, out resultRecordSet, out outMarkset);
 					else
 						finder.FindFamilyRecordsForRecordSet(trs, out resultRecordSet, out outMarkset);
-				}
 
-				markset = outMarkset;
-				m_RecordSet = resultRecordSet as VELRONOR.ITypedRecordSet;
+					markset = outMarkset;
+					m_RecordSet = resultRecordSet as VELRONOR.ITypedRecordSet;
+				}
 			}
 		}
 		#endregion //Aggregate, Marking, and Familiy Methods
@@ -1471,11 +1471,14 @@ namespace Midania.BusinessLogic
 		}
 
 		private ITableDef m_TableDef;
+		private string m_TableDefName;
 
 		private ITableDef GetTableDef(string tableName)
 		{
-			if(m_TableDef == null)
+			if(m_TableDef == null || m_TableDefName != tableName)
 			{
+				m_TableDef = null;
+				m_TableDefName = tableName;
 				ISchemaReader schemaReader = this.GetSchemaReader(tableName);
 				if(schemaReader != null)
 					m_TableDef = schemaReader.GetTableDef(tableName, true);
