@@ -170,7 +170,7 @@ namespace Midania.BusinessLogic
 			{
 				if(attrib.IndexOf('\'') != -1)
 				{
-					attribValue = "concat(concat('\"'," + attrib + "),'\"')";
+					attribValue = "concat(\"" + attrib.Replace("\"", "\", '\"', \"") + "\")";
 				}
 				else
 				{
