@@ -35,7 +35,7 @@ namespace Midania.BusinessLogic
 				string	strObj2 = ySortItem as string;
 				if (strObj1.CompareTo("No Date") == 0 || strObj1.CompareTo("No Issue") == 0)
 				{
-					iComparison = -1;
+					iComparison = (strObj2.CompareTo("No Date") == 0 || strObj2.CompareTo("No Issue") == 0) ? strObj1.CompareTo(strObj2) : -1;
 				}
 				else if (strObj2.CompareTo("No Date") == 0 || strObj2.CompareTo("No Issue") == 0)
 				{
@@ -125,7 +125,7 @@ namespace Midania.BusinessLogic
 				string strDateObj2 = yWriter.GetCurrentSortValue();
 				if (strDateObj1.CompareTo("No Date") == 0 || strDateObj1.CompareTo("No Issue") == 0)
 				{
-					iComparison = -1;
+					iComparison = (strDateObj2.CompareTo("No Date") == 0 || strDateObj2.CompareTo("No Issue") == 0) ? strDateObj1.CompareTo(strDateObj2) : -1;
 				}
 				else if (strDateObj2.CompareTo("No Date") == 0 || strDateObj2.CompareTo("No Issue") == 0)
 				{
@@ -142,7 +142,7 @@ namespace Midania.BusinessLogic
 				string strDateObj2 = yWriter.GetCurrentSortValue();
 				if (strObj1.CompareTo("No Date") == 0 || strObj1.CompareTo("No Issue") == 0)
 				{
-					iComparison = -1;
+					iComparison = (strDateObj2.CompareTo("No Date") == 0 || strDateObj2.CompareTo("No Issue") == 0) ? strObj1.CompareTo(strDateObj2) : -1;
 				}
 				else if (strDateObj2.CompareTo("No Date") == 0 || strDateObj2.CompareTo("No Issue") == 0)
 				{
@@ -159,7 +159,7 @@ namespace Midania.BusinessLogic
 				string strObj2 = ySortItem as string;
 				if (strDateObj1.CompareTo("No Date") == 0 || strDateObj1.CompareTo("No Issue") == 0)
 				{
-					iComparison = -1;
+					iComparison = (strObj2.CompareTo("No Date") == 0 || strObj2.CompareTo("No Issue") == 0) ? strDateObj1.CompareTo(strObj2) : -1;
 				}
 				else if (strObj2.CompareTo("No Date") == 0 || strObj2.CompareTo("No Issue") == 0)
 				{
