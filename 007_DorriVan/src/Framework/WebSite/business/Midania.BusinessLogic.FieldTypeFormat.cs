@@ -261,7 +261,7 @@ namespace Midania.BusinessLogic
 					db.TableName = foldersTable;
  
 					string catQueryCriteria = wbApplication["TypeColumn"].ToString() + @" = 0 AND " + wbApplication["CreatorColumn"].ToString() + @" = ";
-					string queryCriteria = catQueryCriteria + caseInfo.UserName;
+					string queryCriteria = catQueryCriteria + "\"" + caseInfo.UserName.Replace("\"", "^\"") + "\"";
 					QueryParameters qParams = new QueryParameters(queryCriteria, folderColumn, QueryParameters.DataSourceSortOrder.sortAscending);
 					db.Query(qParams);
 					
