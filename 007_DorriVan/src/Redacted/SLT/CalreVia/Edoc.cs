@@ -415,7 +415,7 @@ namespace Midania.BusinessLogic
                         m_Excerpts.Add(excerpt);
                         excerpt = excerpter.GetExcerpt(radius, (short)0, true, "<Hit>", "</Hit>");
                    } // while (excerpt != null)
-                    return m_Excerpts != null;
+                    return m_Excerpts != null && m_Excerpts.Count > 0;
                 }  
             } // if (textExtract.Length > 0)
             
@@ -648,7 +648,7 @@ namespace Midania.BusinessLogic
                 //end write excerpt element for this excerpt
                 xmlTextWriter.WriteEndElement();
                 searchResultManager.AddEDoc(xmlTextWriter, GetCurrentSortValue(), eDocID, this, hitCount);
-                if (m_Excerpts != null)
+                if (blnExcerpt)
                 {
                     if (m_Excerpts.Count > 0)
                     {
