@@ -447,18 +447,18 @@ namespace Midania.BusinessLogic
 					if (m_SearchingNotes && (m_TextDocument.m_NoteCollection != null))
 					{
 						while ((m_TextDocument.m_Note != null) && (currentNote <= numberOfNotes) && (note != null) &&
-							(m_TextDocument.m_Note.Page <= excerptPage) && 
-							(m_TextDocument.m_Note.Line <= excerptLine))
+							((m_TextDocument.m_Note.Page < excerptPage) || 
+							((m_TextDocument.m_Note.Page == excerptPage) && (m_TextDocument.m_Note.Line <= excerptLine))))
 						{
 							searchResultManager.BeginExcerpt(xmlTextWriter);
 							note.AddNoteElement(xmlTextWriter, queryString, documentTitle, m_TextDocument.m_Note, excerptCount, out noteSortValue);
-							m_TextDocument.m_Note = m_TextDocument.m_NoteCollection.GetNote(currentNote, this.m_CaseInfo);
+							currentNote++;
+							m_TextDocument.m_Note = (currentNote <= numberOfNotes) ? m_TextDocument.m_NoteCollection.GetNote(currentNote, this.m_CaseInfo) : null;
 
 							searchResultManager.AddNote(xmlTextWriter, GetCurrentSortValue(), documentId, 
 								false, this, noteSortValue);
 
 							excerptCount++;
-							currentNote++;
 						}
 					}
 
@@ -510,9 +510,8 @@ namespace Midania.BusinessLogic
 						searchResultManager.AddNote(xmlTextWriter, GetCurrentSortValue(), documentId, 
 							false, this, noteSortValue);
 
-						m_TextDocument.m_Note = m_TextDocument.m_NoteCollection.GetNote(currentNote, this.m_CaseInfo);
-
 						currentNote++;
+						m_TextDocument.m_Note = (currentNote <= numberOfNotes) ? m_TextDocument.m_NoteCollection.GetNote(currentNote, this.m_CaseInfo) : null;
 					}
 				}
 
