@@ -550,6 +550,10 @@ namespace Midania.Xml
 			int curPos = m_DataSource.Position();
 
 			bool isBof = m_DataSource.BOF();
+			if (numberOfElements == allElements)
+			{
+				numberOfElements = int.MaxValue;
+			}
 			int i=0;
 			for (i=0; !isBof && i < numberOfElements && !m_DataSource.EOF(); isBof = !m_DataSource.MoveNext( ), i++ )
 			{
