@@ -234,8 +234,9 @@ namespace Midania.BusinessLogic
 					{
 						offset = 1;
 					}
-					m_LineText.CopyTo( offset, chars, 0, m_Margin );
-					number = new string( chars );
+					int count = Math.Min( m_Margin, m_LineText.Length - offset );
+					m_LineText.CopyTo( offset, chars, 0, count );
+					number = new string( chars, 0, count );
 					// remove any leading or tailing white space
 					// from our line number
 					number = number.Trim();
