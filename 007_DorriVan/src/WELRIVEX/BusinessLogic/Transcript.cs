@@ -302,6 +302,8 @@ namespace Midania.BusinessLogic
 			}
 
 			StreamReader sr = new StreamReader(transcript.Path, System.Text.Encoding.UTF8);
+			try
+			{
 			lpp = transcript.LinesPerPage;
 
 			switch (lpp)
@@ -461,6 +463,11 @@ namespace Midania.BusinessLogic
 			m_Note = null;
 			m_NoteCollection = null;
 			csr = null;
+			}
+			finally
+			{
+				sr.Close();
+			}
 		}
 
 		private WELRIVEXMain.NoteCollection GetTranNoteCollection( WELRIVEXMain.Transcript tran, WELRIVEXMain.CaseInformation caseInfo )
@@ -623,7 +630,7 @@ namespace Midania.BusinessLogic
 						if ( m_NoteCollection != null )
 						{
 							while ( (m_Note != null) && (notesCounter <= notes) &&
-								(note != null) && (m_Note.Page <= page) && (m_Note.Line <= line))
+								(note != null) && ((m_Note.Page < page) || ((m_Note.Page == page) && (m_Note.Line <= line))))
 							{
 								searchResultManager.BeginExcerpt(xmlTextWriter);
 								note.AddNoteElement(xmlTextWriter, queryString, transcriptName, m_Note, excerptCount, out addlines);
