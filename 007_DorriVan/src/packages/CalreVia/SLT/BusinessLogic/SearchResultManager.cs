@@ -303,6 +303,7 @@ namespace Midania.BusinessLogic {
                         // search results then deal with the merge.
                         // So the 4 keep track of the Core, Transcripts, Document, notes
                         // and the email stuff
+                        lock(m_Outline)
                         foreach(Object queryable in queryableCollection) {
                             IQueryable searchable = queryable as IQueryable;
                             if (searchable != null && m_QueryString != null && m_QueryString.Length > 0) {
@@ -323,12 +324,14 @@ namespace Midania.BusinessLogic {
                             queryableCollection.Remove(remove);
                         }
 
-                        this.WriteQueryableCollectionElement(queryableCollection, m_SearchResults, true);
+                        lock(m_Outline)
+                            this.WriteQueryableCollectionElement(queryableCollection, m_SearchResults, true);
 
                         //iterate through all the queryable objects one result at a time.
                         this.MergeQueryableCollection(queryableCollection, m_SearchResults, (QueryParameters)m_QueryString);
 
-                        this.WriteQueryableCollectionElement(queryableCollection, m_SearchResults, false);
+                        lock(m_Outline)
+                            this.WriteQueryableCollectionElement(queryableCollection, m_SearchResults, false);
 
                     } while (queryableItems.Count > 0);
                 }
@@ -359,7 +362,7 @@ namespace Midania.BusinessLogic {
                     m_SearchInProgress = false;
                     m_SearchSettings.HotFacts = this.m_PrevHotFacts;					
 
-                    lock(m_SearchResults) {
+                    lock(m_Outline) {
                         // added so now the SearchResultManager can detect the
                         // end of its query phase in a manner other than the ThreadState.
                         m_NumberOfPages = m_NumberOfPages + 1;
@@ -367,7 +370,8 @@ namespace Midania.BusinessLogic {
                         m_FirstPageEvent.Set();
                         m_SearchCompletedEvent.Set();
 
-                        m_SearchResults.Close();
+                        if (m_SearchResults != null)
+                            m_SearchResults.Close();
                     }
                 }
             }
@@ -430,7 +434,7 @@ namespace Midania.BusinessLogic {
             // Check the ASC/DESC ordering
             bool sortAsc = (m_SortOrder == SearchSortOrderEnum.srchSortOrderAscending);
 
-            while(DetermineNextQueryObject(queryableCollection, sortAsc, ref currentObject) == true) {
+            while(DetermineNextQueryObject(queryableCollection, sortAsc, ref currentObject) == true) lock(m_Outline) {
                 hitCount = 0;
                 if (currentObject.IsValidHit(qParams) == true) {
 
@@ -499,6 +503,7 @@ namespace Midania.BusinessLogic {
                     currentObject = null;
             }
 
+            lock(m_Outline)
             if (sortFound) {
                 xmlTextWriter.WriteEndElement();
                 sortFound = false;
@@ -1153,7 +1158,7 @@ namespace Midania.BusinessLogic {
 		{
             XmlDocument xmlPage = CreateDocument();
 
-			lock(m_SearchResults) {
+			lock(m_Outline) {
 				// While the search is still running, flush what has
 				// been written so far so the file can be read
 				if (!QueryCompleted()) {
@@ -1279,8 +1284,10 @@ namespace Midania.BusinessLogic {
 
             // This is mostly done to accomodate the single database
             // functionality which is displayed in a customized manner
-            this.AddSortFieldEnumToPageFromOutline(ref xmlPage);
-            this.AddHitAndExcerptCountToPageFromOutline(ref xmlPage, whichPage);
+            lock(m_Outline) {
+                this.AddSortFieldEnumToPageFromOutline(ref xmlPage);
+                this.AddHitAndExcerptCountToPageFromOutline(ref xmlPage, whichPage);
+            }
 
             return xmlPage;
         }
