@@ -431,7 +431,7 @@ namespace Midania.Web.UI
 			string strHtmlMessage = "<table cellSpacing=\"1\" cellPadding=\"0\" align=\"center\" border=\"0\"><tr><td class=\"tdTitle\" style=\"PADDING-RIGHT:5px;PADDING-LEFT:5px;PADDING-BOTTOM:5px;PADDING-TOP:5px;TEXT-ALIGN:center\">";
 			strHtmlMessage += "Please do not close this window.<br>If this window is closed when you log out, you may not be logged out correctly.<br>";
 			strHtmlMessage += "<br>If you don\'t see the AD Midania Workspace, <a href=\"javascript:openWebBlazeFromLink();\" style=\"color:#ffffcc;\">click here</a>.</td></tr>";
-			strHtmlMessage += "<tr><td class=\"error\" style=\"PADDING-RIGHT:5px;PADDING-LEFT:5px;PADDING-BOTTOM:5px;PADDING-TOP:5px;TEXT-ALIGN:center\">In some configurations, pop-up blockers may prevent the AD Midania workspace from opening.<br>If using a pop-up blocker, please modify your settings to allow pop-ups from the URL \"<font color=\"#ff0000\">" + text + "</font>\"</td></tr></table>";
+			strHtmlMessage += "<tr><td class=\"error\" style=\"PADDING-RIGHT:5px;PADDING-LEFT:5px;PADDING-BOTTOM:5px;PADDING-TOP:5px;TEXT-ALIGN:center\">In some configurations, pop-up blockers may prevent the AD Midania workspace from opening.<br>If using a pop-up blocker, please modify your settings to allow pop-ups from the URL \"<font color=\"#ff0000\">" + HttpUtility.HtmlEncode(text) + "</font>\"</td></tr></table>";
 			
             return strHtmlMessage;
 		}    
