@@ -69,7 +69,7 @@ namespace Midania.Web.UI
 					dRepo.LoadUserNamePassword(eUDLType, caseInfo.UserName);
 
 					UserName.Text=dRepo.GetUserName(eUDLType) as string;
-					HiddenPassword.Text=dRepo.GetPassword(eUDLType) as string;
+					HiddenPassword.Text=string.Empty;
 				}
 
 				if(LoginAttempCount.Text.Length==0)
@@ -137,6 +137,8 @@ namespace Midania.Web.UI
                         if (udltype.Equals(Constants.PREFIX_DATA_UDL))
                         {
                             eUDLType = DocumentRepositoryUdlType.UDLRead;
+                            if (password.Length == 0)
+                                password = SavedPassword(caseInfo, documentRepositoryId, eUDLType) ?? password;
                             if (oRepository != null)
                                 bValidUDL = oRepository.ValidateLogin(documentRepositoryId, userName, password);
                             else
@@ -145,6 +147,8 @@ namespace Midania.Web.UI
                         else if (udltype.Equals(Constants.PREFIX_IMAGING_UDL))
                         {
                             eUDLType = DocumentRepositoryUdlType.eImaging;
+                            if (password.Length == 0)
+                                password = SavedPassword(caseInfo, documentRepositoryId, eUDLType) ?? password;
                             if (oRepository != null)
                                 bValidUDL = oRepository.ValidateLogin(imagingUDL, userName, password);
                             else
@@ -236,6 +240,13 @@ namespace Midania.Web.UI
 				err.Send(Response,(SessionInfo)this.Session);
 			}
 
+		}
+
+		private static string SavedPassword(CaseInformation caseInfo, string documentRepositoryId, DocumentRepositoryUdlType eUDLType)
+		{
+			SLTMain.DocumentRepository dRepo = caseInfo.DocumentRepositoryCollection().get_NamedItem(documentRepositoryId);
+			dRepo.LoadUserNamePassword(eUDLType, caseInfo.UserName);
+			return dRepo.GetPassword(eUDLType) as string;
 		}
 
 		private void cancel_Click(object sender, System.Web.UI.ImageClickEventArgs e)
