@@ -28,7 +28,7 @@ namespace Midania.Web.UI
 
 			if(tranName == "true")
 			{
-				Information.Text = "\"" + tranId + "\" already exists. <br>Enter a new description.";
+				Information.Text = "\"" + HttpUtility.HtmlEncode(tranId) + "\" already exists. <br>Enter a new description.";
 				buttonOk.Focus();
 				if(tranId.Length > 20)
 				{
@@ -43,7 +43,7 @@ namespace Midania.Web.UI
 			}
 			else if(renameTranName == "true")
 			{
-				Information.Text = "Renaming " + tranId + " may affect other users. <br> Rename " + tranId +"?";
+				Information.Text = "Renaming " + HttpUtility.HtmlEncode(tranId) + " may affect other users. <br> Rename " + HttpUtility.HtmlEncode(tranId) +"?";
 				image.Src = "images/info_32x.gif";
 				
 				buttonCancel.Value = "Yes";
@@ -54,7 +54,7 @@ namespace Midania.Web.UI
 			}
 			else if(deleteTranName == "true")
 			{
-				Information.Text = "Removing " + tranId + " may affect other users. <br> Remove " + tranId +"?";
+				Information.Text = "Removing " + HttpUtility.HtmlEncode(tranId) + " may affect other users. <br> Remove " + HttpUtility.HtmlEncode(tranId) +"?";
 				image.Src = "images/info_32x.gif";
 				
 				buttonCancel.Value = "Yes";
