@@ -132,7 +132,8 @@ namespace Midania.Web.UI
 					}
 
                     System.Globalization.CultureInfo culture = CultureFormatProvider.Instance().Culture;
-                    this.ExcerptsPerPage.Text = searchResultManager.ExcerptsPerPage.ToString(culture);
+                    if (searchResultManager != null)
+                        this.ExcerptsPerPage.Text = searchResultManager.ExcerptsPerPage.ToString(culture);
 
                     SLTMain.Permissions permissions = ((SLTMain.ICaseInformation)caseInformation).Permissions();
                     bool canView = permissions.HasRight(SLTMain.RemotePermissionEnum.eViewRawData);
