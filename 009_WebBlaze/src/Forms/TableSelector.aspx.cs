@@ -94,8 +94,8 @@ namespace Midania.Web.UI
 					string calledFromCombination = TableSelectorListBox.SelectedItem.ToString();
 					// form / table
 					string[] tokens = System.Text.RegularExpressions.Regex.Split(calledFromCombination, " / ");
-					string formName = tokens[0];
-					string tableName = tokens[1];
+					string formName = tokens.Length > 1 ? tokens[0] : string.Empty;
+					string tableName = tokens[tokens.Length - 1];
 
 					Midania.BusinessLogic.CoreFormTableFinder coreFormTableFinder = new Midania.BusinessLogic.CoreFormTableFinder(caseInformation);
 					coreFormTableFinder.SetFormName(formName);
