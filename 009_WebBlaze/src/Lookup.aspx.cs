@@ -96,7 +96,7 @@ namespace Midania.Web.UI
         // get title
         string htmlTitle = string.Empty;
 
-        htmlTitle = "Lookup: " + lookupName;
+        htmlTitle = "Lookup: " + HttpUtility.HtmlEncode(lookupName);
 
         Response.Write (htmlTitle);
       }
