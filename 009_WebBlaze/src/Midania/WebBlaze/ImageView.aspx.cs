@@ -435,8 +435,8 @@ namespace Midania.Web.UI
 				else
 					userLevel = 1;
 
-				bCanViewMarkupsReal = false;
-				bCanMarkupReal = false;
+				bCanViewMarkupsReal = true;
+				bCanMarkupReal = true;
 			}
 			//no markup rights , but has viewimagerights
 			//so check markupviewrights and 
@@ -680,7 +680,7 @@ namespace Midania.Web.UI
 				{
 					Response.Write("<html><head>");
 					Response.Write("<script language=\"javascript\" src=\"js/caseTree.js\" type=\"text/javascript\"></script>");
-					Response.Write("</head><body onload=\"window.parent.RenameOrDeleteTranscript("+ isRename.Value +");\"></body></html>");
+					Response.Write("</head><body onload=\"window.parent.RenameOrDeleteTranscript("+ (String.Equals(isRename.Value, "true", StringComparison.OrdinalIgnoreCase) ? "true" : "false") +");\"></body></html>");
 					Response.End();
 					return;
 				}
