@@ -258,14 +258,18 @@ namespace Midania.Web.UI
 					sDataSourceType = GetDataSourceType();
 					if ((sDataSourceType != null) && (sDataSourceType.Length != 0))
 					{
-						dataSource = GetDataSourceFromMap(sDataSourceType) as TypedRecordSetDataSource;
-						if (rowId.Text!= "")
+						TypedRecordSetDataSource mappedSource = GetDataSourceFromMap(sDataSourceType) as TypedRecordSetDataSource;
+						if (mappedSource != null)
 						{
-							dataSource.Move(System.Convert.ToInt32(rowId.Text));
-						}
-						else if (recPos != null && recPos != "")
-						{
-							dataSource.Move(System.Convert.ToInt32(recPos));
+							dataSource = mappedSource;
+							if (rowId.Text!= "")
+							{
+								dataSource.Move(System.Convert.ToInt32(rowId.Text));
+							}
+							else if (recPos != null && recPos != "")
+							{
+								dataSource.Move(System.Convert.ToInt32(recPos));
+							}
 						}
 					}
 				}
@@ -388,7 +392,7 @@ namespace Midania.Web.UI
 						cell.Attributes.Add("id", "menuCaseOrgItems");
 						cell.Attributes.Add("onmousedown", "copyToCaseOrg('" + name + "','Ocr','','','','');");
 						cell.Attributes.Add("nowrap", "true");
-						cell.Text = displayname;
+						cell.Text = HttpUtility.HtmlEncode(displayname);
 						row.Controls.Add(cell);
 						table.Controls.Add(row);
 					}
