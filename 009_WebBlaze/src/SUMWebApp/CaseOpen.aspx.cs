@@ -47,7 +47,7 @@ namespace Midania.Web.UI
 			// Construct the label for this case group
 			//
 			Literal theLiteral = new Literal();
-			theLiteral.Text = caseTitle;
+			theLiteral.Text = HttpUtility.HtmlEncode(caseTitle);
 
 			theImage.ImageUrl = "images/folder_closed.gif";
 			theImage.Height = 22;
@@ -82,14 +82,7 @@ namespace Midania.Web.UI
 			Panel spanTag = new Panel();
 			
 			HyperLink theLink = new HyperLink();
-			//A temporary replacement of ampersand(&) with (&amp;) in Case Name list
-			int charAt = theValue.IndexOf("&");
-			if(charAt != -1)
-			{
-				theValue = theValue.Replace("&", "&amp;");
-			}
-			
-			theLink.Text = theValue;
+			theLink.Text = HttpUtility.HtmlEncode(theValue);
 			theLink.NavigateUrl = "CaseOpen.aspx?CaseId=" + HttpUtility.UrlEncode(id);
 			theLink.Target = "CaseOpenDialog";
 			spanTag.Controls.Add(theLink);
