@@ -175,7 +175,7 @@ namespace Midania.Web.UI
 						theCell.Attributes.Add("id", "menuCaseOrgItems");
 						theCell.Attributes.Add("onmousedown", "copyToCaseOrg('" + orgName + "','Tran','','','','');");
 						theCell.Attributes.Add("nowrap", "true");
-						theCell.Text = addbackslash;
+						theCell.Text = HttpUtility.HtmlEncode(addbackslash);
 						theRow.Controls.Add(theCell);
 						menuTable.Controls.Add(theRow);
 					}
