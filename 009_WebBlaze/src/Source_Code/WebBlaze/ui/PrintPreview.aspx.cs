@@ -228,7 +228,7 @@ namespace Midania.Web.UI
 						for (multiValue = column.ChildNodes.Count, multiValueLength = 0; multiValueLength < multiValue; multiValueLength++) 
 						{
 
-							subStrBuilder.Append(column.ChildNodes[multiValueLength].InnerText);
+							subStrBuilder.Append(HttpUtility.HtmlEncode(column.ChildNodes[multiValueLength].InnerText));
 							subStrBuilder.Append("<br>");
 
 						}
@@ -239,7 +239,7 @@ namespace Midania.Web.UI
 					else 
 					{
 
-						strBuilder.Append(column.InnerText);
+						strBuilder.Append(HttpUtility.HtmlEncode(column.InnerText));
 						strBuilder.Append("</td></tr>");
 
 					}
@@ -299,7 +299,7 @@ namespace Midania.Web.UI
 						subStrBuilder = new StringBuilder();
 						for (multiValue = column.ChildNodes.Count, multiValueLength = 0; multiValueLength < multiValue; multiValueLength++) 
 						{
-							subStrBuilder.Append(column.ChildNodes[multiValueLength].InnerText);
+							subStrBuilder.Append(HttpUtility.HtmlEncode(column.ChildNodes[multiValueLength].InnerText));
 							subStrBuilder.Append("<br>");
 						}
 						strBuilder.Append(subStrBuilder);
@@ -307,7 +307,7 @@ namespace Midania.Web.UI
 					} 
 					else 
 					{
-						strBuilder.Append(column.InnerText);
+						strBuilder.Append(HttpUtility.HtmlEncode(column.InnerText));
 					}
 
 					dr[j] = strBuilder.ToString();
