@@ -176,8 +176,11 @@ namespace Midania.Web.UI
 						}
 					}
 
-					DocIds.Text = m_typedDS.docIdCollection;
-					DocIds.Text = DocIds.Text.Substring(0 , DocIds.Text.Length - 1);  // to remove the last ";" <semi-colon>
+					if (m_typedDS.docIdCollection != null && m_typedDS.docIdCollection != "")
+					{
+						DocIds.Text = m_typedDS.docIdCollection;
+						DocIds.Text = DocIds.Text.Substring(0 , DocIds.Text.Length - 1);  // to remove the last ";" <semi-colon>
+					}
 
 					Response.Write("<html><head>");
 					Response.Write("<script language=\"javascript\" src=\"js/grid.js\" type=\"text/javascript\"></script>");
