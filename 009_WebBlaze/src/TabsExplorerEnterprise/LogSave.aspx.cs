@@ -42,7 +42,7 @@ namespace Midania.Web.UI
                             m_CaseInfo = Session["caseinfo"] as CaseInformation;
                             directoryPath = GetCaseLogPath(m_CaseInfo);
                             directory = directoryPath.ToString();
-                            directoryPath.Append(fileSeparation[i]);
+                            directoryPath.Append(Path.GetFileName(fileSeparation[i]));
                             string[] Spliter = { "\\n" };
                             lineOperationContent = txtContent.Text.Split(Spliter, StringSplitOptions.RemoveEmptyEntries);
                             if (!Directory.Exists(directory))
