@@ -97,7 +97,7 @@ namespace Midania.Web.UI
                     else if (source.Text == LoadTranscript)
                     {     
                         // add the transcript information in SwCase.Xml file
-                        AddOrUpdateNode(caseInfo, fileName.Text, description.Text, swCaseXmlParentPath.Text);
+                        AddOrUpdateNode(caseInfo, fileName.Text, description.Text, GetSWCaseXmlParentPath(caseInfo));
                     }
                     else
                     {
@@ -126,6 +126,7 @@ namespace Midania.Web.UI
             FileStream writing;
 
             // check if SwCase.xml is locked for writing and save the changes then
+            swCaseXmlParentPath = GetSWCaseXmlParentPath(Session[CaseInfoVar] as CaseInformation);
             swCaseLockPath = swCaseXmlParentPath + SwCaseLockedFile;
             if (!IsSwCaseXmlLocked(swCaseLockPath))
             {
@@ -298,7 +299,7 @@ namespace Midania.Web.UI
                 if (!isSuccess)
                 {
                     Response.Write("<html><head>");
-                    messagePath = path.Replace(XMLPathSep, XMLPathSep+XMLPathSep);
+                    messagePath = EncodeScriptArgument(path);
                     message = ErrorSavingCaseInfo + messagePath;
                     Response.Write(ScriptJS);
                     Response.Write("</head><body onload=\"ShowMessageBox('" + message + "',430,140);\"></body></html>");
@@ -435,7 +436,7 @@ namespace Midania.Web.UI
                     if (isRename)
                     {
                         // action for rename.
-                        Response.Write("RenameTranTab('" + currentTranscript.Text + "','" + sortOrder.Text + "')\"></body></html>");                        
+                        Response.Write("RenameTranTab('" + EncodeScriptArgument(currentTranscript.Text) + "','" + EncodeScriptArgument(sortOrder.Text) + "')\"></body></html>");                        
                     }
                     else
                     {
@@ -740,11 +741,13 @@ namespace Midania.Web.UI
 
             XmlNode newXmlNode;
             XmlNode nextXmlNode;
+            bool replacesItem = false;
 
             // if no transcripts folder is found in the xml file
             // create the transcript folder element in the case explorer xml file
             nodeList = xmlDocument.GetElementsByTagName(SwCaseXmlItemElement);
             newXmlNode = xmlDocument.CreateNode(XmlNodeType.Element, SwCaseXmlFolderElement, string.Empty);
+            newXmlNode.Attributes.Append(AddAttribute(xmlDocument, Name, TranscriptsFolder));
             if (nodeList.Count > 0)
             {
                 nextXmlNode = nodeList[FirstItemXmlIndex];
@@ -760,6 +763,7 @@ namespace Midania.Web.UI
                 {
                     newXmlNode = xmlDocument.CreateNode(XmlNodeType.Element, SwCaseXmlFolderElement, string.Empty);
                     nextXmlNode = node;
+                    replacesItem = true;
                     XmlAttribute[] xmlNodeAttrs = new XmlAttribute[node.Attributes.Count];
                     node.Attributes.CopyTo(xmlNodeAttrs, 0);
                     foreach (XmlAttribute attr in xmlNodeAttrs)
@@ -772,8 +776,18 @@ namespace Midania.Web.UI
             }
 
             // since the XML file has items that are not nested in folder elements
-            nextXmlNode.ParentNode.InsertBefore(newXmlNode, nextXmlNode);
-            nextXmlNode.ParentNode.RemoveChild(nextXmlNode);
+            if (nextXmlNode.ParentNode == null)
+            {
+                xmlDocument.DocumentElement.AppendChild(newXmlNode);
+            }
+            else
+            {
+                nextXmlNode.ParentNode.InsertBefore(newXmlNode, nextXmlNode);
+                if (replacesItem)
+                {
+                    nextXmlNode.ParentNode.RemoveChild(nextXmlNode);
+                }
+            }
 
             return newXmlNode;
         }
@@ -793,6 +807,16 @@ namespace Midania.Web.UI
             attribute.Value = value;
 
             return attribute;
+        }
+
+        /// <summary>
+        /// Escape a value for use as a quoted script argument inside an HTML attribute.
+        /// </summary>
+        /// <param name="value">Value to escape</param>
+        /// <returns>Escaped value</returns>
+        private static string EncodeScriptArgument(string value)
+        {
+            return HttpUtility.HtmlAttributeEncode(value.Replace("\\", "\\\\").Replace("'", "\\'"));
         }
     }
 }
