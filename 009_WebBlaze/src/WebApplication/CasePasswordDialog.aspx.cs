@@ -25,20 +25,22 @@ namespace Midania.Web.UI
                 CaseInformation ci = Session["caseinfo"] as CaseInformation;
                 caseTitle.Text = ci.Title;
 
-                if (ViewState["retry"] == null)
-                    ViewState["retry"] = 0;
-                if (IsPostBack)
+                if (Session["casepasswordretry"] == null)
+                    Session["casepasswordretry"] = 0;
+                int retry = (int)Session["casepasswordretry"];
+                if (IsPostBack && retry < 3)
                 {
                     ci.Password = casePassword.Text;
                     if (ci.PasswordIsValid())
                     {
                         EmitOnLoad("dialogArguments.casepassworddialogresult = 1;window.close()");
+                        Session["casepasswordretry"] = 0;
+                        return;
                     }
+                    retry = retry + 1;
+                    Session["casepasswordretry"] = retry;
                 }
-                int retry = (int)ViewState["retry"];
-                retry = retry + 1;
-                ViewState["retry"] = retry;
-                if (retry > 3)
+                if (retry >= 3)
                 {
                     Response.Write("<html><head><title>Too many attempts</title>");
                     Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
