@@ -255,7 +255,7 @@ namespace Midania.Web.UI
                     }
                     baseUrl = baseUrl + "&dsType=" + "DocCollGrid";
                         baseUrl = baseUrl + "&fromCaseTree=1";
-                    baseUrl = baseUrl + "&pos=" + pos;
+                    baseUrl = baseUrl + "&pos=" + HttpUtility.UrlEncode(pos);
                     baseUrl = baseUrl.Replace("'", @"\'");
                     Response.Write("<html><head>");
                     Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
