@@ -406,11 +406,9 @@ namespace Midania.Web.UI
 							SLTMain.CaseOrganizerItem coItem = coCollection[i];
 
 							currString = coItem.Name;
-							currString = currString.Replace("'", @"\'");
 							strScriptSection.Append("CaseOrgNames[" + i + "] = \"" + EncodeJsString(currString) + "\";");
 							currString = coItem.FileName;
 							currString = currString.Replace(@"\", @"/");
-							currString = currString.Replace("'", @"\'");
 							strScriptSection.Append("CaseOrgFiles[" + i + "] = \"" + EncodeJsString(currString) + "\";");
 						}
 					}
@@ -835,7 +833,7 @@ namespace Midania.Web.UI
 			}
 			bool sortOnly=currDs==null;
 			sortOnly&=!retrieveAll;
-			sortOnly&=id.Equals("core");
+			sortOnly&=id=="core";
 			sortOnly&=dsType=="CoreGrid";
 			sortOnly&=sortField.Length==0;
 			if(sortOnly)
