@@ -610,10 +610,11 @@ namespace Midania.Web.UI
 
 
 			// Get info about the data we will be saving
-			retVal = leadOcx.GetFileInfo(m_sImgFileName, 0, 0);
+			string sInfoFile = IsHTTP(m_sImgFileName) ? m_sRealImgFile : m_sImgFileName;
+			retVal = leadOcx.GetFileInfo(sInfoFile, 0, 0);
 			if(retVal!=0)
 			{
-				ThrowImageGetFileInfoError(retVal, m_sImgFileName, 0, 0);
+				ThrowImageGetFileInfoError(retVal, sInfoFile, 0, 0);
 			}
 			format = leadOcx.InfoFormat;
 			nBPP = leadOcx.InfoBits;
@@ -1040,11 +1041,11 @@ namespace Midania.Web.UI
 
 			if (objPermissions.HasRight(SLTMain.RemotePermissionEnum.VIEWUNREDACTED))
 			{
-				NotBurnIn = false;
+				NotBurnIn = true;
 			}
 			else
 			{
-				NotBurnIn = true;
+				NotBurnIn = false;
 			}
             
 			return !NotBurnIn;
@@ -2134,7 +2135,7 @@ namespace Midania.Web.UI
 			bool bIsMultiPageFile = IsMultiPageFile(sFile);
 			if (bIsMultiPageFile) 
 			{
-				nSaveMultiPage = m_nCurPage;
+				nSaveMultiPage = m_nCurPage + 1;
 			} 
 			else 
 			{
