@@ -182,16 +182,16 @@ namespace Midania.Web.UI
 							{
 								gridEditColumnValues.Value = gridEditColumnValues.Value.Replace("\r\n","/r/n");
 								gridEditColumnValues.Value = gridEditColumnValues.Value.Replace("'","|");
-								gridEditColumnValues.Value = gridEditColumnValues.Value.Replace("\\","\\\\");
 							}
+							gridEditColumnValues.Value = HttpUtility.JavaScriptStringEncode(gridEditColumnValues.Value);
 
 							this.Page.ClientScript.RegisterClientScriptBlock(
 								this.GetType(),"Validation","ValidateColumnGrid('"   
-								+ss[0] +"','"+ss[1]
-								+"','"+ gridEditValidation.Value +"','"+ 
-								gridEditColumnFieldName.Value +"','"+ 
+								+HttpUtility.JavaScriptStringEncode(ss[0]) +"','"+HttpUtility.JavaScriptStringEncode(ss[1])
+								+"','"+ HttpUtility.JavaScriptStringEncode(gridEditValidation.Value) +"','"+ 
+								HttpUtility.JavaScriptStringEncode(gridEditColumnFieldName.Value) +"','"+ 
 								gridEditColumnValues.Value + "','"+ 
-								queryStringToSaveEditGrid.Value +"');",true);
+								HttpUtility.JavaScriptStringEncode(queryStringToSaveEditGrid.Value) +"');",true);
 							return;
 						}
 
@@ -199,7 +199,7 @@ namespace Midania.Web.UI
 
 					gridEditValidation.Value = "1";
 					SaveEditedRows();
-					this.Page.ClientScript.RegisterClientScriptBlock(this.GetType(),"MoveFocus","gridEditMoveFocus('" +ss[0] +"','"+ss[1]+"');",true);
+					this.Page.ClientScript.RegisterClientScriptBlock(this.GetType(),"MoveFocus","gridEditMoveFocus('" +HttpUtility.JavaScriptStringEncode(ss[0]) +"','"+HttpUtility.JavaScriptStringEncode(ss[1])+"');",true);
 				}
 				//if one of the values were invalid
 				else
@@ -293,7 +293,7 @@ namespace Midania.Web.UI
 		private string AppendErrorMessage(string dataType, string fieldName, string theValue)
 		{
 			//Create the error label's text
-			String fullErrorMessage = "Invalid " + dataType + " value for \"" + fieldName + "\": " + theValue;
+			String fullErrorMessage = "Invalid " + dataType + " value for \"" + HttpUtility.HtmlEncode(fieldName) + "\": " + HttpUtility.HtmlEncode(theValue);
 
 			//If an error has already occured, start the next on a new line
 			if (ErrorLabel.Text.Length > 0)
