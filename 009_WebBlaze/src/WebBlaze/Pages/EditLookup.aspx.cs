@@ -57,6 +57,7 @@ namespace Midania.Web.UI
 				string lookupFieldName = Request.QueryString.Get("lookupFieldName");
 				string capitalized = lookupFieldName.Substring(0, 1).ToUpper(invariantFormat);
 				string rest = lookupFieldName.Substring(1, lookupFieldName.Length - 1);
+				fieldName.Mode = LiteralMode.Encode;
 				fieldName.Text = capitalized + rest;
 				errorMessage.Text = string.Empty;
 				save.Attributes.Add("onclick", "return saveEdit();");
@@ -95,7 +96,7 @@ namespace Midania.Web.UI
 					htmlTitle = "Edit Entry for " + lookupHeaderTitle;
 				}
 
-				Response.Write(htmlTitle);
+				Response.Write(HttpUtility.HtmlEncode(htmlTitle));
 			}
 			catch (System.Threading.ThreadAbortException)
 			{
