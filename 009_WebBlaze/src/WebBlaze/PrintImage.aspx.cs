@@ -28,7 +28,7 @@ namespace Midania.Web.UI
 
 				if(IsPostBack)
 				{
-					bResult = GetNextImageID();
+					bResult = GetMarkedSet() && GetNextImageID();
 					if(!bResult)
 					{
 						AddToPrintText("Failed to get next Marked Record for Image Printing.");
@@ -93,6 +93,7 @@ namespace Midania.Web.UI
 		{
 			String oldText = this.m_sPrintText;
 			this.m_sPrintText = sTextToAdd + "\n" + oldText;
+			this.PrintingTextArea.Value = this.m_sPrintText;
 		}
 
 		private bool GetNextImageID()
