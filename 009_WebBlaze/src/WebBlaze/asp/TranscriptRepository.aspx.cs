@@ -208,7 +208,7 @@ namespace Midania.Web.UI
 	/// <summary>
 	/// On Upload of a transcript this page is called to retrieve file attributes and try to save the file
 	/// </summary>
-	public partial class FileCopy : System.Web.UI.Page
+	public partial class FileCopy : PageBase
 	{
 		protected System.Web.UI.HtmlControls.HtmlForm frmFileCopy;
 		protected System.Web.UI.WebControls.FileUpload fileUploadTranFile;
@@ -216,6 +216,7 @@ namespace Midania.Web.UI
 		{
 			if(IsPostBack)
 			{
+				VerifySessionState();
 				Guid     uniqueGUID        = Guid.NewGuid();
 				string   saveFileName      = System.IO.Path.Combine(this.Server.MapPath("~/UploadedFiles"), uniqueGUID + ".txt");
 				string   filePath          = HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(fileUploadTranFile.PostedFile.FileName));
