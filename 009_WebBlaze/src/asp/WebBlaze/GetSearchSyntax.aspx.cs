@@ -184,8 +184,8 @@ namespace Midania.Web.UI
 
 					string currentMatchQuery = fieldName + " eq \"" + entry + "\"";
 					string currentContainsQuery = "AnyText contains \"" + entry + "\"";
-					string currentMatchString = "Search with " + currentMatchQuery;
-					string currentContainsString = "Search with " + currentContainsQuery;
+					string currentMatchString = "Search with " + HttpUtility.HtmlEncode(currentMatchQuery);
+					string currentContainsString = "Search with " + HttpUtility.HtmlEncode(currentContainsQuery);
 
 					// The first entry in the multientry control will be set to display.  All other entries will be
 					// set off screen until the next/previous button is clicked
@@ -204,8 +204,8 @@ namespace Midania.Web.UI
 							subsetMatchString = "Subset with " + currentMatchQuery;
 							subsetContainsString = "Subset with " + currentContainsQuery;
                         
-							retMenu.Append("<a id=\"menuRefine" + displayId + "\" class=\"menuItem\" style=\"display:none;\" href=\"javascript:SearchGrid('" + encodeString(subsetMatchQuery) + "', '" + dsName + "');\">" + subsetMatchString + "</a>");
-							retMenu.Append("<a id=\"menuRefine" + (displayId + 1) + "\" class=\"menuItem\" style=\"display:none;\" href=\"javascript:SearchGrid('" + encodeString(subsetContainsQuery) + "', '" + dsName + "');\">" + subsetContainsString + "</a>");
+							retMenu.Append("<a id=\"menuRefine" + displayId + "\" class=\"menuItem\" style=\"display:none;\" href=\"javascript:SearchGrid('" + encodeString(subsetMatchQuery) + "', '" + dsName + "');\">" + HttpUtility.HtmlEncode(subsetMatchString) + "</a>");
+							retMenu.Append("<a id=\"menuRefine" + (displayId + 1) + "\" class=\"menuItem\" style=\"display:none;\" href=\"javascript:SearchGrid('" + encodeString(subsetContainsQuery) + "', '" + dsName + "');\">" + HttpUtility.HtmlEncode(subsetContainsString) + "</a>");
 
 							// and separator...
 							hrString.Append(hrStartString + "display:none;\" id=\"hr" + displayId + "\">");
@@ -236,8 +236,8 @@ namespace Midania.Web.UI
 							subsetMatchString = "Subset with " + currentMatchQuery;
 							subsetContainsString = "Subset with " + currentContainsQuery;
                         
-							retMenu.Append("<a id=\"menuRefine" + i + "\" class=\"menuItem\" href=\"javascript:SearchGrid('" + encodeString(subsetMatchQuery) + "', '" + dsName + "');\">" + subsetMatchString + "</a>");
-							retMenu.Append("<a id=\"menuRefine" + (i + 1) + "\" class=\"menuItem\" href=\"javascript:SearchGrid('" + encodeString(subsetContainsQuery) + "', '" + dsName + "');\">" + subsetContainsString + "</a>");
+							retMenu.Append("<a id=\"menuRefine" + i + "\" class=\"menuItem\" href=\"javascript:SearchGrid('" + encodeString(subsetMatchQuery) + "', '" + dsName + "');\">" + HttpUtility.HtmlEncode(subsetMatchString) + "</a>");
+							retMenu.Append("<a id=\"menuRefine" + (i + 1) + "\" class=\"menuItem\" href=\"javascript:SearchGrid('" + encodeString(subsetContainsQuery) + "', '" + dsName + "');\">" + HttpUtility.HtmlEncode(subsetContainsString) + "</a>");
 
 							// and separator...
 							retMenu.Append(hrStartString + "display:inline;\" id=\"hr" + i + "\">");
@@ -313,8 +313,8 @@ namespace Midania.Web.UI
 
 			string matchQuery = fieldName + matchOperator + "\"" + processedFieldValue + "\"";
 			string containsQuery = "AnyText contains \"" + processedFieldValue + "\"";
-			string matchString = "Search with " + matchQuery;
-			string containsString = "Search with " + containsQuery;
+			string matchString = "Search with " + HttpUtility.HtmlEncode(matchQuery);
+			string containsString = "Search with " + HttpUtility.HtmlEncode(containsQuery);
 			StringBuilder retMenu = new StringBuilder();
 			string subsetMatchQuery;
 			string subsetContainsQuery;
@@ -325,8 +325,8 @@ namespace Midania.Web.UI
 			{
 				subsetMatchQuery = "(" + qParams.AnyText + ") AND (" + matchQuery + ")";
 				subsetContainsQuery = "(" + qParams.AnyText + ") AND (" + containsQuery + ")";
-				subsetMatchString = "Subset with " + matchQuery;
-				subsetContainsString = "Subset with " + containsQuery;
+				subsetMatchString = "Subset with " + HttpUtility.HtmlEncode(matchQuery);
+				subsetContainsString = "Subset with " + HttpUtility.HtmlEncode(containsQuery);
                         
 				retMenu.Append("<a id=\"menu0\" class=\"menuItem\" href=\"javascript:SearchGrid('" + encodeString(subsetMatchQuery) + "', '" + dsName + "');\">" + subsetMatchString + "</a>");
 				retMenu.Append("<a id=\"menu1\" class=\"menuItem\" href=\"javascript:SearchGrid('" + encodeString(subsetContainsQuery) + "', '" + dsName + "');\">" + subsetContainsString + "</a>");
@@ -351,8 +351,8 @@ namespace Midania.Web.UI
 			// double quotes we avoid violating the double quotes only rule inside of searches...
 			string matchQuery = fieldName + " eq \"" + fieldValue + "\"";
 			string containsQuery = "AnyText contains \"" + fieldValue + "\"";
-			string matchString = "Search with " + matchQuery;
-			string containsString = "Search with " + containsQuery;
+			string matchString = "Search with " + HttpUtility.HtmlEncode(matchQuery);
+			string containsString = "Search with " + HttpUtility.HtmlEncode(containsQuery);
 			StringBuilder retMenu = new StringBuilder();
 			string subsetMatchQuery;
 			string subsetContainsQuery;
@@ -363,8 +363,8 @@ namespace Midania.Web.UI
 			{
 				subsetMatchQuery = "(" + qParams.AnyText + ") AND (" + matchQuery + ")";
 				subsetContainsQuery = "(" + qParams.AnyText + ") AND (" + containsQuery + ")";
-				subsetMatchString = "Subset with " + matchQuery;
-				subsetContainsString = "Subset with " + containsQuery;
+				subsetMatchString = "Subset with " + HttpUtility.HtmlEncode(matchQuery);
+				subsetContainsString = "Subset with " + HttpUtility.HtmlEncode(containsQuery);
                         
 				retMenu.Append("<a id=\"menu0\" class=\"menuItem\" href=\"javascript:SearchGrid('" + encodeString(subsetMatchQuery) + "', '" + dsName + "');\">" + subsetMatchString + "</a>");
 				retMenu.Append("<a id=\"menu1\" class=\"menuItem\" href=\"javascript:SearchGrid('" + encodeString(subsetContainsQuery) + "', '" + dsName + "');\">" + subsetContainsString + "</a>");
