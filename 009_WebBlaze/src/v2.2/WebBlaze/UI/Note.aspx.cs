@@ -515,6 +515,17 @@ namespace Midania.Web.UI
         {
             try
             {
+                CultureInfo culture = CultureFormatProvider.Instance().Culture;
+                CaseInformation caseInfo = Session["caseinfo"] as CaseInformation;
+                Permissions permissions = caseInfo.Permissions();
+                bool isOwnNote = Author.Text.ToLower(culture) == caseInfo.UserName.ToLower(culture);
+                if(!permissions.HasRight(RemotePermissionEnum.DELETE_NOTE) || (!isOwnNote && !permissions.HasRight(RemotePermissionEnum.DELETE_OTHERS_NOTE)))
+                {
+                    Error err = new Error("You cannot delete this note");
+                    err.Send(Response, Session);
+                    return;
+                }
+
                 Midania.BusinessLogic.Note note = Session["CurrentNote"] as Midania.BusinessLogic.Note;
                 note.DeleteNote();
 
