@@ -81,6 +81,7 @@ namespace Midania.Web.UI
                         Title+=" by Month";
                         break;
                     case "D":
+                        dateTally=VELRONOR.DateTallyEnum.SDT_Day;
                         Title+=" by Day";
                         break;
                     default :
@@ -114,7 +115,7 @@ namespace Midania.Web.UI
 		{
 			try
 			{
-				Response.Write(Title);
+				Response.Write(HttpUtility.HtmlEncode(Title));
 			}
 			catch (ThreadAbortException)
 			{
