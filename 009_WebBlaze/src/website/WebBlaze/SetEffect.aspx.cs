@@ -59,7 +59,9 @@ namespace Midania.Web.UI
 						Response.Write("<html><head>");
 						Response.Write("<script language=\"javascript\" src=\"js/grid.js\" type=\"text/javascript\"></script>");
 						Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
-						Response.Write("</head><body onload=\"changeEffect('" + sRow + "', " + sIntEffect + ");\"></body></html>");
+						double effect;
+						string sJsEffect = Double.TryParse(sIntEffect, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, culture, out effect) ? effect.ToString(System.Globalization.CultureInfo.InvariantCulture) : "";
+						Response.Write("</head><body onload=\"changeEffect('" + sRow + "', " + sJsEffect + ");\"></body></html>");
 					}
 				}
 			}
