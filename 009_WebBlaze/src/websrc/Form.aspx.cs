@@ -299,9 +299,9 @@ namespace Midania.Web.UI
                         formName = string.Empty;
                     }
 
-                    m_FormName = formName;
                 }
 
+                m_FormName = formName;
                 m_isTypedRSDS = (ids is TypedRecordSetDataSource);
                 isTypedRedcordSetDataSource.Text = m_isTypedRSDS.ToString();
                 if (m_isTypedRSDS) 
@@ -385,7 +385,7 @@ namespace Midania.Web.UI
                         }
                         catch (FieldFormatException fxe)
                         {
-                            ErrorLabel.Text = "Field " + fxe.Name + " has an invalid value " + fxe.Value + ".  ";
+                            ErrorLabel.Text = "Field " + HttpUtility.HtmlEncode(Convert.ToString(fxe.Name)) + " has an invalid value " + HttpUtility.HtmlEncode(Convert.ToString(fxe.Value)) + ".  ";
                             if (fxe.InnerException != null)
                             {
                                 ErrorLabel.Text += fxe.InnerException.Message;
@@ -653,7 +653,7 @@ namespace Midania.Web.UI
         {
             string theErrorMessage;
             theErrorMessage = "Invalid " + dataType + " value for \"";
-            theErrorMessage += fieldName + "\": " + theValue;
+            theErrorMessage += HttpUtility.HtmlEncode(fieldName) + "\": " + HttpUtility.HtmlEncode(theValue);
             if (ErrorLabel.Text.Length != 0)
             {
                 ErrorLabel.Text += "<br>";
