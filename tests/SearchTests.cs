@@ -122,7 +122,7 @@ namespace WebBlaze.Tests
             Search(browser, query, "core");
             browser.Get("GetSearchSyntax.aspx");
             browser.Post("GetSearchSyntax.aspx", "dsType", "CoreSR", "rowId", "2", "columnName", "DocType", "cellId", "3");
-            Assert.Contains("Search with DocType eq \"Invoice\"", browser.Page);
+            Assert.Contains("Search with DocType eq &quot;Invoice&quot;</a>", browser.Page);
         }
 
         [Fact]
