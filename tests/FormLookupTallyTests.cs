@@ -173,6 +173,16 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void Tally_by_day_counts_the_dates_of_each_day()
+        {
+            Browser browser = Open("form7");
+            browser.Get("Tally.aspx?columnName=DocDate&dsType=CoreGrid&DateTallyType=D");
+            Assert.Contains("Tally of DocDate by Day", browser.Page);
+            foreach (IGrouping<string, XElement> day in Table("e-table").Elements("Row").Where(r => Value(r, "DocDate").Length > 0).GroupBy(r => Value(r, "DocDate").Substring(8, 2)))
+                Assert.Matches(@"title="" eq &quot;\* " + day.Key + @", \*&quot;"">\s*<td>[^<]*</td>\s*<td align=""right"">" + day.Count() + "</td>", browser.Page);
+        }
+
+        [Fact]
         public void A_lookup_entry_edited_takes_its_new_shortcut_and_value_unless_the_shortcut_is_taken()
         {
             Browser browser = Open("form8");
