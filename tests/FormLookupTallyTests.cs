@@ -97,6 +97,14 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void A_form_opened_by_its_name_shows_that_name_in_its_title()
+        {
+            Browser browser = Open("form5");
+            string title = GridTests.Field(browser.Get(Form + "&formName=Documents&tableName=e-table&Position=2"), "formTitle");
+            Assert.Equal("Documents / e-table - 2 of " + Table("e-table").Elements("Row").Count() + " Records", title);
+        }
+
+        [Fact]
         public void Tally_counts_each_value_of_a_column_as_the_records_hold_it()
         {
             Browser browser = Open("form3");
