@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
@@ -61,6 +62,33 @@ namespace WebBlaze.Tests
             Assert.True(tree.IndexOf(">Smith Deposition<") < tree.IndexOf(">Doe Deposition<"), "the tree lost the sort");
             browser.Get("SaveSWCaseXmlDetails.aspx");
             browser.Post("SaveSWCaseXmlDetails.aspx", "source", "SortTranscript", "sortOrder", "ascending", "swCaseXmlParentPath", folder);
+        }
+
+        [Fact]
+        public void A_transcript_loaded_into_a_Case_Explorer_without_a_Transcripts_folder_keeps_the_items_it_holds()
+        {
+            Browser browser = new Browser(m_Site);
+            Assert.True(browser.LogIn("kchan", "chan-pass"));
+            browser.OpenCase("Sample Case");
+            string folder = Regex.Match(browser.Get("CaseTree.aspx"), "value=\"([^\"]*)\" name=\"swCaseXmlParentPath\"").Groups[1].Value;
+            string explorer = Path.Combine(m_Site.DataRoot, "CaseData", "Sample Case", "Profiles", "All Users", "SwCase.xml");
+            string kept = File.ReadAllText(explorer);
+            try
+            {
+                File.WriteAllText(explorer, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<SWCASE>\r\n" +
+                    "  <ITEM Name=\"Damages Memo\" Level=\"1\" Searchable=\"TRUE\" Checked=\"FALSE\" Expanded=\"FALSE\" Extra=\"Damages Memo.txt\" />\r\n</SWCASE>\r\n");
+                browser.Get("SaveSWCaseXmlDetails.aspx");
+                browser.Post("SaveSWCaseXmlDetails.aspx", "source", "LoadTranscript", "fileName", "Poe Deposition.txt",
+                    "description", "Poe Deposition", "isSearchable", "true", "swCaseXmlParentPath", folder);
+                XElement saved = XElement.Load(explorer);
+                Assert.Equal(new[] { "Damages Memo" }, saved.Elements("ITEM").Select(item => (string)item.Attribute("Name")));
+                Assert.Equal(new[] { "Poe Deposition" }, saved.Elements("FOLDER").Where(f => (string)f.Attribute("Name") == "Transcripts")
+                    .Elements("ITEM").Select(item => (string)item.Attribute("Name")));
+            }
+            finally
+            {
+                File.WriteAllText(explorer, kept);
+            }
         }
 
         [Fact]
