@@ -116,6 +116,26 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void A_transcript_whose_description_holds_an_apostrophe_is_handed_to_the_case_tree_as_loaded()
+        {
+            Browser browser = OpenCase("tranload", "Privileged Matter");
+            browser.Get("FileCopy.aspx");
+            browser.Upload("FileCopy.aspx", "fileUploadTranFile", @"C:\Depos\OBrien Deposition.txt",
+                " 1  Q.  Your name?\r\n 2  A.  Pat O'Brien.\r\n");
+            Match sent = Regex.Match(browser.Page, @"LoadTranscript\('[^']*','([^']*)'\)");
+            Assert.True(sent.Success, "FileCopy answered " + browser.Page);
+
+            browser.Get("LoadTranscript.aspx");
+            browser.Post("LoadTranscript.aspx", "txtDescription", "O'Brien Deposition", "chkLoadOptions", "on", "chkFormFeeds", "on",
+                "upDownLineNumber", "2", "upDownSpace", "2", "upDownPageNumber", "0", "txtPagePrefix", "",
+                "tranFilePath", @"C:\Depos\OBrien Deposition.txt", "tranSourceFilePath", sent.Groups[1].Value, "isLoadWithoutTran", "");
+            // the script that the answer runs, as the browser reads it from its onload attribute
+            string onload = HttpUtility.HtmlDecode(Regex.Match(browser.Page, "<body onload=\"([^\"]*)\"").Groups[1].Value);
+            Assert.Matches(@"^ReadTranscriptDocId\('O\\'Brien Deposition','OBRIEN~\d\.TXT','OBrien Deposition\.txt'\);$", onload);
+            Assert.Contains("OBrien Deposition.txt|", CaseData("Privileged Matter", "SUM.XFT"));
+        }
+
+        [Fact]
         public void The_transcript_repository_search_answers_with_the_hits_in_the_repository_transcripts()
         {
             // A transcript without a page-number line at its top, as an uploaded one.
