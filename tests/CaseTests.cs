@@ -92,6 +92,24 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void A_tag_added_to_one_row_that_already_has_it_leaves_the_row_as_it_was()
+        {
+            Browser browser = new Browser(m_Site);
+            Assert.True(browser.LogIn("gridtag", "gridtag-pass"));
+            browser.OpenCase("Sample Case");
+            string grid = browser.Get("Grid.aspx?dsType=CoreGrid&isCoreClicked=1");
+
+            // SC-000001 has the issue Contract: no row changes, and the page answers as for a change
+            browser.Get("TagUpdation.aspx");
+            browser.Post("TagUpdation.aspx", "FromMenu", "True", "RowIds", GridTests.Position(grid, "SC-000001"),
+                "Hierarchy", "Issues-Contract", "AddorRemove", "Add");
+            Assert.Contains("WriteToLogFile();", browser.Page);
+            XElement row = XElement.Load(m_Site.DataRoot + "/CaseData/Sample Case/Database/e-table.xml").Elements("Row")
+                .Single(r => (string)r.Element("Value") == "SC-000001");
+            Assert.Equal(new[] { "Contract" }, row.Elements("Value").Single(v => (string)v.Attribute("field") == "Issues").Elements("Item").Select(i => i.Value));
+        }
+
+        [Fact]
         public void Tags_applied_to_marked_rows_are_read_back_by_the_tag_view()
         {
             Browser browser = new Browser(m_Site);
