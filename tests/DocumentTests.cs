@@ -136,6 +136,17 @@ namespace WebBlaze.Tests
             File.Delete(page);
         }
 
+        [Fact]
+        public void Printing_images_moves_on_to_the_next_record_and_says_so_when_that_record_has_no_image()
+        {
+            Browser browser = OpenSampleCase("docimage", "image-pass");
+            browser.Get("Grid.aspx?dsType=CoreGrid&isCoreClicked=1");
+            Assert.Equal("SC-000001", Field(browser.Get("PrintImage.aspx?dsType=CoreGrid"), "DocID"));
+            browser.Post("PrintImage.aspx?dsType=CoreGrid");
+            Assert.Equal("SC-000002", Field(browser.Page, "DocID"));
+            Assert.Contains("Failed to get next Marked Record for Image Printing.", browser.Page);
+        }
+
         // A session of the user (named by the user) with the case open and the record's images in the viewer's Imaging;
         // the licensing service knows it as the user's session from this machine.
         private HttpSessionStateContainer ImageSession(string user, string documentId, TalsaZa.LEADClass control)
