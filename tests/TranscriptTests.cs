@@ -214,6 +214,21 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void A_case_organizer_tab_with_an_apostrophe_in_its_name_is_listed_by_that_name()
+        {
+            string tab = Path.Combine(m_Site.DataRoot, "CaseData", "Sample Case", "CaseOrganizer", "Smith's Notes.htm");
+            File.WriteAllText(tab, "<HTML>\n<BODY>\n</BODY>\n</HTML>");
+            try
+            {
+                Assert.Contains("CaseOrgNames[1] = \"Smith\\'s Notes\";", OpenCase("tranorg", "Sample Case").Get("CaseOrganizer.aspx"));
+            }
+            finally
+            {
+                File.Delete(tab);
+            }
+        }
+
+        [Fact]
         public void Pages_break_at_form_feeds_or_after_the_lines_a_page_the_transcript_is_laid_out_with()
         {
             Browser browser = OpenCase("tranpages", "Privileged Matter");
