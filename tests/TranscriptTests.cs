@@ -229,6 +229,21 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void An_excerpt_line_longer_than_a_tab_line_is_wrapped_without_losing_a_character()
+        {
+            Browser browser = OpenCase("tranorg", "Sample Case");
+            string address = "http://www.example.com/acme/invoices/2022/october/pallet-count-delivery-report.pdf";
+            browser.Get("CaseOrganizerItem.aspx?caseOrgName=Key%20Testimony");
+            browser.Post("CaseOrganizerItem.aspx", "CaseOrgName", "Key Testimony", "ExcerptSourceType", "Tran",
+                "HeaderText", "Doe on the delivery report", "ExcerptText", "3:7 A.   See " + address,
+                "LinkText", "Doe Deposition.txt(3:7)");
+            // a line breaks after 60 characters: at a space, else inside the word, whose rest goes on the next line
+            string saved = CaseData("Sample Case", @"CaseOrganizer/Key Testimony.htm");
+            Assert.Contains(address.Substring(0, 60) + "\r\n", saved);
+            Assert.Contains("            " + address.Substring(60) + "\r\n", saved);
+        }
+
+        [Fact]
         public void Pages_break_at_form_feeds_or_after_the_lines_a_page_the_transcript_is_laid_out_with()
         {
             Browser browser = OpenCase("tranpages", "Privileged Matter");
