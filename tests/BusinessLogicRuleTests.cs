@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Xml;
 using Midania.BusinessLogic;
 using Xunit;
 
@@ -59,6 +60,15 @@ namespace WebBlaze.Tests
         {
             try { return crypto.DecryptString(encrypted, password); }
             catch (System.Security.Cryptography.CryptographicException) { return null; }
+        }
+
+        [Fact]
+        public void An_XPath_value_with_both_kinds_of_quotes_selects_the_node_that_holds_it()
+        {
+            XmlDocument document = new XmlDocument();
+            document.LoadXml("<Rows><Row value=\"Smith's &quot;final&quot; draft\" /><Row value=\"other\" /></Rows>");
+            string value = new BusinessLogicBase().XPathEncodeAttribute("Smith's \"final\" draft");
+            Assert.Equal(1, document.SelectNodes("/Rows/Row[@value=" + value + "]").Count);
         }
 
         [Fact]
