@@ -40,6 +40,25 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void A_correct_case_password_after_two_wrong_ones_opens_the_case()
+        {
+            Browser browser = new Browser(m_Site);
+            Assert.True(browser.LogIn("mlee", "lee-pass"));
+            Assert.Contains("casePasswordDialog(", browser.OpenCase("Privileged Matter"));
+            browser.Get("CasePasswordDialog.aspx");
+            for (int attempt = 1; attempt <= 2; attempt++)
+            {
+                browser.Post("CasePasswordDialog.aspx", "casePassword", "wrong", "ok.x", "1", "ok.y", "1");
+                Assert.DoesNotContain("casepassworddialogresult = 1", browser.Page);
+            }
+            browser.Post("CasePasswordDialog.aspx", "casePassword", "matter-pass", "ok.x", "1", "ok.y", "1");
+            Assert.Contains("casepassworddialogresult = 1", browser.Page);
+            Assert.DoesNotContain("Too many attempts", browser.Page);
+            Assert.DoesNotContain("Invalid Case Password", browser.Get("Workspace.aspx"));
+            Assert.Contains("Privileged Matter", browser.Get("Toolbar.aspx"));
+        }
+
+        [Fact]
         public void The_case_tree_lists_the_databases_and_transcripts_of_the_case_folder()
         {
             Browser browser = new Browser(m_Site);
