@@ -59,6 +59,20 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void Opening_the_case_password_dialog_again_uses_up_no_attempt()
+        {
+            Browser browser = new Browser(m_Site);
+            Assert.True(browser.LogIn("mlee", "lee-pass"));
+            Assert.Contains("casePasswordDialog(", browser.OpenCase("Privileged Matter"));
+            // the dialog is opened and cancelled (closed on the client) four times
+            for (int opened = 1; opened <= 4; opened++)
+                Assert.DoesNotContain("Too many attempts", browser.Get("CasePasswordDialog.aspx"));
+            browser.Post("CasePasswordDialog.aspx", "casePassword", "matter-pass", "ok.x", "1", "ok.y", "1");
+            Assert.Contains("casepassworddialogresult = 1", browser.Page);
+            Assert.Contains("Privileged Matter", browser.Get("Toolbar.aspx"));
+        }
+
+        [Fact]
         public void The_case_tree_lists_the_databases_and_transcripts_of_the_case_folder()
         {
             Browser browser = new Browser(m_Site);
