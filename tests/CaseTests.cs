@@ -180,5 +180,17 @@ namespace WebBlaze.Tests
                 .Single(r => (string)r.Element("Value") == "SC-000001");
             Assert.Contains("<Item>Key Documents</Item>", row.ToString());
         }
+
+        [Fact]
+        public void The_tag_view_shows_the_personal_folders_of_the_user_that_the_row_is_in()
+        {
+            Browser browser = new Browser(m_Site);
+            Assert.True(browser.LogIn("jsmith", "smith-pass"));
+            browser.OpenCase("Sample Case");
+            browser.Get("Grid.aspx?dsType=CoreGrid&isCoreClicked=1");
+            browser.Get("TagSelection.aspx");
+            browser.Post("TagSelection.aspx", "DocId", "SC-000001");
+            Assert.Equal("<Item>Key Documents</Item>", GridTests.Field(browser.Page, "Personal_Folders"));
+        }
     }
 }
