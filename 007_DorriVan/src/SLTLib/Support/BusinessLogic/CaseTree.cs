@@ -1493,7 +1493,7 @@ namespace Midania.BusinessLogic
                         string whereClause = m_applicationInfo["TypeColumn"].ToString()+ " = 0 AND " + m_applicationInfo["CreatorColumn"].ToString() + " = ";
                     
 
-                        QueryParameters qp = new QueryParameters(whereClause + caseInfo.UserName,valueColName,QueryParameters.DataSourceSortOrder.sortAscending);
+                        QueryParameters qp = new QueryParameters(whereClause + "\"" + caseInfo.UserName.Replace("\"", "^\"") + "\"",valueColName,QueryParameters.DataSourceSortOrder.sortAscending);
                         coreLookupTable.Query(qp);
 
                         SLTMain.Permissions permissions = caseInfo.Permissions();
