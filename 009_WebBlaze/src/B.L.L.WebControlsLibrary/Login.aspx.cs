@@ -170,6 +170,7 @@ namespace Midania.Web.UI
                     default:                           
                             licenseManager.Login(userName, VELRONOR.LoginResultEnum.Failure, Request);
 
+                            RegisterWebServer(licenseManager);
                             if (licenseManager.LockOut(userName, Request))
                             {
                                 DisplayUserLockedOut();
@@ -256,12 +257,8 @@ namespace Midania.Web.UI
 			}
 		}
 
-	    private void SetupWebService (string userName)
+	    private void RegisterWebServer (LicenseManager licenseManager)
 		{
-			try 
-			{
-                LicenseManager licenseManager = GetLicenseManager();
-
 				//Generate Random Value
 				System.Globalization.CultureInfo culture = CultureFormatProvider.Instance().Culture;
 
@@ -274,8 +271,17 @@ namespace Midania.Web.UI
 				Crypto crypt = new Crypto ();
 				string encryptText = crypt.EncryptString (plaintext, key);
 
-				//Validate Web Server Installation
 				licenseManager.RegisterWebBlazeServer (encryptText,rand);
+		}
+
+	    private void SetupWebService (string userName)
+		{
+			try 
+			{
+                LicenseManager licenseManager = GetLicenseManager();
+
+				//Validate Web Server Installation
+				RegisterWebServer (licenseManager);
 				if (licenseManager.IsValidWebBlazeServer () == false)
 				{
 					throw new WebBlazeException ("You have attempted to log onto an invalid AD Midania server installation.  Contact the Administrator if you have any questions.", true);
