@@ -102,6 +102,33 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void Each_note_on_an_OCR_document_that_holds_the_query_is_listed_once_with_its_excerpt()
+        {
+            string notes = Path.Combine(m_Site.DataRoot, "CaseData", "Sample Case", "Database", "Note", "NOTE.xml");
+            System.Xml.XmlDocument table = new System.Xml.XmlDocument();
+            table.Load(notes);
+            foreach (string[] note in new[] { new[] { "951", "1", "Metallurgical report." }, new[] { "952", "3", "Metallurgical cracks." } })
+            {
+                System.Xml.XmlElement row = table.CreateElement("Row");
+                row.SetAttribute("id", note[0]);
+                row.InnerXml = "<Value field=\"NoteType\">2</Value><Value field=\"DocumentId\">SC-000007</Value><Value field=\"Page\">1</Value>"
+                    + "<Value field=\"Line\">" + note[1] + "</Value><Value field=\"AbsoluteLine\">" + note[1] + "</Value>"
+                    + "<Value field=\"Author\">search9</Value><Value field=\"Text\">" + note[2] + "</Value>";
+                table.DocumentElement.AppendChild(row);
+            }
+            table.Save(notes);
+
+            // Sorted results list an OCR document's notes with its excerpts.
+            Browser browser = OpenSampleCase("search9");
+            browser.Get("SearchSettings.aspx");
+            browser.Post("SearchSettings.aspx", "excerptsPerPage", "10", "percentSimilar", "80", "andProximity", "10", "displayRadius", "3",
+                "sortField", "DocDate", "SO", "A", "hotFacts", "None", "ProximityMode", "Simple", "apply.x", "1", "apply.y", "1");
+            string context = Search(browser, "metallurgical", "ocrBase;OcrNotes");
+            Assert.Single(Regex.Matches(context, "Note on page 1, line 1 by search9").Cast<Match>());
+            Assert.Single(Regex.Matches(context, "Note on page 1, line 3 by search9").Cast<Match>());
+        }
+
+        [Fact]
         public void A_full_Boolean_query_on_a_field_and_a_date_range_selects_its_records()
         {
             Browser browser = OpenSampleCase("search2");
