@@ -129,6 +129,20 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void A_transcript_note_comes_before_the_excerpts_of_the_later_pages()
+        {
+            Browser browser = OpenSampleCase("search5");
+            string onLine = "Note.aspx?newNote=1&documentType=transcript&documentId=T|DOEDEP~1.TXT&pageNum=2&lineNum=20&absLineNum=46";
+            browser.Get(onLine);
+            browser.Post(onLine, "Save.x", "1", "Save.y", "1", "changed", "1", "NoteTxt", "Pallets came up on page two.", "NoteType", "0",
+                "Date", "", "HotfactState", "0", "LookupItems", "");
+            string context = Search(browser, "pallets", "T|DOEDEP~1.TXT;TranscriptNotes");
+            int note = context.IndexOf("Note on page 2, line 20 by search5");
+            Assert.True(note >= 0);
+            Assert.True(note < context.IndexOf("pallets</b> at the dock."));
+        }
+
+        [Fact]
         public void A_full_Boolean_query_on_a_field_and_a_date_range_selects_its_records()
         {
             Browser browser = OpenSampleCase("search2");
