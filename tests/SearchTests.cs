@@ -238,6 +238,15 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void The_results_window_opened_without_running_the_query_shows_before_any_search()
+        {
+            Browser browser = OpenSampleCase("search7");
+            string page = browser.Get("SearchResult.aspx?Query=pallets&canRunQuery=false");
+            Assert.Null(browser.Location);
+            Assert.Contains("name=\"ExcerptsPerPage\"", page);
+        }
+
+        [Fact]
         public void The_search_history_keeps_the_last_ten_searches()
         {
             Browser browser = OpenSampleCase("search8");
