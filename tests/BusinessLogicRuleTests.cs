@@ -48,6 +48,22 @@ namespace WebBlaze.Tests
         }
 
         [Fact]
+        public void An_Amicus_page_whose_first_line_is_its_form_feed_and_line_number_alone_is_read()
+        {
+            StreamReader stream = new StreamReader(new MemoryStream(Encoding.ASCII.GetBytes(" 1 a\r\n\f1\r\n 2 b\r\n")));
+            TranscriptReader reader = new TranscriptReaderAmicus(stream, 1, 0, -1, 2, 0, 0);
+            List<string> lines = new List<string>();
+            TranscriptReader.ElementType type;
+            do
+            {
+                type = reader.GetElementType();
+                if (type == TranscriptReader.ElementType.Line)
+                    lines.Add(reader.GetDispPageNumber() + ":" + reader.DisplayLineNumber + " " + reader.m_LineText);
+            } while (type != TranscriptReader.ElementType.EndDocument);
+            Assert.Equal(new[] { "1:1  1 a", "2:1 1", "2:2  2 b" }, lines);
+        }
+
+        [Fact]
         public void Crypto_decrypts_only_with_the_passphrase_it_was_encrypted_with()
         {
             Crypto crypto = new Crypto();
