@@ -480,7 +480,7 @@ namespace Midania.BusinessLogic
 					searchResultManager.AddOcr(xmlTextWriter, GetCurrentSortValue(), documentId, 
 							this, noteSortValue, absPosition);
 
-					if (this.m_Excerpts != null)
+					if (excerptsAlreadyCreated)
 					{
 						if (this.m_Excerpts.Count > 0)
 						{
