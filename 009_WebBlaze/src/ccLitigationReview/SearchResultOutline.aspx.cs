@@ -51,7 +51,8 @@ namespace Midania.Web.UI
 					if (aSearchResultManager.NumberOfPages > 0) 
 					{
 						NumOfPg.Text = aSearchResultManager.NumberOfPages.ToString(cultureInfo);
-						SearchResultsOutlineXml.Document = aSearchResultManager.GetSearchResultOutline();
+						System.Xml.XmlDocument outline = aSearchResultManager.GetSearchResultOutline();
+						lock (outline) SearchResultsOutlineXml.Document = (System.Xml.XmlDocument)outline.Clone();
 					}
 
                     StringCollection messages = aSearchResultManager.GetMessages(true);
