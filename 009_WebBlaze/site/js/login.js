@@ -18,10 +18,3 @@ function OnCancelLoginDialog()
     setDialogResult('0');
     window.close();
 }
-
-// The password kept for the repository (HiddenPassword) goes into the password box.
-addOnLoad(function ()
-{
-    if (document.getElementById('HiddenPassword'))
-        document.getElementById('Password').value = document.getElementById('HiddenPassword').value;
-});
