@@ -1039,14 +1039,14 @@ namespace Midania.BusinessLogic
 						if(obj is System.DateTime)
 						{
 							DateTime dtTemp = (DateTime)obj;
-							IFuzzyDate dateTemp = FieldTypeFormat.ParseDate(dtTemp) as IFuzzyDate;
+							IFuzzyDate dateTemp = FieldTypeFormat.ParseDate(dtTemp);
 							retVal = FieldTypeFormat.FormatDate(dateTemp, formatInfo);
 						}
 						else
 						{
 							string sTemp = obj.ToString();
                             formatInfo.m_DateFormat.m_FormatDefaultDate = csFormatDefaultDateString;
-                            IFuzzyDate dateTemp = FieldTypeFormat.ParseDate(sTemp, formatInfo) as IFuzzyDate;
+                            IFuzzyDate dateTemp = FieldTypeFormat.ParseDate(sTemp, formatInfo);
 							if(dateTemp != null)
 							{
 								retVal = FieldTypeFormat.FormatDate(dateTemp, formatInfo);
@@ -1057,7 +1057,7 @@ namespace Midania.BusinessLogic
 						if(obj is System.DateTime)
 						{
 							DateTime dtTemp = (DateTime)obj;
-							IFuzzyDate dateTemp = FieldTypeFormat.ParseDate(dtTemp) as IFuzzyDate;
+							IFuzzyDate dateTemp = FieldTypeFormat.ParseDate(dtTemp);
 							retVal = FieldTypeFormat.FormatDate(dateTemp, formatInfo);
 						}
 						else
@@ -1073,14 +1073,14 @@ namespace Midania.BusinessLogic
 						if(obj is System.DateTime)
 						{
 							DateTime dtTemp = (DateTime)obj;
-							IFuzzyTime dateTemp = FieldTypeFormat.ParseTime(dtTemp) as IFuzzyTime;
+							IFuzzyTime dateTemp = FieldTypeFormat.ParseTime(dtTemp);
 							retVal = FieldTypeFormat.FormatTime(dateTemp, formatInfo);
 						}
 						else
 						{
 							string sTemp = obj.ToString();
                             formatInfo.m_TimeFormat.m_FormatDefaultTime = csFormatDefaultTimeString;
-							IFuzzyTime dateTemp = FieldTypeFormat.ParseTime(sTemp, formatInfo) as IFuzzyTime;
+							IFuzzyTime dateTemp = FieldTypeFormat.ParseTime(sTemp, formatInfo);
 							if(dateTemp != null)
 							{
 								retVal = FieldTypeFormat.FormatTime(dateTemp, formatInfo);

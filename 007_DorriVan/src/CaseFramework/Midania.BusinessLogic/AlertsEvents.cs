@@ -33,7 +33,7 @@ namespace Midania.BusinessLogic
 			VELRONOR.IFuzzyDate fuzzyDateToday;
 			System.DateTime today = System.DateTime.Today;
 
-			fuzzyDateToday = FieldTypeFormat.ParseDate(today) as VELRONOR.IFuzzyDate;
+			fuzzyDateToday = FieldTypeFormat.ParseDate(today);
 			string createDate = FieldTypeFormat.FormatDate(fuzzyDateToday, new FieldValueFormatInfo(caseInfo));
 
 			return "<alerts><item id=\"000\"><uuid>000</uuid><toe></toe><dtcreate>" + createDate + "</dtcreate><tmcreate></tmcreate><dtevent>" + createDate + "</dtevent><tmevent></tmevent><title>Global &amp; Case Alerts and Important Dates</title><message>You can keep track of important dates and alert yourself or other users to essential info with this feature.  Click [add] to create a new item and select whether you want it to be viewed in all cases or this case alone; by all users, yourself only or users in specific security groups; and the date the item should show or expire.</message><location></location><attendee></attendee><createby>AD Midania</createby><context>0</context><seccode>0</seccode><secgroup></secgroup><msgcode>0</msgcode><sendlist></sendlist></item></alerts>";
@@ -95,10 +95,10 @@ namespace Midania.BusinessLogic
 
 			if (alertManager != null)
 			{
-				VELRONOR.IAlertSearch alertSearch = new BELDEVIK.DefaultAlertSearchClass() as VELRONOR.IAlertSearch;
+				VELRONOR.IAlertSearch alertSearch = new BELDEVIK.DefaultAlertSearchClass();
 				this.AlertDateFormat(settings, cultureInfo, alertSearch);
 
-				IAlertCollection alertCollection = alertManager.GetMyAlerts((VELRONOR.IAlertSearch)alertSearch);
+				IAlertCollection alertCollection = alertManager.GetMyAlerts(alertSearch);
 
 				for (int alertCount = alertCollection.Count, i = 0; i < alertCount; i++)
 				{
@@ -147,19 +147,19 @@ namespace Midania.BusinessLogic
 			VELRONOR.IAlertTypeSearchBag alertTypeSearchBag = alertSearch.AlertTypeSearches;
 			alertTypeSearchBag.Clear();
 
-			VELRONOR.IAlertTypeSearch eventSearch = new BELDEVIK.DefaultAlertTypeSearchClass() as VELRONOR.IAlertTypeSearch;
+			VELRONOR.IAlertTypeSearch eventSearch = new BELDEVIK.DefaultAlertTypeSearchClass();
 			eventSearch.AlertType = VELRONOR.AlertTypeEnum.SAT_Calendar;
 			eventSearch.RelativeEndDays = eventDisplayDays;
 			eventSearch.RelativeStartDays = 0;
 			alertTypeSearchBag[VELRONOR.AlertTypeEnum.SAT_Calendar] = eventSearch;
 
-			VELRONOR.IAlertTypeSearch dueSearch = new BELDEVIK.DefaultAlertTypeSearchClass() as VELRONOR.IAlertTypeSearch;
+			VELRONOR.IAlertTypeSearch dueSearch = new BELDEVIK.DefaultAlertTypeSearchClass();
 			dueSearch.AlertType = VELRONOR.AlertTypeEnum.SAT_Alert;
 			dueSearch.RelativeEndDays = 0;
 			dueSearch.RelativeStartDays = -alertDisplayDays;
 			alertTypeSearchBag[VELRONOR.AlertTypeEnum.SAT_Alert] = dueSearch;
 
-			VELRONOR.IAlertTypeSearch worksheetSearch = new BELDEVIK.DefaultAlertTypeSearchClass() as VELRONOR.IAlertTypeSearch;
+			VELRONOR.IAlertTypeSearch worksheetSearch = new BELDEVIK.DefaultAlertTypeSearchClass();
 			worksheetSearch.AlertType = VELRONOR.AlertTypeEnum.SAT_Worksheet;
 			worksheetSearch.RelativeEndDays = 0;
 			worksheetSearch.RelativeStartDays = -alertDisplayDays;

@@ -131,7 +131,7 @@ namespace Midania.BusinessLogic
 				m_NoteCollection = GetNoteCollection(noteType);
 			}
 
-			m_Note = (SLTMain.Note)m_NoteCollection.GetNote(noteId, m_CaseInfo);
+			m_Note = m_NoteCollection.GetNote(noteId, m_CaseInfo);
 
 			// Create new XML document
 			XmlDocument xmlDoc = Midania.BusinessLogic.BusinessLogicBase.CreateDocument();
@@ -172,7 +172,7 @@ namespace Midania.BusinessLogic
 			m_Note.Text		= noteText;
 			m_Note.Author	= author;
 
-			VELRONOR.ISLTPropertyBag propBag = (new BELDEVIK.DefaultPropertyBag()) as VELRONOR.ISLTPropertyBag;
+			VELRONOR.ISLTPropertyBag propBag = new BELDEVIK.DefaultPropertyBag();
 			int i = 0;
 			foreach (string s in issues)
 			{
@@ -263,7 +263,7 @@ namespace Midania.BusinessLogic
 
 		private VELRONOR.IDateParserConfig GetDateParserConfig()
 		{
-			VELRONOR.IDateParserConfig dateParserConfig =(new BELDEVIK.DateParserConfig()) as VELRONOR.IDateParserConfig;
+			VELRONOR.IDateParserConfig dateParserConfig =new BELDEVIK.DateParserConfig();
 			FieldValueFormatInfo m_SearchFormatInfo = new FieldValueFormatInfo(m_CaseInfo);
 
 			dateParserConfig.DisplayFormat				= m_SearchFormatInfo.m_DateFormat.m_FormatDefaultDate;
@@ -271,7 +271,7 @@ namespace Midania.BusinessLogic
 			dateParserConfig.FuzzyShortMonthReplacement	= m_SearchFormatInfo.m_DateFormat.m_FuzzyShortMonthReplacement;
 			dateParserConfig.FuzzyLongMonthReplacement	= m_SearchFormatInfo.m_DateFormat.m_FuzzyLongMonthReplacement;
 
-			return dateParserConfig as VELRONOR.IDateParserConfig;
+			return dateParserConfig;
 		}
 
 		public string GetSearchResultsSortField(CaseInformation caseInfo)
@@ -454,7 +454,7 @@ namespace Midania.BusinessLogic
 				{
 					if (m_Note == null)
 					{
-						m_Note = (SLTMain.Note)m_NoteCollection.GetNote(1, m_CaseInfo);
+						m_Note = m_NoteCollection.GetNote(1, m_CaseInfo);
 					}
 
 					return m_Note.Line;
@@ -471,7 +471,7 @@ namespace Midania.BusinessLogic
 
 					FieldValueFormatInfo formatInfo = new FieldValueFormatInfo(m_CaseInfo);
 					formatInfo.m_DateFormat.m_FormatDefaultDate = FieldValueFormatInfo.FieldValueFormatDateInfo.m_SaturnDateFormat;
-					VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(dateString, formatInfo) as VELRONOR.IFuzzyDate;
+					VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(dateString, formatInfo);
 
 					return fuzzyDate;
 				}
@@ -576,7 +576,7 @@ namespace Midania.BusinessLogic
 			if (theDate.Length != 0)
 			{
 				formatInfo.m_DateFormat.m_FormatDefaultDate = FieldValueFormatInfo.FieldValueFormatDateInfo.m_SaturnDateFormat;
-				VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(m_Note.Date, formatInfo) as VELRONOR.IFuzzyDate;
+				VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(m_Note.Date, formatInfo);
 				formatInfo.m_DateFormat.Initialize(m_CaseInfo, false);
 				theDate = FieldTypeFormat.FormatDate(fuzzyDate, formatInfo);
 			}
@@ -707,7 +707,7 @@ namespace Midania.BusinessLogic
 			{
 				FieldValueFormatInfo formatInfo = new FieldValueFormatInfo(m_CaseInfo);
 				formatInfo.m_DateFormat.m_FormatDefaultDate = FieldValueFormatInfo.FieldValueFormatDateInfo.m_SaturnDateFormat;
-				VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(theDate, formatInfo) as VELRONOR.IFuzzyDate;
+				VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(theDate, formatInfo);
 				formatInfo.m_DateFormat.Initialize(m_CaseInfo, true);
 				date = FieldTypeFormat.FormatDate(fuzzyDate, formatInfo);
 			}
@@ -813,7 +813,7 @@ namespace Midania.BusinessLogic
                         else
                         {
                             formatInfo.m_DateFormat.m_FormatDefaultDate = FieldValueFormatInfo.FieldValueFormatDateInfo.m_SaturnDateFormat;
-                            VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(itemObject as string, formatInfo) as VELRONOR.IFuzzyDate;
+                            VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(itemObject as string, formatInfo);
                             formatInfo.m_DateFormat.Initialize(m_CaseInfo, true);
                             sortItem = FieldTypeFormat.FormatDate(fuzzyDate, formatInfo);
                         }

@@ -18,10 +18,10 @@ namespace Midania.BusinessLogic
         #region Blazer
         public void BlazeTranscript(CaseInformation caseInfo)
 		{
-            ILog log = new BELDEVIK.FileLogClass() as ILog;
+            ILog log = new BELDEVIK.FileLogClass();
 
             TranscriptIndexerClass transcriptIndexer = new SLTDATAUTIL.TranscriptIndexerClass();
-            IDtsIndexer dtsIndexer = transcriptIndexer as IDtsIndexer;
+            IDtsIndexer dtsIndexer = transcriptIndexer;
 
             Features features = new Features();
             string serverPath = features.GetServerPath();

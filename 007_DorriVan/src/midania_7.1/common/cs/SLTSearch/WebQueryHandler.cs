@@ -10,8 +10,8 @@ namespace SLTDataWeb
 		//
 		public WebQueryHandler()
 		{
-			m_Query   = new BELDEVIK.DefaultQueryClass()          as IQuery;
-			m_OrigParser               = new BELDEVIK.QuickSearchQueryParserClass() as BELDEVIK.IDefaultQuickSearchQueryParser;
+			m_Query   = new BELDEVIK.DefaultQueryClass();
+			m_OrigParser               = new BELDEVIK.QuickSearchQueryParserClass();
 			m_WhereClauseParser        = m_OrigParser           as IQuickSearchWhereClauseParser;
 			m_SortClauseParser         = m_OrigParser           as IQuickSearchSortClauseParser;
 		}

@@ -50,7 +50,7 @@ namespace Midania.BusinessLogic
 
 			Id = "core";
 			BELDEVIK.DefaultPropertyBag propBag = new BELDEVIK.DefaultPropertyBagClass();
-            ISLTPropertyBag pPropertyBag = propBag as ISLTPropertyBag;
+            ISLTPropertyBag pPropertyBag = propBag;
 			IFeatures pFeatures = new FeaturesClass();
 			if ( pFeatures.IsFeatureInstalled( FeatureEnum.enRelativityCore ) )
 			{
@@ -211,13 +211,13 @@ namespace Midania.BusinessLogic
 						searchField = new BELDEVIK.DefaultHotFactSearchFieldClass();
 						searchField.SearchType = VELRONOR.HotFactSearchType.SHF_MinUsers;
 						searchField.MinNumUsersHotfacting = 1;
-						pSearchField = searchField as VELRONOR.ISearchField;
+						pSearchField = searchField;
 						queryHandler.AddWhereField( pSearchField, VELRONOR.FilterConnectorEnum.SEFC_And );
 						break;
 					case SearchHotFactsEnum.srchHFShowMyHotFacts:
 						searchField = new BELDEVIK.DefaultHotFactSearchFieldClass();
 						searchField.SearchType = VELRONOR.HotFactSearchType.SHF_HotfactedByMe;                                                
-						pSearchField = searchField as VELRONOR.ISearchField;
+						pSearchField = searchField;
 
 						queryHandler.AddWhereField( pSearchField, VELRONOR.FilterConnectorEnum.SEFC_And );
 						break;
@@ -312,7 +312,7 @@ namespace Midania.BusinessLogic
 			
 			// ensure prior query results are unloaded before another query is done
 			m_RecordSet = null;
-			m_RecordSet = queryHandler.Execute() as VELRONOR.ITypedRecordSet;	
+			m_RecordSet = queryHandler.Execute();	
 			session["RecordSet"] = m_RecordSet;
 			m_DefaultQuery = queryHandler.Query as BELDEVIK.DefaultQuery;			
 	
@@ -445,14 +445,14 @@ namespace Midania.BusinessLogic
 					return string.Empty;
 				}
 			
-				VELRONOR.IRecordSetField fld = m_RecordSet.Fields.get_ItemByVariant( m_SortColumn ) as VELRONOR.IRecordSetField;
+				VELRONOR.IRecordSetField fld = m_RecordSet.Fields.get_ItemByVariant( m_SortColumn );
 				string strFldName = fld.Name;
 
 				switch( fld.Type )
 				{
 					case VELRONOR.FieldTypeEnum.SEFT_Date:
 					{
-						IFuzzyDate theFuzzyDate = m_RecordSet.GetFuzzyDate( strFldName ) as IFuzzyDate;				
+						IFuzzyDate theFuzzyDate = m_RecordSet.GetFuzzyDate( strFldName );				
 						return theFuzzyDate;
 					}
 
