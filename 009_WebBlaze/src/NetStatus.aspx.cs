@@ -123,10 +123,10 @@ namespace Midania.Web.UI
 
         // create detailed session lines
 
-        string[] appTypes = new string[]{((WebBlaze.SAService.ApplicationType) WebBlaze.SAService.ApplicationType.ApplicationWebBlaze).ToString()
-                                        ,((WebBlaze.SAService.ApplicationType) WebBlaze.SAService.ApplicationType.ApplicationIBlazeNetwork).ToString ()
-                                        ,((WebBlaze.SAService.ApplicationType) WebBlaze.SAService.ApplicationType.ApplicationIBlazeMobil).ToString ()
-                                        ,((WebBlaze.SAService.ApplicationType) WebBlaze.SAService.ApplicationType.ApplicationSWAdmin).ToString ()};
+        string[] appTypes = new string[]{WebBlaze.SAService.ApplicationType.ApplicationWebBlaze.ToString()
+                                        ,WebBlaze.SAService.ApplicationType.ApplicationIBlazeNetwork.ToString ()
+                                        ,WebBlaze.SAService.ApplicationType.ApplicationIBlazeMobil.ToString ()
+                                        ,WebBlaze.SAService.ApplicationType.ApplicationSWAdmin.ToString ()};
 
         string[] appIcons = new string[] {"ico_webblaze.gif", "ico_iblaze_network.gif", "ico_iblaze_mobil.gif", "ico_swadmin.gif"};
 

@@ -217,7 +217,7 @@ namespace Midania.Web.UI
 			IFuzzyVocabProviderFactory fuzzyVocabProviderFactory = null;
 			
 			CaseInformation caseInfo = Session["caseinfo"] as CaseInformation;
-			IDataObjectFactory dataObjectFactory = caseInfo.GetDataObjectFactory () as IDataObjectFactory;
+			IDataObjectFactory dataObjectFactory = caseInfo.GetDataObjectFactory ();
 			if (dataObjectFactory != null)
 			{
 				fuzzyVocabProviderFactory = dataObjectFactory.GetDataObject (ObjectTypeEnum.OT_FuzzyVocabProviderFactory) as IFuzzyVocabProviderFactory;

@@ -59,16 +59,16 @@ namespace Midania.BusinessLogic
 									if (ignoreDay) date.Day = -1;
 									if (ignoreMonth) date.Month = -1;
 									if (ignoreYear) date.Year = -1;
-									searchValue = FieldTypeFormat.FormatDate(date as VELRONOR.IFuzzyDate, formatInfo);
+									searchValue = FieldTypeFormat.FormatDate(date, formatInfo);
 								}
 								VELRONOR.IFuzzyDate formatDate = FieldTypeFormat.ParseDate(value, formatInfo);
 								if (formatDate != null)
 								{
-									value = FieldTypeFormat.FormatDate(formatDate as VELRONOR.IFuzzyDate, formatTallyInfo);
+									value = FieldTypeFormat.FormatDate(formatDate, formatTallyInfo);
 								}
 								break;
 							case FieldTypeEnum.SEFT_Time:
-								VELRONOR.IFuzzyTime time = FieldTypeFormat.ParseTime(searchValue, formatInfo) as VELRONOR.IFuzzyTime;
+								VELRONOR.IFuzzyTime time = FieldTypeFormat.ParseTime(searchValue, formatInfo);
 								value = FieldTypeFormat.FormatTime(time, formatInfo);
 								searchValue = value;
 								break;

@@ -169,7 +169,7 @@ namespace Midania.Web.UI
 
             System.Globalization.CultureInfo cultureInfo = MidaniaBL.CultureFormatProvider.Instance().Culture;
             
-            SLTMain.ISettings ISettings = (SLTMain.ISettings)m_CaseInfo.SettingsGlobal(String.Empty);
+            SLTMain.ISettings ISettings = m_CaseInfo.SettingsGlobal(String.Empty);
             string strCount = ISettings.get_SectionKey("ImageLabels", "count");
             if (strCount.Length == 0)	// no predefined labels yet
             {

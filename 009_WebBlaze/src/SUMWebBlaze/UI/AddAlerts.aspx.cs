@@ -97,7 +97,7 @@ namespace Midania.Web.UI
 
                    for (int i = 0; i < count; i++)
                    {
-                      IAlertManagerContainer mgr = (IAlertManagerContainer)m_alertManagerCollection.get_Item(i);
+                      IAlertManagerContainer mgr = m_alertManagerCollection.get_Item(i);
 
                       if (mgr.ObjectName == m_Display)
                       {
@@ -126,7 +126,7 @@ namespace Midania.Web.UI
                    if (m_Add)
                    {
                       CreateFormatInfo();
-                      VELRONOR.IFuzzyDate fDateTime = FieldTypeFormat.ParseDate(DateTime.Today) as VELRONOR.IFuzzyDate;
+                      VELRONOR.IFuzzyDate fDateTime = FieldTypeFormat.ParseDate(DateTime.Today);
                       string sDateTime = FieldTypeFormat.FormatDate(fDateTime, m_FormatInfo);
 
                       eventDate.Text = sDateTime;
@@ -177,7 +177,7 @@ namespace Midania.Web.UI
             int nAlertManager = alertManagerCollection.Count;
             for (int nItem = 0; nItem < nAlertManager; ++nItem)
             {
-                IAlertManagerContainer alertMgrCont = (IAlertManagerContainer)alertManagerCollection.get_Item(nItem);
+                IAlertManagerContainer alertMgrCont = alertManagerCollection.get_Item(nItem);
                 IAlertManager alertMgr = alertMgrCont.AlertManager;
                 if (alertMgr != null)
                 {
@@ -197,7 +197,7 @@ namespace Midania.Web.UI
             int nAlertManager = alertManagerCollection.Count;
             for (int nItem = 0; nItem < nAlertManager;++nItem)
             {
-                IAlertManagerContainer alertMgrCont = (IAlertManagerContainer)alertManagerCollection.get_Item(nItem);
+                IAlertManagerContainer alertMgrCont = alertManagerCollection.get_Item(nItem);
                 m_alertMgr = alertMgrCont.AlertManager;
 
                 if (m_alertMgr != null)
@@ -357,7 +357,7 @@ namespace Midania.Web.UI
                   for(int i = 0; i < m_alertManagerCollection.Count; i++)
                   {
 
-                     IAlertManagerContainer mgr = (IAlertManagerContainer)m_alertManagerCollection.get_Item(i);
+                     IAlertManagerContainer mgr = m_alertManagerCollection.get_Item(i);
                      if (mgr.ObjectName == m_Display)
                      {
                         m_alertMgr = mgr.AlertManager;
@@ -379,7 +379,7 @@ namespace Midania.Web.UI
 
 
               //populate attendee string collection
-              IStringCollection attCollection = new BELDEVIK.DefaultStringCollectionClass() as IStringCollection;
+              IStringCollection attCollection = new BELDEVIK.DefaultStringCollectionClass();
               String strAttendee= attendees.Text;
               if(strAttendee.Length != 0)
               {
@@ -395,7 +395,7 @@ namespace Midania.Web.UI
               newAlert.Attendees = attCollection;
 
               //populate group string collection
-              IStringCollection groupCollection = new BELDEVIK.DefaultStringCollectionClass() as IStringCollection;
+              IStringCollection groupCollection = new BELDEVIK.DefaultStringCollectionClass();
               String strGroupList= hidSelGroupList.Text;
               if(strGroupList.Length != 0)
                 {
@@ -419,7 +419,7 @@ namespace Midania.Web.UI
                   newAlert.EventDate = null;
               else if (IsDateValid(eventDateString))
               {
-                  VELRONOR.IFuzzyDate todayDate = FieldTypeFormat.ParseDate(DateTime.Today) as VELRONOR.IFuzzyDate;
+                  VELRONOR.IFuzzyDate todayDate = FieldTypeFormat.ParseDate(DateTime.Today);
                   string todayDateString = FieldTypeFormat.FormatDate(todayDate, fInfo);
                   VELRONOR.IFuzzyDate date = FieldTypeFormat.ParseDate(eventDateString, fInfo);
                   VELRONOR.IFuzzyDate currSysDate = FieldTypeFormat.ParseDate(todayDateString, fInfo);
@@ -432,7 +432,7 @@ namespace Midania.Web.UI
                   }
                   else
                   {
-                      newAlert.EventDate = date as VELRONOR.IFuzzyDate;
+                      newAlert.EventDate = date;
                   }
 
                   //##### event time ######//
@@ -443,7 +443,7 @@ namespace Midania.Web.UI
                   }
                   else if (IsTimeValid(eventTimeString))
                   {
-                      VELRONOR.IFuzzyTime todayTime = FieldTypeFormat.ParseTime(DateTime.Now) as VELRONOR.IFuzzyTime;
+                      VELRONOR.IFuzzyTime todayTime = FieldTypeFormat.ParseTime(DateTime.Now);
                       string todayTimeString = FieldTypeFormat.FormatTime(todayTime, fInfo);
                       VELRONOR.IFuzzyTime time = FieldTypeFormat.ParseTime(eventTimeString, fInfo);
                       VELRONOR.IFuzzyTime currSysTime = FieldTypeFormat.ParseTime(todayTimeString, fInfo);
@@ -458,11 +458,11 @@ namespace Midania.Web.UI
                           }
                           else
                           {
-                              newAlert.EventTime = time as VELRONOR.IFuzzyTime;
+                              newAlert.EventTime = time;
                           }
                       }
                       else
-                          newAlert.EventTime = time as VELRONOR.IFuzzyTime;
+                          newAlert.EventTime = time;
                   }
                   else
                   {
@@ -487,7 +487,7 @@ namespace Midania.Web.UI
                     for (int i = 0; i < m_alertManagerCollection.Count; i++)
                     {
 
-                        IAlertManagerContainer mgr = (IAlertManagerContainer)m_alertManagerCollection.get_Item(i);
+                        IAlertManagerContainer mgr = m_alertManagerCollection.get_Item(i);
                         if (mgr.ObjectName == m_Display)
                         {
                             m_alertMgr = mgr.AlertManager;

@@ -40,7 +40,7 @@ namespace Midania.Web.UI
                 Midania.BusinessLogic.FieldValueFormatInfo fInfo = new Midania.BusinessLogic.FieldValueFormatInfo(thisCase);
 
                 fInfo.m_DateFormat.m_FormatDefaultDate = "MMM DD, YYYY";
-                VELRONOR.IFuzzyDate fDate = FieldTypeFormat.ParseDate(dateStr, fInfo) as IFuzzyDate;
+                VELRONOR.IFuzzyDate fDate = FieldTypeFormat.ParseDate(dateStr, fInfo);
 
                 if (FuzzyYearCheck.Checked)
                     fDate.Year = 0;
@@ -113,7 +113,7 @@ namespace Midania.Web.UI
 
                     dateFormatText.Text = dateFormatStr;
 
-                    VELRONOR.IFuzzyDate fDate = FieldTypeFormat.ParseDate(DateTime.Today) as VELRONOR.IFuzzyDate;
+                    VELRONOR.IFuzzyDate fDate = FieldTypeFormat.ParseDate(DateTime.Today);
 
                     FuzzyYearCheck.Checked = false;
                     FuzzyMonthCheck.Checked = false;

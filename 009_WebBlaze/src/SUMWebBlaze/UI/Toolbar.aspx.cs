@@ -58,7 +58,7 @@ namespace Midania.Web.UI
 
                 currentUser.Text = thisCase.UserName;
 
-                SLTMain.ISettings settingsCase = thisCase.SettingsCase((string)User.Identity.Name);
+                SLTMain.ISettings settingsCase = thisCase.SettingsCase(User.Identity.Name);
                 CaseTreeWidth.Text = settingsCase.get_SectionKey("CaseTreeSaveSettings", "CaseTreeWidth");
                 CaseTreeHeight.Text = settingsCase.get_SectionKey("CaseTreeSaveSettings", "CaseTreeHeight");
 

@@ -194,7 +194,7 @@ namespace Midania.Web.UI
 								filePath.Text = iFile.FilePath;
 							}
 							//This data source has an Edoc to display
-							this.GetFamilyRecord(dataSet, caseInfo, (IDataSource)dataSource);
+							this.GetFamilyRecord(dataSet, caseInfo, dataSource);
 						}
 						else
 						{

@@ -59,7 +59,7 @@ namespace Midania.Web.UI
 					FieldValueFormatInfo formatInfo = new FieldValueFormatInfo(caseInfo);
 
 					string selDateStr          = m_theSettings.get_Key("DefaultDateFormat");
-					IFuzzyDate dt              = FieldTypeFormat.ParseDate(DateTime.Today) as IFuzzyDate; 
+					IFuzzyDate dt              = FieldTypeFormat.ParseDate(DateTime.Today); 
 
 					SetDateFormat( formatInfo, dateFmt, cultureInfo, selDateStr, dt );
 					SetSearchResultDateFormat( formatInfo, dateFmt, cultureInfo, selDateStr, dt, caseInfo );
@@ -168,7 +168,7 @@ namespace Midania.Web.UI
 			}
 
 			selectedTime = formatInfo.m_TimeFormat.m_FormatDefaultTime;
-			IFuzzyTime theTime = FieldTypeFormat.ParseTime(System.DateTime.Now) as IFuzzyTime;
+			IFuzzyTime theTime = FieldTypeFormat.ParseTime(System.DateTime.Now);
 			string time = FieldTypeFormat.FormatTime(theTime, formatInfo);
 			defaultTime.Text = "[ " + selectedTime + " (" + time + ") ]";
 
@@ -268,7 +268,7 @@ namespace Midania.Web.UI
 				string defDate = dateFmt.GetPrivateProfileString("DateFormatting", "Format" + index.ToString(cultureInfo));
 				m_theSettings.set_Key("DefaultDateFormat", defDate);
 				formatInfo.m_DateFormat.m_FormatDefaultDate = defDate;
-				IFuzzyDate date = FieldTypeFormat.ParseDate(DateTime.Today) as IFuzzyDate; 
+				IFuzzyDate date = FieldTypeFormat.ParseDate(DateTime.Today); 
 				string defaultDateFormatted = FieldTypeFormat.FormatDate(date, formatInfo);
 				defaultDate.Text = "[ " + defDate + " (" + defaultDateFormatted + ") ]";
 				dateFormatChanged.Text = "false";
@@ -292,7 +292,7 @@ namespace Midania.Web.UI
 				string defDate = dateFmt.GetPrivateProfileString("SearchResultsDateFormatting", "Format" + index.ToString(cultureInfo));
 				m_theSettings.set_Key("DefaultSearchResultsDateFormat", defDate);
 				formatInfo.m_DateFormat.m_FormatDefaultDate = defDate;
-				IFuzzyDate date = FieldTypeFormat.ParseDate(DateTime.Today) as IFuzzyDate; 
+				IFuzzyDate date = FieldTypeFormat.ParseDate(DateTime.Today); 
 				string defaultDateFormatted = FieldTypeFormat.FormatDate(date, formatInfo);
 				srDefaultDate.Text = "[ " + defDate + " (" + defaultDateFormatted + ") ]";
 				srDateFormatChanged.Text = "false";
@@ -316,7 +316,7 @@ namespace Midania.Web.UI
 				string time = dateFmt.GetPrivateProfileString("TimeFormatting", "Format" + index.ToString(cultureInfo));
 				m_theSettings.set_Key("DefaultTimeFormat", time);
 				formatInfo.m_TimeFormat.m_FormatDefaultTime = time;
-				IFuzzyTime fuzzTime = FieldTypeFormat.ParseTime(System.DateTime.Now) as IFuzzyTime;
+				IFuzzyTime fuzzTime = FieldTypeFormat.ParseTime(System.DateTime.Now);
 				string timeFormatted = FieldTypeFormat.FormatTime(fuzzTime, formatInfo);
 				defaultTime.Text = "[ " + time + " (" + timeFormatted + ") ]";
 				timeFormatChanged.Text = "false";

@@ -75,9 +75,9 @@ namespace Midania.BusinessLogic
 				CaseInformation	caseInfo = sess["caseinfo"] as CaseInformation;
 				if (caseInfo != null)
 				{
-					VELRONOR.ISLTPropertyBag	bag = new DefaultPropertyBagClass() as VELRONOR.ISLTPropertyBag;
+					VELRONOR.ISLTPropertyBag	bag = new DefaultPropertyBagClass();
 					bag.Write("Name", "core");
-					DataSource		dataSource = caseInfo.GetDatabase(bag) as DataSource;
+					DataSource		dataSource = caseInfo.GetDatabase(bag);
 
 					AddErrorItem(ref doc, ref xmlError, "CaseInfo_UserName", caseInfo.UserName);
 					AddErrorItem(ref doc, ref xmlError, "CaseInfo_Title", caseInfo.Title);
