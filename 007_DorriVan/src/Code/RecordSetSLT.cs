@@ -1268,14 +1268,12 @@ namespace Midania.BusinessLogic
 
 		public string GetDocAttachValue()
 		{
-			string DocAttachValue = string.Empty;
-			return DocAttachValue;
+			return string.Empty;
 		}
 
 		public string GetParentIdValue()
 		{
-			string ParentIdValue = string.Empty;
-			return ParentIdValue;
+			return string.Empty;
 		}
 
 

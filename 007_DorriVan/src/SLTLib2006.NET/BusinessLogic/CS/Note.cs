@@ -471,9 +471,7 @@ namespace Midania.BusinessLogic
 
 					FieldValueFormatInfo formatInfo = new FieldValueFormatInfo(m_CaseInfo);
 					formatInfo.m_DateFormat.m_FormatDefaultDate = FieldValueFormatInfo.FieldValueFormatDateInfo.m_SaturnDateFormat;
-					VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(dateString, formatInfo);
-
-					return fuzzyDate;
+					return FieldTypeFormat.ParseDate(dateString, formatInfo);
 				}
 			}
 

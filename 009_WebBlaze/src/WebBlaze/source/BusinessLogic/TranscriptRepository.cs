@@ -33,8 +33,7 @@ namespace Midania.BusinessLogic
 		private SLTMain.TranscriptRepository GetTranscriptRepository(CaseInformation caseInfo)
 		{
 			TranscriptRepositoryCollection transcripts = caseInfo.TranscriptRepositoryCollection();
-			SLTMain.TranscriptRepository transRepository = transcripts.get_NamedItem(m_TranscriptRepositoryId);
-			return transRepository;
+			return transcripts.get_NamedItem(m_TranscriptRepositoryId);
 		}
 
 		// The repository is the folder the Data Source of its UDL names (relative to the UDL's folder); its

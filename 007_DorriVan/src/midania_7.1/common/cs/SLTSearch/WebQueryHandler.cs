@@ -173,9 +173,7 @@ namespace SLTDataWeb
 			{
 				return null;
 			}        			
-			ITypedRecordSet rs = pQueryHdlr.ExecuteQuery( m_Query );
-		
-			return rs;
+			return pQueryHdlr.ExecuteQuery( m_Query );
 		}
 
 		public IDataObjectFactory DataObjectFactory

@@ -452,8 +452,7 @@ namespace Midania.BusinessLogic
 				{
 					case VELRONOR.FieldTypeEnum.SEFT_Date:
 					{
-						IFuzzyDate theFuzzyDate = m_RecordSet.GetFuzzyDate( strFldName );				
-						return theFuzzyDate;
+						return m_RecordSet.GetFuzzyDate( strFldName );
 					}
 
 					case VELRONOR.FieldTypeEnum.SEFT_VariableLengthText:
