@@ -568,10 +568,10 @@ namespace Midania.BusinessLogic
                         {
                             XmlElement caseOrganizer = CreateElement(theDocument,"CaseOrganizerItem");
 
-                            SLTMain.CaseOrganizerItem exhb = caseOrgColl[x];
+                            SLTMain.CaseOrganizerItem caseOrgItem = caseOrgColl[x];
 
-                            caseOrganizer.InnerText = exhb.Name;
-                            AddAttribute(theDocument,caseOrganizer,"id",exhb.Name);
+                            caseOrganizer.InnerText = caseOrgItem.Name;
+                            AddAttribute(theDocument,caseOrganizer,"id",caseOrgItem.Name);
 
                             caseOrganizerElement.AppendChild(caseOrganizer);
                         }
@@ -1536,9 +1536,9 @@ namespace Midania.BusinessLogic
                             FoldersFirstLevelElement.AppendChild(GroupFoldersFirstLevelElement);
                             List<string> groupInfo = new List<string>();
                             VELRONOR.IStringCollection stringCollection = session["MidaniaGroups"] as VELRONOR.IStringCollection;
-                            int count1 = stringCollection.Count;
+                            int count = stringCollection.Count;
                             int index = 0;
-                            for (; count1 != 0; count1--)
+                            for (; count != 0; count--)
                             {
                                 groupInfo.Add(stringCollection[index]);
                                 index++;
