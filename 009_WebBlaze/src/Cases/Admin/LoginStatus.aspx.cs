@@ -166,20 +166,20 @@ namespace Midania.Web.UI {
       DateTime lastFailure;
       if ( itemCollection != null ) {
         int count = itemCollection.Length;
-        for ( int cii = 0; cii < count; ++cii ) {
+        for ( int i = 0; i < count; ++i ) {
           row = new TableRow();
-          if(cii%2 == 1) {
+          if(i%2 == 1) {
             row.BackColor = Color.White;
           } else {
             row.BackColor = Color.AliceBlue;
           }
-          AddCheckMark( row, itemCollection[cii].UserName );
-          AddString( row, itemCollection[cii].UserName );
-          int cjj = itemCollection[cii].DTFailures.Length;
-          lastFailure = (DateTime)itemCollection[cii].DTFailures[0];
+          AddCheckMark( row, itemCollection[i].UserName );
+          AddString( row, itemCollection[i].UserName );
+          int failureCount = itemCollection[i].DTFailures.Length;
+          lastFailure = (DateTime)itemCollection[i].DTFailures[0];
           AddString( row, lastFailure.ToString("g", culture));
-          if(cjj>1) {
-            lastFailure = (DateTime)itemCollection[cii].DTFailures[cjj-1];
+          if(failureCount>1) {
+            lastFailure = (DateTime)itemCollection[i].DTFailures[failureCount-1];
             AddString( row, lastFailure.ToString("g", culture));
           } else {
             AddString( row, String.Empty );
@@ -392,9 +392,9 @@ namespace Midania.Web.UI {
         string collection = userNameCollection.Text;
         string[] myUsers = collection.Split('þ');
         int count = myUsers.Length;
-        for(int cii = 0; cii < count; ++cii ){
-          if(myUsers[cii].Length!=0) {
-            tSALicense.ClearLockedOutUser(myUsers[cii]);
+        for(int i = 0; i < count; ++i ){
+          if(myUsers[i].Length!=0) {
+            tSALicense.ClearLockedOutUser(myUsers[i]);
           }
         }
         DrawLoginStatusPage();
