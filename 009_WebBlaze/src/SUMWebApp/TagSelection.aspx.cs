@@ -42,23 +42,23 @@ namespace Midania.Web.UI
                 XmlDocument xmlTagging = new XmlDocument();
                 Midania.BusinessLogic.CaseTree taggingXMLOBJ = new Midania.BusinessLogic.CaseTree(this.Application);
                 xmlTagging = taggingXMLOBJ.TaggingXMLForTagView(caseInfo, this.Session);
-                XmlNodeList xmlde = xmlTagging.SelectNodes("Tagging/Div");
+                XmlNodeList divNodes = xmlTagging.SelectNodes("Tagging/Div");
                 string taggingFields = "";
-                foreach (XmlNode xd in xmlde)
+                foreach (XmlNode divNode in divNodes)
                 {
                     int startIndex = 0;
                     int lastIndex = 0;
                     //getting div Id
-                    XmlAttributeCollection attrD = xd.Attributes;
+                    XmlAttributeCollection attrD = divNode.Attributes;
                     string data = attrD[0].Value;
                     startIndex = data.IndexOf('>');
                     lastIndex = data.LastIndexOf('<');
                     data = data.Substring(startIndex + 1, lastIndex - (startIndex + 1));
                     if (data == "Categories")
                     {
-                        foreach (XmlNode xd1 in xd)
+                        foreach (XmlNode fieldNode in divNode)
                         {
-                            XmlAttributeCollection attrT = xd1.Attributes;
+                            XmlAttributeCollection attrT = fieldNode.Attributes;
                             string temp = attrT["Title"].Value;
                             startIndex = temp.IndexOf('>');
                             lastIndex = temp.LastIndexOf('<');
