@@ -31,21 +31,21 @@ namespace Midania.Web.UI
         // if user logged off this will cause the login form to be displayed.
         CheckForLogout();
 
-        string type2 = toolBarType.Text ;
+        string type = toolBarType.Text ;
         if (IsPostBack)
         {
           CultureInfo culture = CultureFormatProvider.Instance().Culture;
-          switch (type2.ToLower(culture))
+          switch (type.ToLower(culture))
           {
             case "searchresult":
               StoreCheckedItems (checkedItemList.Text);
-              EmitSearchResults( type2.ToLower(culture) );
+              EmitSearchResults( type.ToLower(culture) );
               break;
             case "grid":
             case "ocr":
             case "transcript":
             case "form":
-              EmitSearchResults( type2.ToLower(culture) );
+              EmitSearchResults( type.ToLower(culture) );
               break;
           }
         }

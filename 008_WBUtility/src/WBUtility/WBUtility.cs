@@ -124,11 +124,11 @@ namespace WBUtility
         {
             try
             {
-                ServiceController ser1 = new ServiceController();
-                ser1.ServiceName = "TransformationService";
-                if (ser1.Status != ServiceControllerStatus.Running)
+                ServiceController service = new ServiceController();
+                service.ServiceName = "TransformationService";
+                if (service.Status != ServiceControllerStatus.Running)
                 {
-                    ser1.Start();
+                    service.Start();
                 }
                 return true;
             }

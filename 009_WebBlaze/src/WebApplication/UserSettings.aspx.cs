@@ -31,10 +31,10 @@ namespace Midania.Web.UI
                 Settings Globals = ci.SettingsGlobal(User.Identity.Name);
                 int rowsPerPage = 0;
                 string str = Globals.get_Key("NumberOfRowsPerGridPage");
-                string str1 = Globals.get_Key("SaveAutomaticallyWithoutPrompting");
+                string saveWithoutPrompting = Globals.get_Key("SaveAutomaticallyWithoutPrompting");
                 if (!this.IsPostBack)
                 {
-                    if (str1 == "True")
+                    if (saveWithoutPrompting == "True")
                     {
                         autosaveChk.Checked = true;
                     }

@@ -141,8 +141,8 @@ namespace Midania.BusinessLogic
 				m_FormatCurrency = settings.get_Key("CurrencyFormat");
 				if (m_FormatCurrency.Length == 0)
 				{
-					SLTMain.ISettings settings2 = caseInfo.SettingsGlobal(string.Empty);
-					m_FormatCurrency = settings2.get_Key("CurrencyFormat");
+					SLTMain.ISettings settingsGlobal = caseInfo.SettingsGlobal(string.Empty);
+					m_FormatCurrency = settingsGlobal.get_Key("CurrencyFormat");
 					if (m_FormatCurrency.Length == 0)
 					{
 						m_FormatCurrency = "$#,##0.00;($#,##0.00)";
