@@ -95,11 +95,11 @@ namespace Midania.BusinessLogic
 						int linkCount = 0;
 						foreach(Object hl in hitsAndLinksPerLine)
 						{
-							ZoomHits weneedthis = (hl as ZoomHits);
-							Links prolly = (hl as Links);
-							hitsPresent |= weneedthis != null;
-							linksPresent |= prolly != null;
-							if(prolly != null) linkCount++;
+							ZoomHits zoomHit = (hl as ZoomHits);
+							Links link = (hl as Links);
+							hitsPresent |= zoomHit != null;
+							linksPresent |= link != null;
+							if(link != null) linkCount++;
 						}
 						if(linksPresent) totalHitCount = linkCount;
 
