@@ -98,18 +98,8 @@ namespace Midania.Web.UI
             {
                 Response.Write("<html><head>");
                 Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
-                Response.Write("</head><body onload=\"warningMessage('" + EscapeForScriptAttribute(ex.Message) + "');\"></body></html>");
+                Response.Write("</head><body onload=\"warningMessage('" + EncodeScriptArgument(ex.Message) + "');\"></body></html>");
             }
-        }
-
-        private static string EscapeForScriptAttribute(string text)
-        {
-            if (text == null)
-            {
-                return string.Empty;
-            }
-            string escaped = text.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n");
-            return HttpUtility.HtmlEncode(escaped);
         }
 
         protected void save_Click(object sender, System.EventArgs e)

@@ -72,7 +72,7 @@ namespace Midania.Web.UI
                        Response.Write("<script language=\"javascript\" src=\"js/caseTree.js\" type=\"text/javascript\"></script>");
                        Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
                        Response.Write(@"<script type=""text/vbscript"" language=""vbscript"" src=""vbScript/messageBox.vbs""></script>");
-                       Response.Write(@"</head><body onload=""ReadTranscriptDocId('" + ScriptArg(loadTranInput.transDescription) + "','" + ScriptArg(documentId) + "','" + ScriptArg(fileName) + @"');"">" + "</body></html>");
+                       Response.Write(@"</head><body onload=""ReadTranscriptDocId('" + EncodeScriptArgument(loadTranInput.transDescription) + "','" + EncodeScriptArgument(documentId) + "','" + EncodeScriptArgument(fileName) + @"');"">" + "</body></html>");
                        Response.End();
                     break;
 
@@ -81,7 +81,7 @@ namespace Midania.Web.UI
                        Response.Write("<script language=\"javascript\" src=\"js/caseTree.js\" type=\"text/javascript\"></script>");
                        Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
                        Response.Write(@"<script type=""text/vbscript"" language=""vbscript"" src=""vbScript/messageBox.vbs""></script>");
-                       Response.Write(@"</head><body onload=""LoadWithoutTranForm('" + ScriptArg(loadTranInput.transDescription) + "','" + ScriptArg(tranFilePath.Text) + "','" + ScriptArg(tranSourceFilePath.Text) + @"');"">" + "</body></html>");
+                       Response.Write(@"</head><body onload=""LoadWithoutTranForm('" + EncodeScriptArgument(loadTranInput.transDescription) + "','" + EncodeScriptArgument(tranFilePath.Text) + "','" + EncodeScriptArgument(tranSourceFilePath.Text) + @"');"">" + "</body></html>");
                        Response.End();
                     break;
 
@@ -91,7 +91,7 @@ namespace Midania.Web.UI
                        Response.Write(@"<html><head>");
                        Response.Write("<script language=\"javascript\" src=\"js/caseTree.js\" type=\"text/javascript\"></script>");
                        Response.Write(@"<script type=""text/vbscript"" language=""vbscript"" src=""vbScript/messageBox.vbs""></script>");
-                       Response.Write(@"</head><body onload=""ShowErrorMessage('The file " + ScriptArg(loadTranInput.tranFileName) + @" already exists and cannot be overwritten.');"">" + "</body></html>");
+                       Response.Write(@"</head><body onload=""ShowErrorMessage('The file " + EncodeScriptArgument(loadTranInput.tranFileName) + @" already exists and cannot be overwritten.');"">" + "</body></html>");
                        Response.End();
                     break;
 
@@ -106,7 +106,7 @@ namespace Midania.Web.UI
                        Response.Write(@"<html><head>");
                        Response.Write("<script language=\"javascript\" src=\"js/caseTree.js\" type=\"text/javascript\"></script>");
                        Response.Write(@"<script type=""text/vbscript"" language=""vbscript"" src=""vbScript/messageBox.vbs""></script>");
-                       Response.Write(@"</head><body onload=""ShowErrorMessage('Loading " + ScriptArg(loadTranInput.transDescription) + @" failed.');"">" + "</body></html>");
+                       Response.Write(@"</head><body onload=""ShowErrorMessage('Loading " + EncodeScriptArgument(loadTranInput.transDescription) + @" failed.');"">" + "</body></html>");
                        Response.End();
                     break;
                 }
@@ -142,13 +142,6 @@ namespace Midania.Web.UI
         }
 
         #region Helper methods
-
-        private static string ScriptArg(string value)
-        {
-            if(value == null) return "";
-            string js = value.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n");
-            return System.Web.HttpUtility.HtmlAttributeEncode(js);
-        }
 
     	private void WriteIniValue(string section, string key, string value, string swIniPath) 
         {

@@ -808,15 +808,5 @@ namespace Midania.Web.UI
 
             return attribute;
         }
-
-        /// <summary>
-        /// Escape a value for use as a quoted script argument inside an HTML attribute.
-        /// </summary>
-        /// <param name="value">Value to escape</param>
-        /// <returns>Escaped value</returns>
-        private static string EncodeScriptArgument(string value)
-        {
-            return HttpUtility.HtmlAttributeEncode(value.Replace("\\", "\\\\").Replace("'", "\\'"));
-        }
     }
 }

@@ -238,22 +238,9 @@ namespace Midania.Web.UI
                                 + "<meta http-equiv=\"Expires\" content=\"-1\"/>"
                                 + "<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>"
                                 + "<script language=\"javascript\" src=\"js/grid.js\" type=\"text/javascript\"></script>"
-                                + "<body onload=\"startPrint('" + JsEscape(strDocIds) + "');\">"
+                                + "<body onload=\"startPrint('" + EncodeScriptArgument(strDocIds) + "');\">"
                                 + "</body></html>");
             }
-        }
-
-        private static string JsEscape(string value)
-        {
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (char c in value)
-            {
-                if (c < 128 && char.IsLetterOrDigit(c))
-                    sb.Append(c);
-                else
-                    sb.Append("\\u").Append(((int)c).ToString("x4", System.Globalization.CultureInfo.InvariantCulture));
-            }
-            return sb.ToString();
         }
 
         private string getDocId(Midania.BusinessLogic.IDataSource core, string rowId)

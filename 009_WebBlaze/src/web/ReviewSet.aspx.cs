@@ -321,7 +321,7 @@ namespace Midania.Web.UI
                 Response.Write("<HTML><HEAD>");
                 Response.Write("<script language=\"javascript\" src=\"js/caseTree.js\" type=\"text/javascript\"></script>");
                 Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
-                Response.Write("</head><body onload=\"disableThisReviewSet('" + ScriptAttributeEncode(src) + "');\"></body></html>");
+                Response.Write("</head><body onload=\"disableThisReviewSet('" + EncodeScriptArgument(src) + "');\"></body></html>");
             }
             catch (ThreadAbortException)
             {
@@ -383,7 +383,7 @@ namespace Midania.Web.UI
                 rsID.Text = reviewSet.ReviewSetID;
                 rsMgr.PutReviewSet(reviewSet, false);
 
-                string name = ScriptAttributeEncode(RSName.Text);
+                string name = EncodeScriptArgument(RSName.Text);
 
                 Response.Write("<HTML><HEAD>");
                 Response.Write("<script language=\"javascript\" src=\"js/caseTree.js\" type=\"text/javascript\"></script>");
@@ -456,8 +456,8 @@ namespace Midania.Web.UI
                 rsMgr.PutReviewSet(reviewSet, true);
                 this.RemoveDataSourceWithIdFromMap(UUID);
 
-                string src = ScriptAttributeEncode(Request.QueryString.Get("src"));
-                string name = ScriptAttributeEncode(RSName.Text);
+                string src = EncodeScriptArgument(Request.QueryString.Get("src"));
+                string name = EncodeScriptArgument(RSName.Text);
 
                 Response.Write("<HTML><HEAD>");
                 Response.Write("<script language=\"javascript\" src=\"js/caseTree.js\" type=\"text/javascript\"></script>");
@@ -521,7 +521,7 @@ namespace Midania.Web.UI
                 Response.Write("<html><head>");
                 Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
                 Response.Write("<script language=\"javascript\" src=\"js/reviewSet.js\" type=\"text/javascript\"></script>");
-                Response.Write("</head><body onload=\"warningMessage('" + ScriptAttributeEncode(ex.Message) + "');\"></body></html>");
+                Response.Write("</head><body onload=\"warningMessage('" + EncodeScriptArgument(ex.Message) + "');\"></body></html>");
             }
         }
 
@@ -556,7 +556,7 @@ namespace Midania.Web.UI
                 Response.Write("<html><head>");
                 Response.Write("<script language=\"javascript\" src=\"js/common.js\" type=\"text/javascript\"></script>");
                 Response.Write("<script language=\"javascript\" src=\"js/reviewSet.js\" type=\"text/javascript\"></script>");
-                Response.Write("</head><body onload=\"warningMessage('" + ScriptAttributeEncode(ex.Message) + "');\"></body></html>");
+                Response.Write("</head><body onload=\"warningMessage('" + EncodeScriptArgument(ex.Message) + "');\"></body></html>");
             }
         }
 
@@ -625,19 +625,6 @@ namespace Midania.Web.UI
             string[] result = System.Text.RegularExpressions.Regex.Split(formTableConcat, " / ");
             formName = result.Length > 1 ? result[0] : string.Empty;
             tableName = result[result.Length - 1];
-        }
-
-        private static string ScriptAttributeEncode(string value)
-        {
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (char c in value ?? string.Empty)
-            {
-                if (char.IsLetterOrDigit(c) || c == ' ' || c == '.' || c == '_' || c == '-')
-                    sb.Append(c);
-                else
-                    sb.Append("\\u").Append(((int)c).ToString("x4"));
-            }
-            return sb.ToString();
         }
         #endregion
     }

@@ -549,6 +549,14 @@ namespace Midania.Web.UI
 			}
 		}
 
+		/// <summary>
+		/// A value as a quoted script argument inside an HTML attribute (an onload handler, say).
+		/// </summary>
+		protected static string EncodeScriptArgument(string value)
+		{
+			return HttpUtility.HtmlAttributeEncode(EncodeJsString(value));
+		}
+
 		private static string EncodeJsString(string value)
 		{
 			if (value == null)

@@ -90,7 +90,7 @@ namespace WebBlaze
 				{
 					detail += exc.StackTrace;
 				}
-				detail = HttpUtility.HtmlAttributeEncode(detail.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029"));
+				detail = HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(detail));
 				Response.Write( "<html><head></head><body onload=\"CloseImageWindow('" + detail + "');\"></body></html>");
 			}
 		}
