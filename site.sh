@@ -45,7 +45,7 @@ cp -r stubs/data "$run/data"
 # The case files name their data folder by the data root: CaseDir=@DATAROOT@\CaseData\<case>.
 find "$run/data/Cases" -name '*.scf' -exec sed -i "s#@DATAROOT@#$run/data#g" {} +
 cp -r 009_WebBlaze/site "$run/site"
-cp -r 006_App/site "$run/saservice"
+cp -r Midania.LicensingService/site "$run/saservice"
 cp -r stubs/ErrorLogger "$run/errorlogger"
 mkdir -p "$run/site/NNHTM" "$run/site/UploadedFiles" "$run/tmp"
 sed -e "s#@PORT@#$port#g" -e "s#@TRANSFORM_PORT@#$((port + 2))#g" -e "s#@DATAROOT@#$run/data#g" 009_WebBlaze/site/web.config.in > "$run/site/web.config"
