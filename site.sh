@@ -36,7 +36,7 @@ fi
 dotnet build Enterprise.sln -nologo -v q
 # The native annotation library's stand-in, beside the web app's assemblies (ASP.NET loads shadow copies of those, so
 # the FastCGI server finds it through LD_LIBRARY_PATH).
-gcc -shared -fPIC -o 009_WebBlaze/site/bin/libltann13n.so stubs/ltann13n/ltann13n.c
+gcc -shared -fPIC -o WebBlaze/site/bin/libltann13n.so stubs/ltann13n/ltann13n.c
 
 stop
 rm -rf "$run"
@@ -44,11 +44,11 @@ mkdir -p "$run"
 cp -r stubs/data "$run/data"
 # The case files name their data folder by the data root: CaseDir=@DATAROOT@\CaseData\<case>.
 find "$run/data/Cases" -name '*.scf' -exec sed -i "s#@DATAROOT@#$run/data#g" {} +
-cp -r 009_WebBlaze/site "$run/site"
+cp -r WebBlaze/site "$run/site"
 cp -r Midania.LicensingService/site "$run/saservice"
 cp -r stubs/ErrorLogger "$run/errorlogger"
 mkdir -p "$run/site/NNHTM" "$run/site/UploadedFiles" "$run/tmp"
-sed -e "s#@PORT@#$port#g" -e "s#@TRANSFORM_PORT@#$((port + 2))#g" -e "s#@DATAROOT@#$run/data#g" 009_WebBlaze/site/web.config.in > "$run/site/web.config"
+sed -e "s#@PORT@#$port#g" -e "s#@TRANSFORM_PORT@#$((port + 2))#g" -e "s#@DATAROOT@#$run/data#g" WebBlaze/site/web.config.in > "$run/site/web.config"
 rm -f "$run/site/web.config.in"
 
 cat > "$run/nginx.conf" <<CONF
