@@ -1,5 +1,5 @@
 // Stand-in declarations for the SLTDATA type library (imported as VELRONOR): the interfaces that the
-// interop declarations of 002_Swhistle and 001_C or the project's code name and that neither import holds.
+// interop declarations of Interop.VELRONOR and Interop.BELDEVIK or the project's code name and that neither import holds.
 // Built into Interop.VELRONOR. Members are the ones the declarations and the project's code call.
 using System;
 using System.Collections;

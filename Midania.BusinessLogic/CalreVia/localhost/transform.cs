@@ -1,5 +1,5 @@
-// The proxy class of the transformation service and the data types that the two Reference.cs
-// files name and do not hold. The option types that no caller fills carry no members.
+// The proxy class of the transformation service and the data types that Reference.cs and Reference.DataTypes.cs
+// name and do not hold. The option types that no caller fills carry no members.
 namespace CalreVia.localhost {
     using System.Diagnostics;
     using System.Xml.Serialization;

@@ -1,6 +1,6 @@
-// The client half of the licensing/session web service (006_App, Midania.LicensingService.SessionManager):
+// The client half of the licensing/session web service (Midania.LicensingService, Midania.LicensingService.SessionManager):
 // the proxy class and the *CompletedEventArgs classes that the delegates in SAService.asmx.cs name. The enums
-// and delegates are in SAService.asmx.cs, the data classes in WebBlaze/WebBlazeService/Reference.cs.
+// and delegates are in SAService.asmx.cs, the data classes in Reference.cs beside it.
 namespace WebBlaze.SAService {
     using System.Diagnostics;
     using System.Web.Services;
