@@ -76,7 +76,7 @@ namespace Midania.BusinessLogic
 
             ADODB.Recordset recSet;
             String errMsg, errNum;
-            System.Globalization.CultureInfo culture = ((CultureFormatProvider)CultureFormatProvider.Instance()).Culture;
+            System.Globalization.CultureInfo culture = CultureFormatProvider.Instance().Culture;
 
 
             if (SrvBlaze != null)
@@ -472,13 +472,13 @@ namespace Midania.BusinessLogic
 		/// <returns></returns>
 		private string GetMarkupDir()
 		{
-			System.Globalization.CultureInfo culture = ((CultureFormatProvider)CultureFormatProvider.Instance()).Culture;
+			System.Globalization.CultureInfo culture = CultureFormatProvider.Instance().Culture;
 
-			string strInterntlDllName = m_DocumentRepository.GetUdlProperty((DocumentRepositoryUdlType)DocumentRepositoryUdlType.UDLRead, (UDLPropertyEnum)UDLPropertyEnum.csUDLProvider);
+			string strInterntlDllName = m_DocumentRepository.GetUdlProperty(DocumentRepositoryUdlType.UDLRead, UDLPropertyEnum.csUDLProvider);
 			if (strInterntlDllName.ToLower(culture).Equals("*casevault".ToLower(culture)))
 				return String.Empty;
 
-			string retVal = m_DocumentRepository.GetUdlProperty((DocumentRepositoryUdlType)DocumentRepositoryUdlType.eImaging, UDLPropertyEnum.eAnnotationDir);
+			string retVal = m_DocumentRepository.GetUdlProperty(DocumentRepositoryUdlType.eImaging, UDLPropertyEnum.eAnnotationDir);
 			
 			return retVal;
 		}

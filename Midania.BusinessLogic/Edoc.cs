@@ -207,7 +207,7 @@ namespace Midania.BusinessLogic
 			xmlTextWriter.WriteElementString("From", records);
 
             records = string.Empty;
-            VELRONOR.IFuzzyDate  fuzzyDateSent = eMail.DateSent as VELRONOR.IFuzzyDate;
+            VELRONOR.IFuzzyDate  fuzzyDateSent = eMail.DateSent;
             if (fuzzyDateSent != null)
             {
                 FieldValueFormatInfo formatInfo = new FieldValueFormatInfo(m_CaseInfo);                
@@ -280,7 +280,7 @@ namespace Midania.BusinessLogic
 
 			BeldeVik.EDocQuickSearchParser  eDocQuickSearchParser = new BeldeVik.EDocQuickSearchParserClass();
 			eDocQuickSearchParser.EDocTypeBitmask = GetEDocTypesToSearch();
-			qh.WhereClauseParser = eDocQuickSearchParser as SLTData.IQuickSearchWhereClauseParser;
+			qh.WhereClauseParser = eDocQuickSearchParser;
 			
 			return qh;
 		}

@@ -109,10 +109,10 @@ namespace Midania.BusinessLogic
 			string sReturnValue = string.Empty;
 			try
 			{
-				VELRONOR.IFuzzyDate dateFormatter = ParseDate(dateTimeVal) as VELRONOR.IFuzzyDate;
+				VELRONOR.IFuzzyDate dateFormatter = ParseDate(dateTimeVal);
 				string sDate = FormatDate(dateFormatter, formatInfo);
 
-				VELRONOR.IFuzzyTime timeFormatter = ParseTime(dateTimeVal) as VELRONOR.IFuzzyTime;
+				VELRONOR.IFuzzyTime timeFormatter = ParseTime(dateTimeVal);
 				string sTime = FormatTime(timeFormatter, formatInfo);
 
 				sReturnValue = sDate + " " + sTime;
@@ -229,7 +229,7 @@ namespace Midania.BusinessLogic
 					}
 				}
 			}
-			return multiEntryObj as VELRONOR.IComplexValue;
+			return multiEntryObj;
 		}
 
 		// code to convert a multiple entry back to a string

@@ -127,7 +127,7 @@ namespace Midania.BusinessLogic
 
 		private void GetDocument(VELRONOR.IOCRDocument ocrDocument, string dataSourceType, bool bHasImage, XmlTextWriter xmlTextWriter)
 		{
-			Permissions perms = (Permissions) m_CaseInfo.Permissions();
+			Permissions perms = m_CaseInfo.Permissions();
 			bool canViewOcrZoom = perms.HasRight(RemotePermissionEnum.enOcrBaseZoom);
 			bool hasImageRight = perms.HasRight(RemotePermissionEnum.rpViewImage);
 
@@ -190,7 +190,7 @@ namespace Midania.BusinessLogic
 		/// <returns></returns>
 		private NoteCollection GetOcrNoteCollection(string documentID)
 		{
-			IDateParserConfig dateConfig = GetDateParserConfig() as IDateParserConfig;
+			IDateParserConfig dateConfig = GetDateParserConfig();
 			NoteCollection notes = this.m_CaseInfo.GetOcrNoteCollection(documentID, dateConfig);
 
 			return notes;
@@ -200,7 +200,7 @@ namespace Midania.BusinessLogic
 		{
 			SLTDataWeb.WebQueryHandler webQueryHandler = base.GetQueryHandler (tableName, unknownColHandling, discardTableDefColl, virtualColumns);
 
-			VELRONOR.IQuickSearchWhereClauseParser quickSearchWhereClauseParser = new OCRQuickSearchParser() as VELRONOR.IQuickSearchWhereClauseParser;
+			VELRONOR.IQuickSearchWhereClauseParser quickSearchWhereClauseParser = new OCRQuickSearchParser();
 			webQueryHandler.WhereClauseParser = quickSearchWhereClauseParser;
 
 			return webQueryHandler;
@@ -349,7 +349,7 @@ namespace Midania.BusinessLogic
 
 			if (m_SearchingNotes)
 			{
-				Permissions perms = (Permissions)m_CaseInfo.Permissions();
+				Permissions perms = m_CaseInfo.Permissions();
 				bool printableNotes = perms.HasRight(RemotePermissionEnum.enViewNotes);
 
 				if (printableNotes)

@@ -2193,7 +2193,7 @@ namespace Midania.BusinessLogic {
                             recordSetElement = recordSetList[i];
                             XmlElement copyElement = recordSetElement as XmlElement;
 
-                            XmlElement destElement = this.CopyNode(xmlPage, copyElement) as XmlElement;
+                            XmlElement destElement = this.CopyNode(xmlPage, copyElement);
 
                             // Need to also copy the InnerXML to the copied node
                             destElement.InnerXml = copyElement.InnerXml;	

@@ -672,7 +672,7 @@ namespace Midania.BusinessLogic
 
 		protected VELRONOR.IDateParserConfig GetDateParserConfig()
 		{
-			VELRONOR.IDateParserConfig dateCfg = new DateParserConfigClass() as VELRONOR.IDateParserConfig;
+			VELRONOR.IDateParserConfig dateCfg = new DateParserConfigClass();
 			FieldValueFormatInfo fvfi = new FieldValueFormatInfo(m_CaseInfo);
 			
 			dateCfg.DisplayFormat = fvfi.m_DateFormat.m_FormatDefaultDate;
@@ -680,7 +680,7 @@ namespace Midania.BusinessLogic
 			dateCfg.FuzzyShortMonthReplacement = fvfi.m_DateFormat.m_FuzzyShortMonthReplacement;
 			dateCfg.FuzzyLongMonthReplacement = fvfi.m_DateFormat.m_FuzzyLongMonthReplacement;
 
-			return dateCfg as VELRONOR.IDateParserConfig;
+			return dateCfg;
 		}
 
 		/// <summary>

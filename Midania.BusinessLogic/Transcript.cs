@@ -272,7 +272,7 @@ namespace Midania.BusinessLogic
 
 		private string GetCaseDataDirectory()
 		{
-			VELRONOR.ISLTPropertyBag propertyBag = new BELDEVIK.DefaultPropertyBagClass() as VELRONOR.ISLTPropertyBag;
+			VELRONOR.ISLTPropertyBag propertyBag = new BELDEVIK.DefaultPropertyBagClass();
 			propertyBag.Write("Name", "core");
 
 			WELRIVEXMain.DataSource caseDatabase = m_CaseInfo.GetDatabase(propertyBag);

@@ -220,7 +220,7 @@ namespace Midania.BusinessLogic
 					
 					// hate to do the IsCurrentRowMarked call here - better to use a MoveFirst()
 					// that honors the mark mode & markset, but don't know how.
-					bool bIsCurrentRowMarked = markSet[m_RecordSet as VELRONOR.ITypedRecordSet];
+					bool bIsCurrentRowMarked = markSet[m_RecordSet];
 					switch (markMode)
 					{
 				
@@ -383,7 +383,7 @@ namespace Midania.BusinessLogic
 		// Check to see if the query specified a where clause.
 		private bool HasWhereClause() 
 		{
-			ISearchTree searchTree = m_DefaultQuery.SearchTree as ISearchTree;
+			ISearchTree searchTree = m_DefaultQuery.SearchTree;
 			if (searchTree != null)
 			{
 				ISearchField searchRoot = searchTree.SearchRoot;
@@ -399,7 +399,7 @@ namespace Midania.BusinessLogic
 		// Check to see if the user specified an ExplodedSort.
 		private bool IsExplodedSort() 
 		{
-			ISortOrderCollection sortOrders = m_DefaultQuery.SortCollection  as ISortOrderCollection;
+			ISortOrderCollection sortOrders = m_DefaultQuery.SortCollection;
 			if (sortOrders != null)
 			{
 				int count = sortOrders.Count;
@@ -450,7 +450,7 @@ namespace Midania.BusinessLogic
 		public string GetFieldName(int fieldIndex)
 		{
 			VELRONOR.IRecordSetFieldCollection iterator = m_RecordSet.Fields;
-			IRecordSetField theItem = iterator.get_ItemByVariant(fieldIndex) as IRecordSetField;
+			IRecordSetField theItem = iterator.get_ItemByVariant(fieldIndex);
 			return theItem.Name;
 		}
 		
@@ -462,7 +462,7 @@ namespace Midania.BusinessLogic
 				if (fields.ItemExists(fieldName) == false)
 					return FieldTypeEnum.SEFT_Unknown;
 
-				IRecordSetField theType = fields.get_ItemByVariant(fieldName) as IRecordSetField;
+				IRecordSetField theType = fields.get_ItemByVariant(fieldName);
 				return theType.Type;
 			}
 			else
@@ -479,7 +479,7 @@ namespace Midania.BusinessLogic
 		public int GetFieldDefinedSize(string fieldName)
 		{
 			VELRONOR.IRecordSetFieldCollection fields = m_RecordSet.Fields;
-			IRecordSetField theType = fields.get_ItemByVariant(fieldName) as IRecordSetField;
+			IRecordSetField theType = fields.get_ItemByVariant(fieldName);
 			return theType.DefinedSize;
 		}
 
@@ -489,7 +489,7 @@ namespace Midania.BusinessLogic
 			if (fields.ItemExists(field) == false)
 				return true;
 
-			IRecordSetField theField = fields[field] as IRecordSetField;
+			IRecordSetField theField = fields[field];
 			FieldPermissionEnum permission = FieldPermissionEnum.SFP_None;
 			
 			// (SCR 34321) Check that m_PermContainer is not null.  If null, may need to 
@@ -512,7 +512,7 @@ namespace Midania.BusinessLogic
 		public bool IsFieldNullable(string field)
 		{
 			VELRONOR.IRecordSetFieldCollection fields = m_RecordSet.Fields;
-			IRecordSetField theField = fields[field] as IRecordSetField;
+			IRecordSetField theField = fields[field];
 			return theField.IsNullable;
 		}
 		
@@ -529,7 +529,7 @@ namespace Midania.BusinessLogic
 				else
 				{
 					VELRONOR.IRecordSetFieldCollection fields = m_RecordSet.Fields;
-					IRecordSetField theType = fields.get_ItemByVariant(fieldIndex) as IRecordSetField;
+					IRecordSetField theType = fields.get_ItemByVariant(fieldIndex);
 		
 					string fieldName = theType.Name;
 
@@ -855,14 +855,14 @@ namespace Midania.BusinessLogic
 			if (provider == null)
 				throw new Exception("Tally Provider not available");
 
-			ITallyField tallyField = new DefaultTallyFieldClass() as ITallyField;
+			ITallyField tallyField = new DefaultTallyFieldClass();
 			tallyField.FieldName = fieldName;
 			
 			FieldTypeEnum fieldType = this.GetFieldType(fieldName);
 			if (fieldType == FieldTypeEnum.SEFT_Date || 
 				fieldType == FieldTypeEnum.SEFT_DateTime)
 			{
-				results = provider.TallyQueryByDate(m_DefaultQuery as VELRONOR.IQuery, tallyField, dateTallyBitmask, TallyOptionEnum.TO_UseDefaults);
+				results = provider.TallyQueryByDate(m_DefaultQuery, tallyField, dateTallyBitmask, TallyOptionEnum.TO_UseDefaults);
 
 				IDateFormatterConfig dateConfig = results as IDateFormatterConfig;
 				if (dateConfig != null)
@@ -876,7 +876,7 @@ namespace Midania.BusinessLogic
 				}
 			}
 			else
-				results = provider.TallyQueryByField(m_DefaultQuery as VELRONOR.IQuery, tallyField, TallyOptionEnum.TO_UseDefaults);
+				results = provider.TallyQueryByField(m_DefaultQuery, tallyField, TallyOptionEnum.TO_UseDefaults);
 			
 			return results;
 		}
@@ -912,7 +912,7 @@ namespace Midania.BusinessLogic
 					{
 						throw new Exception("An invalid mark was specified.", e);
 					}
-					markSet.SetMarkForRow(m_RecordSet as VELRONOR.ITypedRecordSet, true);
+					markSet.SetMarkForRow(m_RecordSet, true);
 					// build the list of docIDs that we are marking
 					docIdCollection += m_RecordSet.GetFullString(this.GetBegDocColumn()) + ";";
 				}
@@ -982,7 +982,7 @@ namespace Midania.BusinessLogic
 							break;
 					}
 					
-					VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+					VELRONOR.ITypedRecordSet trs = m_RecordSet;
 
 					if (eMarkMode != MarkModeEnum.MM_All)
 						finder.FindFamilyRecordsForMarkedRS(trs, objFactory, strTableName, markset, searchType, string.Empty, out resultRecordSet, out outMarkset);
@@ -990,7 +990,7 @@ namespace Midania.BusinessLogic
 						finder.FindFamilyRecordsForRecordSet(trs, out resultRecordSet, out outMarkset);
 
 					markset = outMarkset;
-					m_RecordSet = resultRecordSet as VELRONOR.ITypedRecordSet;
+					m_RecordSet = resultRecordSet;
 				}
 			}
 		}
@@ -1059,7 +1059,7 @@ namespace Midania.BusinessLogic
 
 									if (bUpdateSuccess)
 									{
-										IComplexValue theValue = rdsComplexCol as IComplexValue;
+										IComplexValue theValue = rdsComplexCol;
 										updateSet.PutComplexValue(fieldName, theValue);
 										updateSet.Update();
 										bLocked = false;
@@ -1168,7 +1168,7 @@ namespace Midania.BusinessLogic
 
 									if(bUpdateSuccess)
 									{
-										IComplexValue theValue = rdsComplexCol as IComplexValue;
+										IComplexValue theValue = rdsComplexCol;
 										updateSet.PutComplexValue(fieldName, theValue);
 										updateSet.Update();
 										bLocked = false;
@@ -1258,7 +1258,7 @@ namespace Midania.BusinessLogic
 
 									if(bUpdateSuccess)
 									{
-										IComplexValue theValue = rdsComplexCol as IComplexValue;
+										IComplexValue theValue = rdsComplexCol;
 										updateSet.PutComplexValue(fieldName, theValue);
 										updateSet.Update();
 										bLocked = false;
@@ -1449,13 +1449,13 @@ namespace Midania.BusinessLogic
 
 		public bool IsCurrentRowMarked(IMarkSet markset)
 		{
-			VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+			VELRONOR.ITypedRecordSet trs = m_RecordSet;
 			return markset[trs];  
 		}
 
 		private IDataObjectFactory GetDataObjectFactory(string tableName)
 		{
-			IDataObjectFactory factory = m_Database.GetDataObjectFactory(tableName) as IDataObjectFactory;
+			IDataObjectFactory factory = m_Database.GetDataObjectFactory(tableName);
 			return factory;			
 		}
 
@@ -1491,7 +1491,7 @@ namespace Midania.BusinessLogic
 			ITableDef tableDef = this.GetTableDef(tableName);
 			if (tableDef != null)
 			{
-				IQuerySyntaxProvider qsProvider = new QuickSearchQueryParserClass() as IQuerySyntaxProvider;
+				IQuerySyntaxProvider qsProvider = new QuickSearchQueryParserClass();
 			
 				querySyntax = qsProvider.GetQuerySyntaxForTable(tableDef);
 			}
@@ -1577,7 +1577,7 @@ namespace Midania.BusinessLogic
 
 		protected IDateParserConfig GetDateParserConfig()
 		{
-			IDateParserConfig dateParserConfig = new DateParserConfigClass() as IDateParserConfig;
+			IDateParserConfig dateParserConfig = new DateParserConfigClass();
 
 			FieldValueFormatInfo dateFormat = new FieldValueFormatInfo(m_CaseInfo);
 
@@ -1697,13 +1697,13 @@ namespace Midania.BusinessLogic
 						hotFactField = new DefaultHotFactSearchFieldClass();
 						hotFactField.SearchType = HOTFACT_USERHOTFACTED;
 						hotFactField.MinNumUsersHotfacting = 1;
-						searchField = hotFactField as ISearchField;
+						searchField = hotFactField;
 						queryHandler.AddWhereField(searchField, FilterConnectorEnum.SEFC_And);
 						break;
 					case SLTMain.SearchHotFactsEnum.hotFactUnhotfactedOnly:
 						hotFactField = new DefaultHotFactSearchFieldClass();
 						hotFactField.SearchType = HOTFACT_UNHOTFACTED;
-						searchField = hotFactField as ISearchField;
+						searchField = hotFactField;
 						queryHandler.AddWhereField(searchField, FilterConnectorEnum.SEFC_And);
 						break;
 				}
@@ -1715,7 +1715,7 @@ namespace Midania.BusinessLogic
 			}	
 		
 			m_RecordSet = null;
-			m_RecordSet = queryHandler.Execute() as VELRONOR.ITypedRecordSet;
+			m_RecordSet = queryHandler.Execute();
 			if ( m_Session != null )
 			{
 				m_Session["RecordSet"] = m_RecordSet;
@@ -1746,7 +1746,7 @@ namespace Midania.BusinessLogic
 				return Query(qParams);
 			}
 			
-			ISortOrder newSort = new DefaultSortOrderClass() as ISortOrder;
+			ISortOrder newSort = new DefaultSortOrderClass();
 			newSort.ColumnName = qParams.SortField;
 
 			switch ( qParams.SortOrder  ) 
@@ -1759,7 +1759,7 @@ namespace Midania.BusinessLogic
 					break;
 			}
 
-			ISortOrderCollection oCollection = new DefaultSortOrderCollectionClass() as ISortOrderCollection;
+			ISortOrderCollection oCollection = new DefaultSortOrderCollectionClass();
 			oCollection.Add(newSort);
 
 			sortableRecordSet.Sort(oCollection);
@@ -1777,7 +1777,7 @@ namespace Midania.BusinessLogic
 				int count = this.NumberOfFields();
 				for (int i=0; i < count; i++)
 				{
-					IRecordSetField field = m_RecordSet.Fields.get_Item(i) as IRecordSetField;
+					IRecordSetField field = m_RecordSet.Fields.get_Item(i);
 					stringColl.Add(field.Name);
 				}
 			}	
@@ -2126,7 +2126,7 @@ namespace Midania.BusinessLogic
 					newRow = factory.GetAddableRecordSet(tableName);
 
 					newRow.AddNew();
-					bUpdated = Save(newRow as IWritableRecordSet, fields, values);
+					bUpdated = Save(newRow, fields, values);
 					requiresRollback = ( ! bUpdated );
 					if (bUpdated)
 						newRow.CommitNewRow();
@@ -2136,7 +2136,7 @@ namespace Midania.BusinessLogic
 						IHotFactManager hotFacts = GetHotFactManager(tableName);
 						if (hotFacts != null)
 						{
-							VELRONOR.ITypedRecordSet trs = newRow as VELRONOR.ITypedRecordSet;
+							VELRONOR.ITypedRecordSet trs = newRow;
 							if (trs != null)
 								hotFacts.SetHotFactForRow(trs, bNewHotFactValue);
 						}
@@ -2152,7 +2152,7 @@ namespace Midania.BusinessLogic
 					// Make sure we do the "lock" and "updateable record set" ops within the try loop
 					// so the error handler below is ready to clean up any lock or update state.
 					updateSet.LockCurrentRow();
-					bUpdated = Save(updateSet as IWritableRecordSet, fields, values);
+					bUpdated = Save(updateSet, fields, values);
 					requiresRollback = ( ! bUpdated );
 					if ( bUpdated )
 						updateSet.Update();
@@ -2222,7 +2222,7 @@ namespace Midania.BusinessLogic
 			IHotFactManager hotFactManager = GetHotFactManager(tableName, true);
 			if (hotFactManager != null)
 			{
-				VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+				VELRONOR.ITypedRecordSet trs = m_RecordSet;
 				if (trs != null)
 					bIsHotFacted = hotFactManager.IsRowHotFactedByCurrentUser(trs);
 			}
@@ -2236,7 +2236,7 @@ namespace Midania.BusinessLogic
 			IHotFactManager hotFactManager = GetHotFactManager(tableName);
 			if (hotFactManager != null)
 			{
-				VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+				VELRONOR.ITypedRecordSet trs = m_RecordSet;
 				if (trs != null)
 				{
 					hotFactManager.SetHotFactForRow(trs, bNewHotFactValue);
@@ -2293,7 +2293,7 @@ namespace Midania.BusinessLogic
 			IOCRManager ocrManager = this.GetOcrManager(tableName);
 			if ( ocrManager != null ) 
 			{
-				VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+				VELRONOR.ITypedRecordSet trs = m_RecordSet;
 				if ( trs != null )
 				{
                     ocrDocument = ocrManager.GetOCRDocumentForRow(trs);
@@ -2309,7 +2309,7 @@ namespace Midania.BusinessLogic
 			IEDocManager eDocManager = this.GetEDocManager(tableName);
 			if ( eDocManager != null ) 
 			{
-				VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+				VELRONOR.ITypedRecordSet trs = m_RecordSet;
 				if ( trs != null )
 					returnEDoc = eDocManager.GetEDocForRow(trs);
 			}
@@ -2324,7 +2324,7 @@ namespace Midania.BusinessLogic
 			IEDocManager eDocManager = this.GetEDocManager(tableName);
 			if ( eDocManager != null ) 
 			{
-				VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+				VELRONOR.ITypedRecordSet trs = m_RecordSet;
 				if ( trs != null )
 					returnExtract = eDocManager.GetEDocTextExtractForRow(trs, textExtractType);
 			}
@@ -2581,7 +2581,7 @@ namespace Midania.BusinessLogic
 					this.GetOcrManager(tableName, out ocrManager);
 					if (ocrManager != null && ocrManager.TableSupportsOCR(tableName))
 					{
-						VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+						VELRONOR.ITypedRecordSet trs = m_RecordSet;
 						if (trs != null)
 							bHasOCR = ocrManager.RowHasOCR(trs);
 					}
@@ -2607,7 +2607,7 @@ namespace Midania.BusinessLogic
 					this.GetImageManager(tableName, out imageManager);
 					if (imageManager != null && imageManager.TableSupportsImaging(tableName))
 					{
-						VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+						VELRONOR.ITypedRecordSet trs = m_RecordSet;
 						if (trs != null)
 							bHasImage = imageManager.RowHasImageRecord(trs);
 					}
@@ -2630,7 +2630,7 @@ namespace Midania.BusinessLogic
 				this.GetEDocManager(tableName, out eDocManager);
 				if (eDocManager != null && eDocManager.TableSupportsEDocs(tableName))
 				{
-					VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+					VELRONOR.ITypedRecordSet trs = m_RecordSet;
 					if (trs != null)
 						bHasEDoc = eDocManager.RowHasEDoc(trs);
 				}
@@ -2871,7 +2871,7 @@ namespace Midania.BusinessLogic
             
 			imageManager2 = (IImageManager2)imageManager;
 
-			VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+			VELRONOR.ITypedRecordSet trs = m_RecordSet;
 
 			if ( m_Application["FolderColumnName"].ToString() != "folder" && this.TableHasField(tableName, fieldName)  && imageManager2 != null && trs != null )
 			{
@@ -2889,7 +2889,7 @@ namespace Midania.BusinessLogic
 
 			if (imageManager != null)
 			{
-				VELRONOR.ITypedRecordSet trs = m_RecordSet as VELRONOR.ITypedRecordSet;
+				VELRONOR.ITypedRecordSet trs = m_RecordSet;
 				if(trs != null)
 				{
 					imageRecord = imageManager.GetImageRecordForRow(trs);
