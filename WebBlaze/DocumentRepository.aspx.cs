@@ -180,8 +180,8 @@ namespace Midania.Web.UI
                 {
                     int iDateFormatError = 0;
                     int DateFiller = -2;
-                    ifromDate = FieldTypeFormat.ParseDate(sFromDate, fvFormatInfo) as IFuzzyDate;
-                    itoDate = FieldTypeFormat.ParseDate(sToDate, fvFormatInfo) as IFuzzyDate;
+                    ifromDate = FieldTypeFormat.ParseDate(sFromDate, fvFormatInfo);
+                    itoDate = FieldTypeFormat.ParseDate(sToDate, fvFormatInfo);
                     if (ifromDate != null)
                     {
                         int iFromDateFieldYear = ifromDate.Year;

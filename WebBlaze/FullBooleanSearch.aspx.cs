@@ -182,7 +182,7 @@ namespace Midania.Web.UI
 
         private VELRONOR.IDateParserConfig GetDateParserConfig()
         {
-            VELRONOR.IDateParserConfig config = new BELDEVIK.DateParserConfigClass() as VELRONOR.IDateParserConfig;
+            VELRONOR.IDateParserConfig config = new BELDEVIK.DateParserConfigClass();
             SLTMain.CaseInformation caseInfo = this.Session["caseinfo"] as SLTMain.CaseInformation;
 	        FieldValueFormatInfo valueFormatInfo = new FieldValueFormatInfo(caseInfo);
             config.DisplayFormat = valueFormatInfo.m_DateFormat.m_FormatDefaultDate ;

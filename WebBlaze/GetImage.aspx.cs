@@ -211,7 +211,7 @@ namespace Midania.Web.UI
 			short format = ltCtl.InfoFormat; 
 			short nBPP = ltCtl.InfoBits;
 			short nQFactor = QualityFromFormat(format);
-			object imageObj = ltCtl.SaveArray((short)format, nBPP, nQFactor);
+			object imageObj = ltCtl.SaveArray(format, nBPP, nQFactor);
 			byte[] ret = imageObj as byte[];
 			return ret;
 		}

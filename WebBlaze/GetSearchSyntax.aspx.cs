@@ -105,7 +105,7 @@ namespace Midania.Web.UI
 			string dsName = dsType.Text;
 			string hrStartString = "<hr style=\"pixelHeight:1;width:100%;";
 
-			VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(fieldValue, formatInfo) as VELRONOR.IFuzzyDate;
+			VELRONOR.IFuzzyDate fuzzyDate = FieldTypeFormat.ParseDate(fieldValue, formatInfo);
 			BELDEVIK.ISLTDate date = fuzzyDate as BELDEVIK.ISLTDate;
 			if (date == null)
 			{

@@ -116,7 +116,7 @@ namespace Midania.Web.UI
 					m_Imaging.ImageInfo = GetImageInformationByID( m_Imaging.ImageData.m_DocumentID );
 
 					//save dock state
-					SLTMain.Settings settings = m_CaseInfo.SettingsCase( User.Identity.Name ) as SLTMain.Settings;
+					SLTMain.Settings settings = m_CaseInfo.SettingsCase( User.Identity.Name );
 					string savedDocked = settings.get_SectionKey("DockedView","DockedImgView");
 					string currentDocked = Request.QueryString.Get( "docked" );
 					docked.Text = currentDocked;
@@ -585,7 +585,7 @@ namespace Midania.Web.UI
 		private void SaveFloatingView()
 		{
 			SLTMain.CaseInformation caseInfo = Session["caseinfo"] as SLTMain.CaseInformation;
-			SLTMain.Settings settings = (SLTMain.Settings) caseInfo.SettingsCase( User.Identity.Name );
+			SLTMain.Settings settings = caseInfo.SettingsCase( User.Identity.Name );
 			settings.set_SectionKey("FloatingView", "ImageWidth", imageViewerWidth.Text);
 			settings.set_SectionKey("FloatingView", "ImageHeight", imageViewerHeight.Text);
 			settings.set_SectionKey("FloatingView", "ImageX", imageViewerX.Text);

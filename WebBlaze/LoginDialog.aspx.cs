@@ -68,7 +68,7 @@ namespace Midania.Web.UI
 
 					dRepo.LoadUserNamePassword(eUDLType, caseInfo.UserName);
 
-					UserName.Text=dRepo.GetUserName(eUDLType) as string;
+					UserName.Text=dRepo.GetUserName(eUDLType);
 					HiddenPassword.Text=string.Empty;
 				}
 
@@ -113,7 +113,7 @@ namespace Midania.Web.UI
 
 				CaseInformation caseInfo=Session[MidaniaSessionKey.CaseInformation] as CaseInformation;
 				caseInfo.Permissions();
-				string aduser=(string)caseInfo.UserName;
+				string aduser=caseInfo.UserName;
 
 				if(aduser.Length>0)
 				{
@@ -177,12 +177,12 @@ namespace Midania.Web.UI
                             if (oRepository != null)
                             {
                                 errNumber = oRepository.ErrorNum;
-                                errMessage = (string)oRepository.ErrorMsg;
+                                errMessage = oRepository.ErrorMsg;
                             }
                             else
                             {
                                 errNumber = oEntRepository.ErrorNum;
-                                errMessage = (string)oEntRepository.ErrorMsg;
+                                errMessage = oEntRepository.ErrorMsg;
                             }
 
                             //examine the error code for an invalid login attempt, if not an login error it is a
@@ -246,7 +246,7 @@ namespace Midania.Web.UI
 		{
 			SLTMain.DocumentRepository dRepo = caseInfo.DocumentRepositoryCollection().get_NamedItem(documentRepositoryId);
 			dRepo.LoadUserNamePassword(eUDLType, caseInfo.UserName);
-			return dRepo.GetPassword(eUDLType) as string;
+			return dRepo.GetPassword(eUDLType);
 		}
 
 		private void cancel_Click(object sender, System.Web.UI.ImageClickEventArgs e)

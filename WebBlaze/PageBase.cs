@@ -493,7 +493,7 @@ namespace Midania.Web.UI
 						for (int nField = 0; nField < fieldCount; nField++) 
 						{
 							IQuerySyntaxItemCollection fieldCollection = qs[nField];
-							String description = (string)fieldCollection.FieldName;
+							String description = fieldCollection.FieldName;
 							FieldTypeEnum testFieldType = (FieldTypeEnum)0;
 							if (ds.TableHasField(dbName, description))
 							{

@@ -187,7 +187,7 @@ namespace Midania.Web.UI
             }
             else
             {// Default to core table
-                ISLTPropertyBag propertyBag = new DefaultPropertyBagClass() as ISLTPropertyBag;
+                ISLTPropertyBag propertyBag = new DefaultPropertyBagClass();
                 propertyBag.Write("Name", "Core");
                 DataSource source = caseInfo.GetDatabase(propertyBag);
                 list.Add(source.DefaultTableName);

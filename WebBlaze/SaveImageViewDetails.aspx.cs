@@ -300,7 +300,7 @@ namespace Midania.Web.UI
 			}
 			catch (System.Runtime.InteropServices.COMException comError)
 			{
-				Error error = new Midania.BusinessLogic.Error(comError as Exception);
+				Error error = new Midania.BusinessLogic.Error(comError);
 				int iActualErrorState = comError.ErrorCode;
 				if (iActualErrorState == -2133000192) //DB_WARN flag was set
 				{

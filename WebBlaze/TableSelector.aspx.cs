@@ -37,7 +37,7 @@ namespace Midania.Web.UI
 					}
 					else
 					{
-						VELRONOR.ISLTPropertyBag propertyBag = new BELDEVIK.DefaultPropertyBagClass() as VELRONOR.ISLTPropertyBag;
+						VELRONOR.ISLTPropertyBag propertyBag = new BELDEVIK.DefaultPropertyBagClass();
 						propertyBag.Write("Name", "Core");
 						SLTMain.DataSource coreDB = caseInfo.GetDatabase(propertyBag);
 						calledFrom.Add(coreDB.DefaultTableName);

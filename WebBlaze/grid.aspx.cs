@@ -262,7 +262,7 @@ namespace Midania.Web.UI {
 						reviewSetInfo = null;
 					} else {
 						CoreDatabase coreInfo = new CoreDatabase(theWebCase);
-						sort = ((TypedRecordSetDataSource)coreInfo).GetBegDocColumn();
+						sort = coreInfo.GetBegDocColumn();
 						bCountingBegDocCol = true;
 						coreInfo = null;
 					}
@@ -495,7 +495,7 @@ namespace Midania.Web.UI {
 			NameValueCollection nvColl = null;
 			CaseInformation theCurrentCaseInformation = this.Session["caseinfo"] as CaseInformation;
 			if(theCurrentCaseInformation != null) {
-				Settings theCaseSettings = theCurrentCaseInformation.SettingsCase(User.Identity.Name) as Settings;
+				Settings theCaseSettings = theCurrentCaseInformation.SettingsCase(User.Identity.Name);
 				if (theCaseSettings != null) {
 					string widthsStr = theCaseSettings.get_SectionKey(core.GetName() + "-" + core.TableName, "ColumnWidths");
 					if (widthsStr.Length > 0) {
