@@ -152,8 +152,7 @@ namespace Midania.BusinessLogic
 		public XmlNamespaceManager CreateNamespaceManager(XmlDocument document)
 		{
 			// Create a XmlNamespaceManager for using XPath expressions.
-			XmlNamespaceManager xmlDocNamespaceManager = new XmlNamespaceManager(document.NameTable);
-			return xmlDocNamespaceManager;
+			return new XmlNamespaceManager(document.NameTable);
 		}
 
 		/// <summary>

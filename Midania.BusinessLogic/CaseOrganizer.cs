@@ -22,9 +22,7 @@ namespace Midania.BusinessLogic
         }
         public XmlDocument GetXmlDocument(String caseOrgFile, CaseInformation caseInfo)
         {
-            XmlDocument returnValue = CreateXmlDocumentFromCaseOrganizerHtmlFile(caseOrgFile, caseInfo);
-            
-            return returnValue;
+            return CreateXmlDocumentFromCaseOrganizerHtmlFile(caseOrgFile, caseInfo);
         }
         private void AddFontInformation(ref XmlDocument theDoc, XmlElement theRoot, String caseDir)
         {

@@ -478,9 +478,7 @@ namespace Midania.BusinessLogic
 			if (strInterntlDllName.ToLower(culture).Equals("*casevault".ToLower(culture)))
 				return String.Empty;
 
-			string retVal = m_DocumentRepository.GetUdlProperty(DocumentRepositoryUdlType.eImaging, UDLPropertyEnum.eAnnotationDir);
-			
-			return retVal;
+			return m_DocumentRepository.GetUdlProperty(DocumentRepositoryUdlType.eImaging, UDLPropertyEnum.eAnnotationDir);
 		}
 		/// <summary>
 		/// 

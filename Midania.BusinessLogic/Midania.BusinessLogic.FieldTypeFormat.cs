@@ -64,9 +64,7 @@ namespace Midania.BusinessLogic
 				dateFormatter.SetValues(fuzzyDateVal.Month, fuzzyDateVal.Day, fuzzyDateVal.Year);
 			}
 
-			string sReturnValue = dateFormatter.ToString(sFormatDefaultDate, sFuzzyNumericReplacement, sFuzzyShortMonthReplacement, sFuzzyLongMonthReplacement);
-
-			return sReturnValue;
+			return dateFormatter.ToString(sFormatDefaultDate, sFuzzyNumericReplacement, sFuzzyShortMonthReplacement, sFuzzyLongMonthReplacement);
 		}
 		
 		// Code to convert a "system time component" into a "fuzzy time component"

@@ -191,9 +191,7 @@ namespace Midania.BusinessLogic
 		private NoteCollection GetOcrNoteCollection(string documentID)
 		{
 			IDateParserConfig dateConfig = GetDateParserConfig();
-			NoteCollection notes = this.m_CaseInfo.GetOcrNoteCollection(documentID, dateConfig);
-
-			return notes;
+			return this.m_CaseInfo.GetOcrNoteCollection(documentID, dateConfig);
 		}
 
 		protected override SLTDataWeb.WebQueryHandler GetQueryHandler(string tableName, BELDEVIK.UnknownColumnHandlingEnum unknownColHandling, ArrayList discardTableDefColl, ArrayList virtualColumns)

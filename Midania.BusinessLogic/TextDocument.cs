@@ -666,8 +666,7 @@ namespace Midania.BusinessLogic
 		public string TranslateQueryString(string searchPhrase)
 		{
 			TextDocQuickSearchTranslatorClass queryTranslator = new TextDocQuickSearchTranslatorClass();
-			string translatedPhrase = queryTranslator.TranslateQuickSearch(searchPhrase);
-			return translatedPhrase;
+			return queryTranslator.TranslateQuickSearch(searchPhrase);
 		}
 
 		protected VELRONOR.IDateParserConfig GetDateParserConfig()

@@ -473,8 +473,7 @@ namespace Midania.BusinessLogic
 		private WELRIVEXMain.NoteCollection GetTranNoteCollection( WELRIVEXMain.Transcript tran, WELRIVEXMain.CaseInformation caseInfo )
 		{
 			VELRONOR.IDateParserConfig dpc = GetDateParserConfig();
-			WELRIVEXMain.NoteCollection noteCollection = tran.get_NoteCollection( caseInfo, dpc );
-			return noteCollection;
+			return tran.get_NoteCollection( caseInfo, dpc );
 		}
 
 		#endregion

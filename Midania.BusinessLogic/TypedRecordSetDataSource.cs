@@ -648,9 +648,7 @@ namespace Midania.BusinessLogic
             IDataObjectFactory factory = GetDataObjectFactory(tableName);
 
             //SLTDB returns E_NOINTERFACE if the factory doesn't implement the ITableDefCreator interface.
-            IDBSysInfoReader iReader = factory.GetDataObject(ObjectTypeEnum.OT_SchemaReader) as IDBSysInfoReader;
-
-            return iReader;
+            return factory.GetDataObject(ObjectTypeEnum.OT_SchemaReader) as IDBSysInfoReader;
         }
 		
 		//
@@ -720,10 +718,7 @@ namespace Midania.BusinessLogic
 		private IRecordSetFactory GetRecordSetFactory(string tableName)
 		{
 			IDataObjectFactory factory = GetDataObjectFactory(tableName);
-			IRecordSetFactory recordSetFactory =
-				factory.GetDataObject(ObjectTypeEnum.OT_RecordSetFactory) as IRecordSetFactory;
-			
-			return recordSetFactory;
+			return factory.GetDataObject(ObjectTypeEnum.OT_RecordSetFactory) as IRecordSetFactory;
 		}
 
 		private IHotFactManager GetHotFactManager(string tableName)
@@ -884,10 +879,7 @@ namespace Midania.BusinessLogic
 		private ITallyProvider GetTallyProvider(string tableName)
 		{
 			IDataObjectFactory factory = GetDataObjectFactory(tableName);
-			ITallyProvider tallyProv =
-				factory.GetDataObject(ObjectTypeEnum.OT_TallyProvider) as ITallyProvider;
-			
-			return tallyProv;
+			return factory.GetDataObject(ObjectTypeEnum.OT_TallyProvider) as ITallyProvider;
 		}
 
 		public IMarkSet GetMarkSet(int[] markPositions, out string docIdCollection)
@@ -1455,8 +1447,7 @@ namespace Midania.BusinessLogic
 
 		private IDataObjectFactory GetDataObjectFactory(string tableName)
 		{
-			IDataObjectFactory factory = m_Database.GetDataObjectFactory(tableName);
-			return factory;			
+			return m_Database.GetDataObjectFactory(tableName);
 		}
 
 		private ISchemaReader GetSchemaReader(string tableName)
@@ -1511,9 +1502,7 @@ namespace Midania.BusinessLogic
 			qsParser.SourceTableDef = tableDef as DefaultTableDef;
 			qsParser.UnknownColumnHandling = UnknownColumnHandlingEnum.SUC_Discard;
 			
-			IQuickSearchWhereClauseParser qsWhereClauseParser = qsParser as IQuickSearchWhereClauseParser;
-
-			return qsWhereClauseParser;
+			return qsParser as IQuickSearchWhereClauseParser;
 		}
 
 		virtual protected WebQueryHandler GetQueryHandler(string tableName, UnknownColumnHandlingEnum unknownColHandling, System.Collections.ArrayList discardTableDefColl, System.Collections.ArrayList virtualColumns)
@@ -2997,9 +2986,7 @@ namespace Midania.BusinessLogic
 				prefix = fieldValue.Substring(0,System.Convert.ToInt32(strArray[0]));
 											
 
-				string theValue = prefix + preceding + numericValue + postfix;
-
-				return theValue;
+				return prefix + preceding + numericValue + postfix;
 			}
 		}
 

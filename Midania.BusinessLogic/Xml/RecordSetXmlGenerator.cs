@@ -855,9 +855,7 @@ namespace Midania.Xml
 		//-------------------------------------------------------------
 		protected virtual bool IsRowHotFactedByOthers()
 		{
-			bool retVal = false;
-
-			return retVal;
+			return false;
 		}
 
 		//-------------------------------------------------------------
