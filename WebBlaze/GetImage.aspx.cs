@@ -212,8 +212,7 @@ namespace Midania.Web.UI
 			short nBPP = ltCtl.InfoBits;
 			short nQFactor = QualityFromFormat(format);
 			object imageObj = ltCtl.SaveArray(format, nBPP, nQFactor);
-			byte[] ret = imageObj as byte[];
-			return ret;
+			return imageObj as byte[];
 		}
 
 		private string GenerateErrorXml(Exception ex)
@@ -239,8 +238,7 @@ namespace Midania.Web.UI
 				childElement.InnerText = ex.StackTrace;
 			}
 
-			string ret = xDoc.InnerXml;
-			return ret;
+			return xDoc.InnerXml;
 		}
 
 		private void WriteTrace(string message)
