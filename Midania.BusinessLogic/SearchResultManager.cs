@@ -1478,7 +1478,7 @@ namespace Midania.BusinessLogic {
                 this.AddTranscript(xmlTextWriter, sortValue, documentName, true, srWriter, hitCount);
             }
             else {
-                this.AddOcr(xmlTextWriter, sortValue, documentName, srWriter, hitCount, 1);
+                this.AddOcr(xmlTextWriter, sortValue, documentName, srWriter, hitCount, AbsolutePosition);
 
 
                 string fullxpath = "//SearchResult/Note";
