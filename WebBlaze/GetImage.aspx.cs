@@ -460,7 +460,7 @@ namespace Midania.Web.UI
 					break;
 				}
 
-				case(20009):
+				case(LeadToolsConstants.ERROR_FILE_FORMAT):
 				{	// Unsupported file type
 
 					IsSpecialImage = true;
@@ -482,7 +482,7 @@ namespace Midania.Web.UI
 					break;
 				}
 
-				case(20010):
+				case(LeadToolsConstants.ERROR_FILENOTFOUND):
 				{	// Unable to find file
 					IsSpecialImage = true;
 
@@ -987,7 +987,7 @@ namespace Midania.Web.UI
 					// no error
 					break;
 				}
-				case(20009):
+				case(LeadToolsConstants.ERROR_FILE_FORMAT):
 				{	// Unsupported file type
 					break;
 				}
