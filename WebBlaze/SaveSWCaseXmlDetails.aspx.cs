@@ -341,7 +341,7 @@ namespace Midania.Web.UI
             {
                 lineStr = reader.ReadLine();
                 row = lineStr.Split(splitter);
-                if (row.Length > 2 && row[DescriptionCol] == currentTranscript.Text)
+                if (row.Length > DescriptionCol && row[DescriptionCol] == currentTranscript.Text)
                 {
                     oldName = lineStr;
                     oldTranscriptId = row[0] + XFTSeparator + row[1] + XFTSeparator + row[DescriptionCol] + XFTSeparator;
@@ -517,7 +517,7 @@ namespace Midania.Web.UI
             {
                 lineStr = reader.ReadLine();
                 row = lineStr.Split(splitter);
-                if(row.Length > 2)
+                if(row.Length > DescriptionCol)
                 {
                     //description property is unique in sum.xft
                     if (row[DescriptionCol] != currentTranscript.Text)
