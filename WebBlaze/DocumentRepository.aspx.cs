@@ -130,8 +130,8 @@ namespace Midania.Web.UI
                     }
                     if (!udlondiskFound)
                     {
-                        CultureInfo ci1 = CultureFormatProvider.Instance().Culture;
-                        string message = string.Format(ci1, "Error Opening Database \"{0}\".  See your System Administrator.", dr.Name);
+                        CultureInfo culture = CultureFormatProvider.Instance().Culture;
+                        string message = string.Format(culture, "Error Opening Database \"{0}\".  See your System Administrator.", dr.Name);
                         throw new WebBlazeException(message, true);
                     }
                 }
