@@ -279,16 +279,16 @@ namespace Midania.BusinessLogic
 							{
 								do
 								{
-									CoreDatabase db1 = new CoreDatabase(caseInfo);
+									CoreDatabase parentDb = new CoreDatabase(caseInfo);
 									string queryCrit = wbApplication["UniqueIDColumn"].ToString()+" = " + parentID;
 									QueryParameters qP = new QueryParameters(queryCrit);
-									db1.TableName = foldersTable;
-									db1.Query(qP);
-									if (db1.MoveFirst() && !db1.EOF())
+									parentDb.TableName = foldersTable;
+									parentDb.Query(qP);
+									if (parentDb.MoveFirst() && !parentDb.EOF())
 									{
-										tmpVal = db1.GetFieldValue(folderColumn, formatInfo);
+										tmpVal = parentDb.GetFieldValue(folderColumn, formatInfo);
 										temp = tmpVal + @"-" + temp;
-										parentID = db1.GetFieldValue(wbApplication["ParentColumn"].ToString(), formatInfo);
+										parentID = parentDb.GetFieldValue(wbApplication["ParentColumn"].ToString(), formatInfo);
 									}
 									else
 									{
