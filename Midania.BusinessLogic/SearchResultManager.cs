@@ -832,8 +832,8 @@ namespace Midania.BusinessLogic {
 						// because we want to know if the same document collection
 						// is searched more than once.
 						if (searchableObject.ValidQuery((QueryParameters)m_QueryString)) {
-                            IDataSource ds2 = (object)searchableObject as IDataSource;
-                            ds2.RecordSetId = id++;
+                            IDataSource ocrDataSource = (object)searchableObject as IDataSource;
+                            ocrDataSource.RecordSetId = id++;
 							queryableCollection.Add(searchableObject);
 							ocrAdded = true;
                             removeNote = true;
@@ -851,9 +851,9 @@ namespace Midania.BusinessLogic {
 						// because we want to know if the same document collection
 						// is searched more than once.
 						if (searchableObject.ValidQuery((QueryParameters)m_QueryString)) {
-                            IDataSource ds3 = (object)searchableObject as IDataSource;
-                            ds3.RecordSetId = id++;
-                            this.SetDataSourceInMap("eDocsSR", ds3);
+                            IDataSource edocDataSource = (object)searchableObject as IDataSource;
+                            edocDataSource.RecordSetId = id++;
+                            this.SetDataSourceInMap("eDocsSR", edocDataSource);
 							queryableCollection.Add(searchableObject);
                             edocAdded = true;
 						}
@@ -888,9 +888,9 @@ namespace Midania.BusinessLogic {
 					objectsToRemove.Add(itemId);
 					DocumentRepositoryCollection doCol = this.m_CaseInfo.DocumentRepositoryCollection();
 					SLTMain.DocumentRepository doRepos = doCol.get_NamedItem(itemId);
-					IDataSource ds4 = new TypedRecordSetDocumentRepository(m_CaseInfo, doRepos, DocumentRepositoryUdlType.UDLRead);
-					ds4.RecordSetId = id++;
-					searchableObject = ds4 as IQueryable;
+					IDataSource repositoryDataSource = new TypedRecordSetDocumentRepository(m_CaseInfo, doRepos, DocumentRepositoryUdlType.UDLRead);
+					repositoryDataSource.RecordSetId = id++;
+					searchableObject = repositoryDataSource as IQueryable;
 
 					// Query will throw and error messager if the select statemetn is invalid!
 					if (searchableObject.ValidQuery((QueryParameters)m_QueryString)) {
@@ -1378,8 +1378,8 @@ namespace Midania.BusinessLogic {
 
             xpath = "//SearchResult/@maxDatabaseRowsReturnedCount";
 
-            XmlNode xnodep = m_Outline.SelectSingleNode(xpath,namespaceManager);
-            if(xnodep == null){
+            XmlNode countAttribute = m_Outline.SelectSingleNode(xpath,namespaceManager);
+            if(countAttribute == null){
                 xpath = "//SearchResult";
                 XmlElement resultSubmittedPage = m_Outline.SelectSingleNode(xpath,namespaceManager) as XmlElement;
                 if(resultSubmittedPage != null) {
@@ -1457,9 +1457,9 @@ namespace Midania.BusinessLogic {
         /// <param name="xmlTextWriter">The stream of xml data we are writing.</param>
         public void BeginExcerpt(System.Xml.XmlTextWriter xmlTextWriter) 
         {
-            WBXmlTextWriter wben = xmlTextWriter as WBXmlTextWriter;
-            if (wben != null) {
-                m_StartingNodeCount = wben.NumberOfElements;
+            WBXmlTextWriter wbWriter = xmlTextWriter as WBXmlTextWriter;
+            if (wbWriter != null) {
+                m_StartingNodeCount = wbWriter.NumberOfElements;
             }
         }
 
@@ -2013,8 +2013,8 @@ namespace Midania.BusinessLogic {
                 int added = m_NumberOfPages + 1;
                 AddAttribute(m_Outline, newpage, "pageNumber", added.ToString(ci));
 
-                WBXmlTextWriter wben = xmlTextWriter as WBXmlTextWriter;
-                if (wben != null) {
+                WBXmlTextWriter wbWriter = xmlTextWriter as WBXmlTextWriter;
+                if (wbWriter != null) {
                     int currentCount = m_StartingNodeCount;
                     AddAttribute(m_Outline, newpage, "nodeCount", currentCount.ToString(ci));
                 }
