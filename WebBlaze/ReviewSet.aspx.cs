@@ -136,8 +136,8 @@ namespace Midania.Web.UI
             }
             catch (Exception ex)
             {
-                Error e1 = new Error(ex);
-                e1.Send(Response, this.Session);
+                Error error = new Error(ex);
+                error.Send(Response, this.Session);
             }
         }
 
@@ -329,8 +329,8 @@ namespace Midania.Web.UI
             }
             catch (Exception ex)
             {
-                Error e1 = new Error(ex);
-                e1.Send(Response, this.Session);
+                Error error = new Error(ex);
+                error.Send(Response, this.Session);
             }
         }
 
@@ -396,8 +396,8 @@ namespace Midania.Web.UI
             }
             catch (Exception ex)
             {
-                Error e1 = new Error(ex);
-                e1.Send(Response, this.Session);
+                Error error = new Error(ex);
+                error.Send(Response, this.Session);
             }
         }
 
@@ -470,8 +470,8 @@ namespace Midania.Web.UI
             }
             catch (Exception ex)
             {
-                Error e1 = new Error(ex);
-                e1.Send(Response, this.Session);
+                Error error = new Error(ex);
+                error.Send(Response, this.Session);
             }
         }
 
@@ -497,8 +497,8 @@ namespace Midania.Web.UI
             }
             catch (Exception ex)
             {
-                Error e1 = new Error(ex);
-                e1.Send(Response, this.Session);
+                Error error = new Error(ex);
+                error.Send(Response, this.Session);
             }
         }
 
