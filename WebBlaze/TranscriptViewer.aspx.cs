@@ -90,10 +90,10 @@ namespace Midania.Web.UI
 			catch (System.Threading.ThreadAbortException)
 			{
 			}
-			catch (System.Exception e1)
+			catch (System.Exception ex)
 			{
 				Midania.BusinessLogic.Error error;
-				error = new Midania.BusinessLogic.Error(e1);
+				error = new Midania.BusinessLogic.Error(ex);
 				error.Send(Response, this.Session);
 			}
 		}
