@@ -423,8 +423,8 @@ namespace Midania.BusinessLogic
                     XmlNode showColumnNode = fieldNode.Attributes.GetNamedItem("showColumn");
                     if(showColumnNode != null)
                     {
-                        String strValue2 = showColumnNode.InnerText;
-                        bShowColumn = strValue2.Equals("1");
+                        String showColumnValue = showColumnNode.InnerText;
+                        bShowColumn = showColumnValue.Equals("1");
                     }
                     if(bShowColumn) 
                     {
@@ -438,8 +438,8 @@ namespace Midania.BusinessLogic
                         if (valueNodes != null && valueNodes.Count > 0)
                         {
                             XmlNode valueNode = null;
-                            int length2 = valueNodes.Count;
-                            for (int j = 0; j < length2; j++)
+                            int valueCount = valueNodes.Count;
+                            for (int j = 0; j < valueCount; j++)
                             {
                                 valueNode = valueNodes.Item(j);
                                 strValue = valueNode.InnerText;
@@ -677,7 +677,7 @@ namespace Midania.BusinessLogic
             String[] splitStrings = Regex.Split(originalString, delimiterString);
             StringCollection strColl = new StringCollection();
             String str = String.Empty;
-            String str2 = String.Empty;
+            String remaining = String.Empty;
             int indx = -1;
             foreach (String strTemp in splitStrings)
             {
@@ -688,7 +688,7 @@ namespace Midania.BusinessLogic
                 else//length is > 60
                 {
                     str = String.Empty;
-                    str2 = strTemp;
+                    remaining = strTemp;
                     indx = strTemp.LastIndexOf(" ", maxLineLength);
                     if ((strTemp.IndexOf(": ") + 1) == indx) //don't split if ': '
                     {
@@ -701,20 +701,20 @@ namespace Midania.BusinessLogic
 
                     do
                     {
-                        str = str2.Substring(0, indx); //if we hit else, we always want the full string
+                        str = remaining.Substring(0, indx); //if we hit else, we always want the full string
                         strColl.Add(str);
-                        int skip = (indx < str2.Length && str2[indx] == ' ') ? 1 : 0;
-                        if ((str2.Length - indx - skip) > 0)//skip is because we don't want to include a right split space
+                        int skip = (indx < remaining.Length && remaining[indx] == ' ') ? 1 : 0;
+                        if ((remaining.Length - indx - skip) > 0)//skip is because we don't want to include a right split space
                         {
-                            str2 = str2.Substring(indx + skip, ((str2.Length - indx) - skip));
-                            if (str2.Length < maxLineLength)
+                            remaining = remaining.Substring(indx + skip, ((remaining.Length - indx) - skip));
+                            if (remaining.Length < maxLineLength)
                             {
-                                strColl.Add(str2);
+                                strColl.Add(remaining);
                                 indx = -1;
                             }
                             else
                             {
-                                indx = str2.LastIndexOf(" ", maxLineLength);
+                                indx = remaining.LastIndexOf(" ", maxLineLength);
                                 if (indx == -1)
                                 {
                                     indx = maxLineLength;
