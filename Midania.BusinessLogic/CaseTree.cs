@@ -1669,23 +1669,23 @@ namespace Midania.BusinessLogic
             string xpath = string.Empty;
             string interim;
 
-            XmlElement localElement = null,localElement1 = null;
+            XmlElement localElement = null,groupElement = null;
 
             xpath = "//Issues|//Categories|//Folders";
             XmlNodeList nodes = subTaggingElement.SelectNodes(xpath);
 
             foreach(XmlNode node in nodes)
             {
-                localElement1 = node as XmlElement;
-                if(localElement1 != null)
+                groupElement = node as XmlElement;
+                if(groupElement != null)
                 {
-                    interim = "<span oncontextmenu=\"return false\" >" + localElement1.Name + "</span>";
+                    interim = "<span oncontextmenu=\"return false\" >" + groupElement.Name + "</span>";
                     localElement = CreateElement(theDocument, "Div");
                     AddAttribute(theDocument,localElement,"Title",interim);
 
                     subTaggingElement.AppendChild(localElement);
 
-                    XmlNodeList selectedNodes = localElement1.SelectNodes("child::*");
+                    XmlNodeList selectedNodes = groupElement.SelectNodes("child::*");
                     
                     foreach(XmlNode selectedNode in selectedNodes)
                     {
@@ -1693,7 +1693,7 @@ namespace Midania.BusinessLogic
                         localElement.AppendChild(selectedNode);
                     }
 
-                    subTaggingElement.RemoveChild(localElement1); 
+                    subTaggingElement.RemoveChild(groupElement); 
                 }
             }
         }
