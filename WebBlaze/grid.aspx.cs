@@ -1176,22 +1176,22 @@ namespace Midania.Web.UI {
 						if (bViewEventLinks) {
 							TableCell docIdCol = tableCells[m_DocIdsColumn + 1];
 
-							string newInnerHtml2 = docIdCol.Text;
-							if (newInnerHtml2 != "&nbsp;"){//no links to set
+							string newInnerHtml = docIdCol.Text;
+							if (newInnerHtml != "&nbsp;"){//no links to set
 								bSetLink = true;
 								StringBuilder sb = new StringBuilder();
 								string leaplineparam = "[ReplaceMe]";
 								string onclickStr = "javascript:showThisRow('" + Constants.CoreSearchTargetIdentification + "','" + leaplineparam +
 									"','" + "forceCoreOneRowRecSet" + "', 'window');";
 								string link = "<a href=\"" + onclickStr + "\" style=\"font-weight:normal;\">" + leaplineparam + "</a>";
-								string[] splittedParts = System.Text.RegularExpressions.Regex.Split(newInnerHtml2, "<br>");
+								string[] splittedParts = System.Text.RegularExpressions.Regex.Split(newInnerHtml, "<br>");
 								foreach (string idPart in splittedParts) {
 									if (sb.Length > 0) {
 										sb.Append("<br>");
 									}
 									string id = this.ExtractInnerText(idPart);
-									newInnerHtml2 = link.Replace(leaplineparam, id);
-									sb.Append(newInnerHtml2);
+									newInnerHtml = link.Replace(leaplineparam, id);
+									sb.Append(newInnerHtml);
 								}
 								docIdCol.Text = sb.ToString();
 							}
@@ -1210,8 +1210,8 @@ namespace Midania.Web.UI {
 					if(bViewTranscripts && bViewEventLinks){
 						TableCell depoCol = tableCells[m_DepoIdsColumn + 1];
 
-						string newInnerHtml2 = depoCol.Text;
-						if (newInnerHtml2 != "&nbsp;"){//no links to set
+						string newInnerHtml = depoCol.Text;
+						if (newInnerHtml != "&nbsp;"){//no links to set
 
 							bSetSrcLink = true;
 							string tranLinkStrToReplace = "[replaceUIText]";
@@ -1223,7 +1223,7 @@ namespace Midania.Web.UI {
 							string onclickStr = "javascript:showThisTran('" + tranIdStrToReplace + "'," + tranPageStrToReplace + 
 								"," + tranLineStrToReplace + ");";
 							string link = "<a href=\"" + onclickStr + "\" style=\"font-weight:normal;\">" + tranLinkStrToReplace + "</a>";
-							string[] splittedParts = System.Text.RegularExpressions.Regex.Split(newInnerHtml2, "<br>");
+							string[] splittedParts = System.Text.RegularExpressions.Regex.Split(newInnerHtml, "<br>");
 							foreach (string tranPart in splittedParts) {
 								if (sb.Length > 0) {
 									sb.Append("<br>");
@@ -1241,22 +1241,22 @@ namespace Midania.Web.UI {
 										string id = trCol.GetTranscriptIDFromName(tranTitle);
 										trCol.get_NamedItem(id);
 										{
-											newInnerHtml2 = link.Replace(tranLinkStrToReplace, tranPart);
-											newInnerHtml2 = newInnerHtml2.Replace(tranIdStrToReplace, id);
-											newInnerHtml2 = newInnerHtml2.Replace(tranPageStrToReplace, tmpPgNo.ToString(theCultureInfo));
-											newInnerHtml2 = newInnerHtml2.Replace(tranLineStrToReplace, tmpLine.ToString(theCultureInfo));
+											newInnerHtml = link.Replace(tranLinkStrToReplace, tranPart);
+											newInnerHtml = newInnerHtml.Replace(tranIdStrToReplace, id);
+											newInnerHtml = newInnerHtml.Replace(tranPageStrToReplace, tmpPgNo.ToString(theCultureInfo));
+											newInnerHtml = newInnerHtml.Replace(tranLineStrToReplace, tmpLine.ToString(theCultureInfo));
 
-											newInnerHtml2 = newInnerHtml2.Replace(tranTitleStrToRetplace, tranTitle);
+											newInnerHtml = newInnerHtml.Replace(tranTitleStrToRetplace, tranTitle);
 										}
 									}
 									catch (Exception) {
-										newInnerHtml2 = tranData;
+										newInnerHtml = tranData;
 									}
 								}
 								else {
-									newInnerHtml2 = tranData;
+									newInnerHtml = tranData;
 								}
-								sb.Append(newInnerHtml2);
+								sb.Append(newInnerHtml);
 							}
 							depoCol.Text = sb.ToString();
 						}
