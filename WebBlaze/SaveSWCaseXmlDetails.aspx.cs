@@ -381,7 +381,7 @@ namespace Midania.Web.UI
             XmlDocument xmlDocument;
             XmlNodeList nodeList;
             XmlAttribute[] xmlNodeAttrs;
-            string path2;
+            string escapedPath;
             string message;
             string errMessage;
             string swCaseLockPath;
@@ -431,8 +431,8 @@ namespace Midania.Web.UI
                     
                     
                     Response.Write("<html><head>");
-                    path2 = path.Replace(XMLPathSep, XMLPathSep+XMLPathSep);
-                    Response.Write("</head><body onload=\"UpdateLastModifiedTime('" + File.GetLastWriteTime(path2).ToString() + "');"); 
+                    escapedPath = path.Replace(XMLPathSep, XMLPathSep+XMLPathSep);
+                    Response.Write("</head><body onload=\"UpdateLastModifiedTime('" + File.GetLastWriteTime(escapedPath).ToString() + "');"); 
                     if (isRename)
                     {
                         // action for rename.
