@@ -118,9 +118,9 @@ namespace Midania.BusinessLogic
 										try
 										{
 											string ldid = m_TranscriptCollection.GetTranscriptIDFromPath(path);
-											WELRIVEXMain.Transcript tran2 = ((WELRIVEXMain.ITranscriptCollection)m_TranscriptCollection).get_NamedItem(ldid);
+											WELRIVEXMain.Transcript linkedTran = ((WELRIVEXMain.ITranscriptCollection)m_TranscriptCollection).get_NamedItem(ldid);
 											action = action.Replace(path, ldid);
-											name = tran2.Name;
+											name = linkedTran.Name;
 										}
 										catch (System.Exception )
 										{
