@@ -1376,9 +1376,9 @@ namespace Midania.LicensingService
 				foreach (string key in exNVC.AllKeys)
 				{
 					XmlElement errorElement = xmlDoc.CreateElement("Item");
-					XmlAttribute attr1 = xmlDoc.CreateAttribute("name");
-					attr1.Value = key;
-					errorElement.Attributes.Append(attr1);
+					XmlAttribute itemAttr = xmlDoc.CreateAttribute("name");
+					itemAttr.Value = key;
+					errorElement.Attributes.Append(itemAttr);
 					errorElement.InnerText = exNVC[key];
 					dateTimeElement.AppendChild(errorElement);
 				}
