@@ -169,26 +169,26 @@ namespace Midania.Web.UI
 			// Build the new level for the case
 			TableCell cell = new TableCell();
 			cell.Controls.Add(theTable);
-			TableCell thebtCell= new TableCell();
+			TableCell treeLineCell= new TableCell();
 			// Draw a vertical line from top of images -> bottom border
 			System.Web.UI.WebControls.Image iClear = new System.Web.UI.WebControls.Image();
 			iClear.ImageUrl = "images/clearPxel.gif";
 			iClear.Width = 24;
 			iClear.Height = 0;
 			iClear.Attributes.Add("name","clear");
-			thebtCell.Controls.Add(iClear);	
+			treeLineCell.Controls.Add(iClear);	
 			if (caseGroup.ParentNode.LastChild == caseGroup)
 			{
 				iClear.Attributes.Add("last", "1");
 			}
 			else
 			{
-				thebtCell.Attributes.Add("style", "background-image:url(images/treeLine.gif);background-repeat:repeat-y;");
+				treeLineCell.Attributes.Add("style", "background-image:url(images/treeLine.gif);background-repeat:repeat-y;");
 				iClear.Attributes.Add("last", "0");
 			}
 				
 
-			parentRow.Cells.Add(thebtCell);
+			parentRow.Cells.Add(treeLineCell);
 
 			parentRow.Cells.Add(cell);
 
