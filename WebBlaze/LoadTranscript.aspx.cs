@@ -63,10 +63,9 @@ namespace Midania.Web.UI
                     case TranCopy_Success:
                        loadTran.BlazeTranscript(caseInfo);
                        string xftFilePath = GetXFTFilePath(caseInfo);                       
-                       xftFilePath = xftFilePath.Replace("\\", "\\\\");
                        string documentId = "";
                        string fileName = "";
-                       GetTranscriptID(loadTranInput.transDescription, GetXFTFilePath(caseInfo), ref documentId, ref fileName);
+                       GetTranscriptID(loadTranInput.transDescription, xftFilePath, ref documentId, ref fileName);
                        DeleteSourceFile(loadTranInput);
                        Response.Write(@"<html><head>");
                        Response.Write("<script language=\"javascript\" src=\"js/caseTree.js\" type=\"text/javascript\"></script>");
