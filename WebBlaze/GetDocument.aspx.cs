@@ -29,8 +29,12 @@ namespace Midania.Web.UI
 				string srcKeyString = Request.QueryString.Get("src");
 				string filePathString = Request.QueryString.Get("filePath");
 				string fileNameString = System.IO.Path.GetFileName(filePathString);
+				string caseDataPath = BusinessLogicBase.GetCaseDataPath(Session["caseinfo"] as SLTMain.CaseInformation);
+				BusinessLogicBase.ResolveCaseDirectoryPath(ref caseDataPath);
 				
-				if (!File.Exists(filePathString))
+				// Only the files of the case's data folder (its e-docs) are sent.
+				if (!File.Exists(filePathString) || !Path.GetFullPath(filePathString).StartsWith(
+					Path.GetFullPath(caseDataPath) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
 				{
 					string exceptionString = string.Format("Access denied trying to open the file: {0}", fileNameString);
 					throw new WebBlazeException(exceptionString, true);
