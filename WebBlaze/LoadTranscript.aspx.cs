@@ -165,7 +165,7 @@ namespace Midania.Web.UI
             loadTranInput.spaceAfterLineNum = System.Convert.ToInt16(upDownSpace.Text); 
             loadTranInput.pageNumText = txtPagePrefix.Text;
             loadTranInput.transDescription = txtDescription.Value;  
-            loadTranInput.tranSourceFilePath = tranSourceFilePath.Text;
+            loadTranInput.tranSourceFilePath = Path.Combine(Server.MapPath("~/UploadedFiles"), Path.GetFileName(tranSourceFilePath.Text));
 
             string[] temp;
             temp = tranFilePath.Text.Split(new char[]{'\\'}, StringSplitOptions.RemoveEmptyEntries);
