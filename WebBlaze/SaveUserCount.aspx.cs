@@ -24,15 +24,17 @@ namespace Midania.Web.UI
 		protected void Page_Load(object sender, System.EventArgs e)
 		//-------------------------------------------------------
 		{
+			VerifySessionState();
+			CaseInformation cInfo = Session["caseinfo"] as CaseInformation;
 			StringBuilder strbuilderIni = new StringBuilder();
-			strbuilderIni.Append(Request.QueryString.Get("appDirPath"));
+			strbuilderIni.Append(cInfo.Path.Remove(cInfo.Path.IndexOf(@"\CASES\", StringComparison.OrdinalIgnoreCase)));
 			strbuilderIni.Append("\\CaseData\\");
-			strbuilderIni.Append(Request.QueryString.Get("caseTitle"));
+			strbuilderIni.Append(cInfo.Title);
 			strbuilderIni.Append("\\Profiles\\");
-			strbuilderIni.Append(Request.QueryString.Get("userName"));
+			strbuilderIni.Append(cInfo.UserName);
 			string strProfilePath = strbuilderIni.ToString() + "\\Imaging.Ini";
 
-			string strUserType = Request.QueryString.Get("userType");
+			string strUserType = Session["UserType"].ToString();
 			if(strUserType == "Domain")
 			{
 				IniFile objIniFile = new IniFile(strProfilePath);
