@@ -149,7 +149,7 @@ namespace Midania.Web.UI
                         throw new WebBlazeException("Cannot retrieve electronic document without a valid Document ID.", true);
                     }
 
-                    QueryParameters query = typedDS.GetBegDocColumn() + " EQ " + documentId + " AND #LIMIT EQ 1";
+                    QueryParameters query = typedDS.GetBegDocColumn() + " EQ \"" + documentId.Replace("\"", "^\"") + "\" AND #LIMIT EQ 1";
                     if (typedDS.Query(query))
                     {
                         //Count and Position() functions can fetch the number of records only in the last and forward mode.
