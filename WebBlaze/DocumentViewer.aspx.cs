@@ -165,7 +165,7 @@ namespace Midania.Web.UI
 								throw wbException;
 							}
 
-							QueryParameters queryparams = dataSet.GetBegDocColumn() + " EQ " + uniqueKey + " AND #LIMIT EQ 1"; 
+							QueryParameters queryparams = dataSet.GetBegDocColumn() + " EQ \"" + uniqueKey.Replace("\"", "^\"") + "\" AND #LIMIT EQ 1"; 
 
 							if (dataSet.Query(queryparams))
 							{
