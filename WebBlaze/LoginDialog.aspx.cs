@@ -154,6 +154,17 @@ namespace Midania.Web.UI
                             else
                                 bValidUDL = oEntRepository.ValidateLogin(imagingUDL, userName, password);
                         }
+                        else if (udltype.Equals(Constants.PREFIX_FULL_TEXT_UDL))
+                        {
+                            eUDLType = DocumentRepositoryUdlType.DocumentRepositoryUdlTypeFullTextUDL;
+                            if (password.Length == 0)
+                                password = SavedPassword(caseInfo, documentRepositoryId, eUDLType) ?? password;
+                            string fullTextUDL = caseInfo.DocumentRepositoryCollection().get_NamedItem(documentRepositoryId).GetUDL(eUDLType);
+                            if (oRepository != null)
+                                bValidUDL = oRepository.ValidateLogin(fullTextUDL, userName, password);
+                            else
+                                bValidUDL = oEntRepository.ValidateLogin(fullTextUDL, userName, password);
+                        }
 
                         if (bValidUDL)      //user logged in successfully
                         {

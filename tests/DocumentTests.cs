@@ -217,6 +217,10 @@ namespace WebBlaze.Tests
             browser.Get(login);
             browser.Post(login, "UserName", "archivist", "Password", "archive-pass", "SavePassword", "on", "ok.x", "1", "ok.y", "1");
             Assert.Contains("OnSuccessLoginDialog()", browser.Page);
+            string fullTextLogin = "LoginDialog.aspx?udltype=FullTextUDL&documentRepositoryId=" + HttpUtility.UrlEncode(id);
+            browser.Get(fullTextLogin);
+            browser.Post(fullTextLogin, "UserName", "archivist", "Password", "archive-pass", "ok.x", "1", "ok.y", "1");
+            Assert.Contains("OnSuccessLoginDialog()", browser.Page);
 
             string search = "DocumentRepository.aspx?pos=1&docRepositId=" + HttpUtility.UrlEncode(id);
             Assert.Equal("Exhibit Archive", Field(browser.Get(search), "DocumentRepositoryTitle"));
