@@ -43,10 +43,10 @@ namespace Midania.Web.UI
 			{
 				VerifySessionState ();
 
+				m_TableName = Request.QueryString.Get ("tableName");
 				if (!IsPostBack)
 				{		
 					query.Text = Request.QueryString.Get ("Query");
-					m_TableName = Request.QueryString.Get ("tableName");
 					UpdateWebControls ();
 				}
 			}                      

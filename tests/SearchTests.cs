@@ -185,6 +185,11 @@ namespace WebBlaze.Tests
             string vocabulary = browser.Get("FuzzyVocabulary.aspx?Query=palets&tableName=e-table&Ocr=false&Tran=true");
             Assert.Contains("<option value=\"pallets\">pallets</option>", vocabulary);
             Assert.DoesNotContain("<option value=\"valve\">", vocabulary);
+
+            // Find again keeps to the table the page was opened for.
+            string tableVocabulary = "FuzzyVocabulary.aspx?Query=valve&tableName=AuthorsLookup&Ocr=true&Tran=false";
+            browser.Get(tableVocabulary);
+            Assert.DoesNotContain("<option value=\"valve\">", browser.Post(tableVocabulary, "similar", "80", "refind", "Find again"));
         }
 
         [Fact]
