@@ -8,9 +8,9 @@
 <body>
 <!--
   Posted by the load-transcript dialog: loads the transcript file sent through FileCopy.aspx (tranSourceFilePath, the
-  server's copy; tranFilePath, the user's file) into the case with the description and load options given, keeps the
-  options in the user's SW.INI, and answers with a script page (ReadTranscriptDocId, LoadWithoutTranForm or
-  ShowErrorMessage). isLoadWithoutTran "true" drops the sent file instead.
+  server's copy, named in UploadedFiles; tranFilePath, the user's file) into the case with the description and load
+  options given, keeps the options in the user's SW.INI, and answers with a script page (ReadTranscriptDocId,
+  LoadWithoutTranForm or ShowErrorMessage). isLoadWithoutTran "true" drops the sent file instead.
 -->
 <form id="LoadTranscriptForm" method="post" runat="server">
 <p><label for="txtDescription">Description:</label> <input type="text" id="txtDescription" runat="server" /></p>

@@ -8,7 +8,8 @@
 <body>
 <!--
   Called when an image viewer of a domain user opens (action=increment) or closes (action=decrement): counts the
-  open viewers in [Settings] Count of <appDirPath>\CaseData\<caseTitle>\Profiles\<userName>\Imaging.Ini.
+  open viewers in [Settings] Count of the session's user's Imaging.Ini in the open case
+  (<data root>\CaseData\<case title>\Profiles\<user name>\Imaging.Ini).
 -->
 <form id="form1" runat="server">
 </form>

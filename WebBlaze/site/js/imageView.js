@@ -1,5 +1,5 @@
 // The image viewer (ImageView.aspx). When the viewer cannot start (CancelProcessing 1) it says why (ErrorMsg);
-// otherwise a domain user's open viewers are counted (SaveUserCount.aspx, from the toolbar's fields) and page 0 is asked
+// otherwise a domain user's open viewers are counted (SaveUserCount.aspx, for the session's user) and page 0 is asked
 // of GetImage, whose error answer the viewer shows as well. How a page image is shown is not settled, so nothing shows
 // one. SaveMarkupsForm and SaveSettingsForm answer a failure with CloseImageWindow.
 
